@@ -1,0 +1,12 @@
+namespace AutoPosDevice.CardReader
+{
+    /// <summary>
+    /// Kinds of card reader; NONE means no reader is fitted.
+    /// </summary>
+    public enum CardReaderType
+    {
+        NONE,
+        FensanexDefault,
+        NormefenCardReader,
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace EVMETOR.eShop.Inspection
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+             // Opens the inspection form as the main window; the process ends when it closes.
+             Application.Run(new BaseDocCheck());
+
+
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace JalviNo.eShop.BusinessApp.Core.BaseModel
+{
+    public class ImportColumnMap
+    {
+        public string dest { get; set; }
+        public string source { get; set; }
+    }
+}

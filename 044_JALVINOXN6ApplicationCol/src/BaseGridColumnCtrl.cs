@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Domain.Admin.Implement;
+using JALVINO.XN6.Entity;
+
+namespace JALVINO.XN6.Application.Col
+{
+    /// <summary>
+    /// Base rule for grid columns: when batch management is off, the batch barcode, production date
+    /// and expiry date columns are taken out of the list in place.
+    /// </summary>
+    public class BaseGridColumnCtrl : IGridColumnCtrl
+    {
+        /// <summary>
+        ///     处理控制列
+        /// </summary>
+        public virtual void DealColumnsWithOperRights(string operId, List<t_sys_grid_column_setting> cols)
+        {
+            var bll = new SysSettingService();
+            if (!bll.ItemBatch())
+            {
+                cols.RemoveAll(p => p.field == "item_barcode" || p.field == "produce_date" || p.field == "valid_date");
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using JALVINO.XN6.Entity;
+using System.Collections.Generic;
+
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+    /// <summary>
+    /// Column layout for the fee query list. Every row carries flag "FCQueryGrid". It differs from
+    /// FGQueryGrid in the sheet_amt header alignment and the extra pay_way column.
+    /// </summary>
+    public class FCQueryGrid : IColumnSettings
+    {
+        public List<t_sys_grid_column_setting> Get()
+        {
+            // Flags are strings: "1" or "0", and an empty string for sortable on some rows.
+            // Compare them as text, not as booleans or numbers.
+            List<t_sys_grid_column_setting> list = new List<t_sys_grid_column_setting>
+            {
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="sheet_no",title="单号",width=139,align="left",halign="center",formatter="sheetNo",editor="",sortable="1",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=0, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="branch_name",title="所属机构",width=139,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=1, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="approved",title="审核状态",width=68,align="center",halign="center",formatter="approved",editor="",sortable="1",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=2, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="sheet_amt",title="单据金额",width=118,align="left",halign="center",formatter="amount",editor="",sortable="1",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=3, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="sup_name",title="客户",width=176,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=4, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="oper_name",title="操作员",width=58,align="left",halign="center",formatter="",editor="",sortable="",hidden="1",checkbox="",isPrint="1",styler="",orderIndex=5, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="oper_date",title="操作日期",width=107,align="center",halign="center",formatter="date",editor="",sortable="1",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=6, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="confirm_manName",title="审核人",width=64,align="left",halign="center",formatter="",editor="",sortable="",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=7, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="pay_way",title="收支方式",width=64,align="left",halign="center",formatter="",editor="",sortable="",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=7, editable = "", operId = "" } ,
+                new t_sys_grid_column_setting{flag="FCQueryGrid", field="memo",title="备注",width=172,align="left",halign="center",formatter="",editor="",sortable="",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=8, editable = "", operId = "" } 
+            };        
+            return list;
+        }
+    }
+}

@@ -1,0 +1,167 @@
+using JALVINO.XN6.Entity;
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+    public class JCQueryGrid: IColumnSettings
+    {
+        public System.Collections.Generic.List<t_sys_grid_column_setting> Get()
+        {
+            return new System.Collections.Generic.List<t_sys_grid_column_setting>()
+            {
+                new t_sys_grid_column_setting
+                {
+                    flag="JCQueryGrid",
+                        field="sheet_no",
+                        title="单号",
+                        width=150,
+                        align="left",
+                        halign="center",
+                        formatter="sheetNo",
+                        editor="",
+                        sortable="1",
+                        hidden="0",
+                        checkbox="0",
+                        isPrint="1",
+                        styler="",
+                    orderIndex=0,
+                    editable="",
+                    operId=""
+
+                },
+                new  t_sys_grid_column_setting
+                {
+                          flag="JCQueryGrid",
+                        field="approved",
+                        title="审核状态",
+                        width=80,
+                        align="left",
+                        halign="center",
+                        formatter="approved",
+                        editor="",
+                        sortable="1",
+                        hidden="0",
+                        checkbox="0",
+                        isPrint="1",
+                        styler="",
+                    orderIndex=1,
+                    editable="",
+                    operId=""
+                 },
+                new   t_sys_grid_column_setting
+                {
+                          flag="JCQueryGrid",
+                        field="branch_name",
+                        title="分拣分店",
+                        width=80,
+                        align="right",
+                        halign="center",
+                        formatter="",
+                        editor="",
+                        sortable="1",
+                        hidden="0",
+                        checkbox="0",
+                        isPrint="1",
+                        styler="",
+                    orderIndex=2,
+                    editable="",
+                    operId=""
+                 },
+                new   t_sys_grid_column_setting
+                {
+                          flag="JCQueryGrid",
+                        field="oper_id",
+                        title="操作员",
+                        width=80,
+                        align="left",
+                        halign="center",
+                        formatter="",
+                        editor="",
+                        sortable="1",
+                        hidden="0",
+                        checkbox="0",
+                        isPrint="1",
+                        styler="",
+                    orderIndex=3,
+                    editable="",
+                    operId=""
+                },
+                new   t_sys_grid_column_setting
+                {
+                          flag="JCQueryGrid",
+                        field="oper_date",
+                        title="操作日期",
+                        width=100,
+                        align="left",
+                        halign="center",
+                        formatter="date",
+                        editor="",
+                        sortable="1",
+                        hidden="0",
+                        checkbox="0",
+                        isPrint="1",
+                        styler="",
+                    orderIndex=4,
+                    editable="",
+                    operId=""
+                },
+                new   t_sys_grid_column_setting
+                {
+                          flag="JCQueryGrid",
+                        field="confirm_manName",
+                        title="审核人",
+                        width=100,
+                        align="left",
+                        halign="center",
+                        formatter="",
+                        editor="",
+                        sortable="1",
+                        hidden="0",
+                        checkbox="0",
+                        isPrint="1",
+                        styler="",
+                    orderIndex=5,
+                    editable="",
+                    operId=""
+                },
+                new   t_sys_grid_column_setting
+                {
+                          flag="JCQueryGrid",
+                        field="work_date",
+                        title="审核日期",
+                        width=100,
+                        align="left",
+                        halign="center",
+                        formatter="date",
+                        editor="",
+                        sortable="1",
+                        hidden="0",
+                        checkbox="0",
+                        isPrint="1",
+                        styler="",
+                    orderIndex=6,
+                    editable="",
+                    operId=""
+                },
+                new   t_sys_grid_column_setting
+                {
+                          flag="JCQueryGrid",
+                        field="memo",
+                        title="备注",
+                        width=150,
+                        align="left",
+                        halign="center",
+                        formatter="",
+                        editor="",
+                        sortable="1",
+                        hidden="0",
+                        checkbox="0",
+                        isPrint="1",
+                        styler="",
+                    orderIndex=7,
+                    editable="",
+                    operId=""
+                },
+
+        };
+        }
+    }
+}

@@ -1,0 +1,144 @@
+using JALVINO.XN6.Entity;
+using System.Collections.Generic;
+
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+    /// <summary>
+    /// First variant of the branch sales ranking by item. Its last column, rate, is the share of
+    /// sales amount.
+    /// </summary>
+    public class RptBranchSaleRankForGoodsOne : IColumnSettings
+    {
+        /// <summary>
+        /// Sortable, hidden and isPrint are all left as "", so no flag is set explicitly for these
+        /// columns.
+        /// </summary>
+        public List<t_sys_grid_column_setting> Get()
+        {
+            // Six columns, with orderIndex from 0 to 5. All of them are left-aligned, including
+            // the numeric quantity, amount and percent columns.
+            List<t_sys_grid_column_setting> list = new List<t_sys_grid_column_setting>()
+            {
+                new t_sys_grid_column_setting
+            {
+                // The flag "RptBranchSaleRankDetailForGoods" is shared with
+                // RptBranchSaleRankForGoodsTwo, so the two layouts cannot be told apart by flag
+                // alone.
+                flag="RptBranchSaleRankDetailForGoods",
+                field="item_no",
+                title="商品货号",
+                width=90,
+                align="left",
+                halign="center",
+                formatter="",
+                editor="",
+                sortable="",
+                hidden="",
+                checkbox="",
+                isPrint="",
+                styler="",
+                orderIndex=0,
+                editable="",
+                operId="",
+            },
+                new t_sys_grid_column_setting
+            {
+                flag="RptBranchSaleRankDetailForGoods",
+                field="item_name",
+                title="商品名称",
+                width=120,
+                align="left",
+                halign="center",
+                formatter="",
+                editor="",
+                sortable="",
+                hidden="",
+                checkbox="",
+                isPrint="",
+                styler="",
+                orderIndex=1,
+                editable="",
+                operId="",
+            },
+                 new t_sys_grid_column_setting
+            {
+                flag="RptBranchSaleRankDetailForGoods",
+                field="sale_qty",
+                title="消费数量",
+                width=110,
+                align="left",
+                halign="center",
+                formatter="qty",
+                editor="",
+                sortable="",
+                hidden="",
+                checkbox="",
+                isPrint="",
+                styler="",
+                orderIndex=2,
+                editable="",
+                operId="",
+            },
+                  new t_sys_grid_column_setting
+            {
+                flag="RptBranchSaleRankDetailForGoods",
+                field="sale_amt",
+                title="销售金额",
+                width=110,
+                align="left",
+                halign="center",
+                formatter="amount",
+                editor="",
+                sortable="",
+                hidden="",
+                checkbox="",
+                isPrint="",
+                styler="",
+                orderIndex=3,
+                editable="",
+                operId="",
+            },
+                  new t_sys_grid_column_setting
+            {
+                flag="RptBranchSaleRankDetailForGoods",
+                field="avg_profit_amt",
+                title="毛利",
+                width=100,
+                align="left",
+                halign="center",
+                formatter="amount",
+                editor="",
+                sortable="",
+                hidden="",
+                checkbox="",
+                isPrint="",
+                styler="",
+                orderIndex=4,
+                editable="",
+                operId="",
+            },
+                   new t_sys_grid_column_setting
+            {
+                flag="RptBranchSaleRankDetailForGoods",
+                field="rate",
+                title="金额占比",
+                width=60,
+                align="left",
+                halign="center",
+                formatter="percent",
+                editor="",
+                sortable="",
+                hidden="",
+                checkbox="",
+                isPrint="",
+                styler="",
+                orderIndex=5,
+                editable="",
+                operId="",
+            }
+            };
+            // This layout differs from the Two variant only in the caption of the rate column.
+            return list;
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using JALVINO.XN6.Application.Col.ColumnSetting;
+using JALVINO.XN6.Entity;
+using System.Collections.Generic;
+
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+    public class RptConsignmentQueryBatchDelivery : IColumnSettings
+    {
+        public List<t_sys_grid_column_setting> Get()
+        {
+            List<t_sys_grid_column_setting> list = new List<t_sys_grid_column_setting>()
+            { 
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchDelivery", field="branch_no", title="机构编码", width=80, align="left", halign="center", formatter="", editor="", sortable="1", hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=0, editable="", operId="" },
+	            new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="branch_name",title="机构名称",width=120,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=0, editable="", operId=""},
+	            new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="supcust_no",title="供应商编码",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="",orderIndex=0,editable="" ,operId=""},
+	            new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="supcust_name",title="供应商名称",width=120,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="",orderIndex=1,editable="", operId=""},
+	            new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="item_no",title="货号",width=110,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0",checkbox="", isPrint="1", styler="", orderIndex=2,editable="" ,operId=""},
+	            new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="item_name",title="品名",width=150,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0",checkbox="", isPrint="1", styler="", orderIndex=3,editable="" ,operId=""},
+	            new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="out_qty",title="出库数量",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0",checkbox="",styler="",isPrint="1",orderIndex=4, editable="" ,operId=""},
+	            new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="out_price",title="出库价格",width=80,align="right",halign="center",formatter="price",editor="",sortable="1",hidden="0",checkbox="",styler="",isPrint="1",orderIndex=5, editable="" ,operId=""},
+				new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="out_amt",title="出库金额",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="",orderIndex=6,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="flow_no",title="业务单号",width=150,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="",orderIndex=8,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="batch_no",title="批次号",width=160,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="",orderIndex=9,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="supcust_sale_way",title="经营方式",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=10,editable="" ,operId=""},
+	            new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="oper_date",title="入库日期",width=160,align="left",halign="center",formatter="datetime",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=11,editable="" ,operId=""},
+                new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="trans_no",title="业务类型",width=80,align="left",halign="center",formatter="transNo",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=12,editable="" ,operId=""},
+				new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="tot_date",title="结算日期",width=160,align="left",halign="center",formatter="datetime",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=13,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="cost_amt",title="成本金额",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=14,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="avg_profit_amt",title="毛利",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=15,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="avg_rate",title="毛利率",width=80,align="right",halign="center",formatter="percent",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=16,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="item_clsno",title="类别编码",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=17,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="item_clsname",title="类别名称",width=120,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=18,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="purchase_spec",title="进货规格",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=19,editable="" ,operId=""},
+                new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="unit_no",title="单位",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=20,editable="" ,operId=""},
+                new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="item_size",title="规格",width=80,align="right",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=21,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="product_area",title="产地",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=22,editable="" ,operId=""},
+            	new t_sys_grid_column_setting { flag="RptConsignmentQueryBatchDelivery",field="purchase_tax",title="进项税",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1",styler="",orderIndex=23,editable="" ,operId=""}
+            };
+            return list;
+        }
+    }
+	
+	public class RptConsignmentQueryBatchInvoicing : IColumnSettings
+    {
+        public List<t_sys_grid_column_setting> Get()
+        {
+            List<t_sys_grid_column_setting> list = new List<t_sys_grid_column_setting>()
+            {
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="branch_no",title="机构编码",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=0, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="branch_name",title="机构名称",width=120,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=1, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="supcust_no",title="供应商编码",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=2, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="supcust_name",title="供应商名称",width=120,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=3, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="item_clsno",title="类别编码",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=4, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="item_clsname",title="类别名称",width=120,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=5, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="item_no",title="货号",width=110,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="", isPrint="1", styler="", orderIndex=6, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="item_name",title="品名",width=150,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="", isPrint="1", styler="", orderIndex=7, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="batch_no",title="批次号",width=160,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=8, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="oper_date",title="日期",width=160,align="left",halign="center",formatter="datetime",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=9, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="settle_qty",title="结存数量",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=10, editable="", operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="settle_price",title="结存单价",width=80,align="right",halign="center",formatter="price",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=11, editable="", operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="settle_amt",title="结存金额",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=12, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="in_qty",title="入库数量",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=13, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="in_amt",title="入库金额",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=14, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="out_qty",title="出库数量",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=15, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="out_amt",title="出库金额",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=16, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="sale_qty",title="销售数量",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=17, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="sale_amt",title="销售金额",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=18, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="cost_amt",title="成本金额",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=19, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="avg_profit_amt",title="毛利",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=20, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="avg_rate",title="毛利率",width=80,align="right",halign="center",formatter="percent",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=21, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="mo_qty",title="调出数量",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=22, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="mo_amt",title="调出金额",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=23, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="ro_qty",title="更正数量",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=24, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="ro_amt",title="更正金额",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=25, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="trans_no",title="业务类型",width=80,align="left",halign="center",formatter="transNo",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=26, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="supcust_sale_way",title="经营方式",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=27, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="purchase_spec",title="进货规格",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=28, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="unit_no",title="单位",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=29, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="item_size",title="规格",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=30, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="product_area",title="产地",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=31, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="purchase_tax",title="进项税",width=80,align="right",halign="center",formatter="amount",editor="",sortable="1",hidden="0", checkbox="0", isPrint="1", styler="", orderIndex=32, editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="dx_settle_qty",title="代销应结",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", styler="", isPrint="1",orderIndex=33,editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="dx_unsettle_qty",title="代销未结",width=80,align="right",halign="center",formatter="qty",editor="",sortable="1",hidden="0", checkbox="0", styler="", isPrint="1",orderIndex=34,editable="",operId=""},
+                new t_sys_grid_column_setting{ flag="RptConsignmentQueryBatchInvoicing",field="paid_flag",title="状态",width=80,align="left",halign="center",formatter="paidFlag",editor="",sortable="1",hidden="0", checkbox="0",  isPrint="1", styler="", orderIndex=35,editable="",operId="" }
+
+            };
+            return list;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Entity;
+
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+    /// <summary>
+    /// Default grid columns for the purchase summary by supplier: sup_no and sup_name as keys, then
+    /// the same seven numeric columns as the store and document layouts.
+    /// </summary>
+    public class RptPurSummarySupAnalyze : IColumnSettings
+    {
+        #region IColumnSettings 成员
+
+        /// <summary>
+        /// Each call returns a new list with nine entries.
+        /// </summary>
+        public List<t_sys_grid_column_setting> Get()
+        {
+            // orderIndex skips 2, the same as the store and document layouts. The flag must match
+            // the class name. The caption here differs from the sup_no caption in the item layout.
+            // cellCss "ggCss" is set only on purchase_amt, back_amt and send_qty.
+            List<t_sys_grid_column_setting> gridColumnSettingList = new List<t_sys_grid_column_setting>
+            {
+            new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "sup_no", title = "供应商编码", width = 120, align = "left", halign = "center", formatter = "", editor = "", sortable = "1", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 0, editable = "", operId = "",},
+	          new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "sup_name", title = "供应商名称", width = 140, align = "left", halign = "center", formatter = "", editor = "", sortable = "1", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 1, editable = "", operId = "",},
+	          new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "purchase_qty", title = "采购数量", width = 90, align = "right", halign = "center", formatter = "qty", editor = "", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 3, editable = "", operId = "",},
+	          new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "purchase_amt", title = "采购金额", width = 120, align = "right", halign = "center", formatter = "amt", editor = "", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 4, editable = "", operId = "",cellCss = "ggCss"},
+	          new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "back_qty", title = "退货数量", width = 90, align = "right", halign = "center", formatter = "qty", editor = "", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 5, editable = "", operId = "",},
+	          new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "back_amt", title = "退货金额", width = 120, align = "right", halign = "center", formatter = "amt", editor = "", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 6, editable = "", operId = "",cellCss = "ggCss"},
+	          new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "send_qty", title = "赠送数量", width = 90, align = "right", halign = "center", formatter = "qty", editor = "", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 7, editable = "", operId = "",cellCss = "ggCss"},
+	          new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "tax_amt", title = "税额", width = 120, align = "right", halign = "center", formatter = "amt", editor = "", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 8, editable = "", operId = "",},
+	          new t_sys_grid_column_setting {flag = "RptPurSummarySupAnalyze", field = "without_tax_amt", title = "不含税金额", width = 120, align = "right", halign = "center", formatter = "amt", editor = "", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 9, editable = "", operId = "",},
+            };
+
+            // The list always holds nine columns, none hidden and all printable.
+            return gridColumnSettingList;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Entity;
+
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+    /// <summary>
+    /// Column layout for the coupon sharing detail report by store. Entries use the flag
+    /// "RptSettleSharingBranchDetail", and unlike the daily report they also set editable, which is
+    /// empty here.
+    /// </summary>
+    public class RptSettleSharingBranchDetail : IColumnSettings
+    {
+        /// <summary>
+        /// Returns a new list on every call. orderIndex runs from 0 to 8 without gaps.
+        /// </summary>
+        public List<t_sys_grid_column_setting> Get()
+        {
+            // preferential_amt is the only column whose sortable is empty rather than "0".
+            // share_rate uses the "amount" formatter even though its caption says it can hold
+            // either a ratio or an amount.
+            List<t_sys_grid_column_setting> Columns = new List<t_sys_grid_column_setting>()
+            {
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="branch_no",title="门店编号",width=100,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=0,editable="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="branch_name",title="门店名称",width=130,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=1,editable="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="cert_type",title="券类型",width=100,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=2,editable="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="flow_no",title="前台单据号",width=155,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=3,editable="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="giftcert_no",title="券号",width=140,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=4,editable="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="preferential_amt",title="优惠券优惠金额",width=110,align="right",halign="center",formatter="amount",editor="",sortable="",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=5,editable="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="share_type",title="分摊类型",width=100,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=6,editable="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="share_rate",title="比例/金额",width=100,align="right",halign="center",formatter="amount",editor="",sortable="0",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=7,editable="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSettleSharingBranchDetail",field="share_amt",title="分摊金额",width=100,align="right",halign="center",formatter="amount",editor="",sortable="0",hidden="0",checkbox="",isPrint = "1",styler="",orderIndex=8,editable="",operId=""}
+            };
+            // Every column has hidden "0" and isPrint "1", so all of them show on screen and all
+            // of them print.
+            return Columns;
+        }
+    }
+}

@@ -1,0 +1,238 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Entity;
+using JALVINO.XN6.Infrastructure.BaseService;
+using JALVINO.XN6.Infrastructure;
+using JALVINO.XN6.Application.Core;
+using JALVINO.XN6.Service.CloudVip.HttpClient;
+using JALVINO.XN6.Service.CloudVip;
+
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+    public class RptVipFenxiaoTichengQueryTicheng : IColumnSettings
+    {
+        public List<t_sys_grid_column_setting> Get()
+        {
+
+            List<t_sys_grid_column_setting> list = new List<t_sys_grid_column_setting>()
+            {
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "branch_no",
+                    title = "分店编码",
+                    width = 80,
+                    align = "left",
+                    halign = "center",
+                    formatter = "",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 0,
+                    editable="",
+                    operId=""
+                },
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "branch_name",
+                    title = "分店名称",
+                    width = 120,
+                    align = "left",
+                    halign = "center",
+                    formatter = "",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 1,
+                    editable="",
+                    operId=""
+                },
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "card_id",
+                    title = "会员ID",
+                    width = 80,
+                    align = "left",
+                    halign = "center",
+                    formatter = "",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 2,
+                    editable="",
+                    operId=""
+                },
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "card_no",
+                    title = "会员卡号",
+                    width = 120,
+                    align = "left",
+                    halign = "center",
+                    formatter = "",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 3,
+                    editable="",
+                    operId=""
+                },
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "vip_name",
+                    title = "会员名称",
+                    width = 150,
+                    align = "left",
+                    halign = "center",
+                    formatter = "",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 4,
+                    editable="",
+                    operId=""
+                },
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "card_type",
+                    title = "卡等级",
+                    width = 110,
+                    align = "left",
+                    halign = "center",
+                    formatter = "",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 5,
+                    editable="",
+                    operId=""
+                },
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "sale_qty",
+                    title = "销售数量",
+                    width = 90,
+                    align = "right",
+                    halign = "center",
+                    formatter = "qty",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 6,
+                    editable="",
+                    operId=""
+                },
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "sale_amt",
+                    title = "销售金额",
+                    width = 90,
+                    align = "right",
+                    halign = "center",
+                    formatter = "amount",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 7,
+                    editable="",
+                    operId=""
+                },
+                 new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "deduct_rate",
+                    title = "提成占比",
+                    width = 80,
+                    align = "left",
+                    halign = "center",
+                    formatter = "percent",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 9,
+                    editable="",
+                    operId=""
+                },
+                new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "deduct_amt",
+                    title = "提成金额",
+                    width = 90,
+                    align = "right",
+                    halign = "center",
+                    formatter = "amount",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    styler = "",
+                    orderIndex = 10,
+                    editable="",
+                    operId=""
+                },
+                 new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "up_father1_deduct_amt",
+                    title = "一级分销提成",
+                    width = 90,
+                    align = "right",
+                    halign = "center",
+                    formatter = "amount",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    editable="",
+                    styler = "",
+                    orderIndex = 11,
+                    operId=""
+                },
+                 new t_sys_grid_column_setting(){
+                    flag = "RptVipFenxiaoTichengQueryTicheng",
+                    field = "up_father2_deduct_amt",
+                    title = "二级分销提成",
+                    width = 90,
+                    align = "right",
+                    halign = "center",
+                    formatter = "amount",
+                    editor = "",
+                    sortable = "1",
+                    hidden = "0",
+                    checkbox = "0",
+                    isPrint="1",
+                    editable="",
+                    styler = "",
+                    orderIndex = 12,
+                    operId=""
+                },
+        };
+            return list;
+        }
+    }
+}

@@ -1,0 +1,288 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Entity;
+using JALVINO.XN6.Infrastructure;
+using Newtonsoft.Json;
+using JALVINO.XN6.Application.Service.ColumnSetting;
+using JALVINO.XN6.Application.Core;
+
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+    /// <summary>
+    /// Default column layout for the customer ranking by quantity. It shows customer code and name,
+    /// subtotals, tax, sales, returns, gift quantities and amounts, and margin rate.
+    /// </summary>
+    public class RptWholesaleRankingByNum: IColumnSettings
+    {
+        /// <summary>
+        /// Returns thirteen newly built entries on each call. Callers may reorder or edit the list
+        /// without affecting later calls, and the result is never null or empty.
+        /// </summary>
+        public List<t_sys_grid_column_setting> Get()
+            {
+                // orderIndex rises with list position: 0 to 11 consecutively, then 14 for
+                // profit_per. 12 and 13 stay free for columns placed before the margin rate
+                // without renumbering.
+                List<t_sys_grid_column_setting> rls = new List<t_sys_grid_column_setting>()
+                {
+				   new t_sys_grid_column_setting{
+														// Every entry carries this flag, equal to the class
+														// name. The two customer columns, sub_amt_tax,
+														// return_qty, return_amt and profit_per are not
+														// sortable; all others are. Widths are 90 except
+														// sup_name (120) and sub_amt_tax (100), 1,210 in
+														// all.
+														flag = "RptWholesaleRankingByNum",
+														field = "supcust_no",
+														title = "客户编码",
+														width = 90,
+														align = "left",
+														halign = "center",
+														formatter = "",
+														editor = "",																
+														sortable = DefineValue.No,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 0,
+														editable = "",
+														operId = ""
+
+													  },
+					new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "sup_name",
+														title = "客户名称",
+														width = 120,
+														align = "left",
+														halign = "center",
+														formatter = "",
+														editor = "",																
+														sortable = DefineValue.No,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 1,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "sub_qty",
+														title = "小计数量",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "qty",
+														editor = "",																
+														sortable = DefineValue.Yes,
+														hidden = DefineValue.No,
+														checkbox = "",
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 2,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "sml_amt",
+														title = "小计金额",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "amount",
+														editor = "",																
+														sortable = DefineValue.Yes,
+														hidden = DefineValue.No,
+														checkbox = "",
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 3,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "sub_amt_tax",
+														title = "不含税售价金额",
+														width = 100,
+														align = "right",
+														halign = "center",
+														formatter = "amount",
+														editor = "",																
+														sortable = DefineValue.No,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 4,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "total_tax",
+														title = "税额",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "amount",
+														editor = "",																
+														sortable = DefineValue.Yes,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 5,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "real_qty",
+														title = "销售数量",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "qty",
+														editor = "",																
+														sortable = DefineValue.Yes,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 6,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "sub_amt",
+														title = "销售金额",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "amount",
+														editor = "",																
+														sortable = DefineValue.Yes,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 7,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "return_qty",
+														title = "退货数量",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "qty",
+														editor = "",																
+														sortable = DefineValue.No,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 8,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "return_amt",
+														title = "退货金额",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "amount",
+														editor = "",																
+														sortable = DefineValue.No,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint =DefineValue.Yes,
+														styler = "",
+														orderIndex = 9,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "send_qty",
+														title = "赠送数量",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "qty",
+														editor = "",																
+														sortable = DefineValue.Yes,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint =DefineValue.Yes,
+														styler = "",
+														orderIndex = 10,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "send_amt",
+														title = "赠送金额",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "amount",
+														editor = "",																
+														sortable = DefineValue.Yes,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 11,
+														editable = "",
+														operId = ""
+
+													  },
+                                    new t_sys_grid_column_setting{
+														flag = "RptWholesaleRankingByNum",
+														field = "profit_per",
+														title = "毛利率",
+														width = 90,
+														align = "right",
+														halign = "center",
+														formatter = "profitRate",
+														editor = "",																
+														sortable = DefineValue.No,
+														hidden = DefineValue.No,
+														checkbox = DefineValue.No,
+														isPrint = DefineValue.Yes,
+														styler = "",
+														orderIndex = 14,
+														editable = "",
+														operId = ""
+
+													  }
+		       };
+               // Fields, titles, widths, formatters and flags here match RptWholesaleRankingByAmt
+               // entry for entry, differing only in flag. Edits to one list must be repeated in
+               // the other to keep the two rankings alike. The ranking order itself is not set in
+               // this list.
+               return rls;
+      }
+    }
+}

@@ -1,0 +1,5 @@
+using JALVINO.XN6.Entity;
+
+namespace JALVINO.XN6.Application.Col.ColumnSetting
+{
+}

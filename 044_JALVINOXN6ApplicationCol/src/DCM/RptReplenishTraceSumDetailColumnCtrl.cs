@@ -1,0 +1,50 @@
+using JALVINO.XN6.Domain.Admin.Contract;
+using JALVINO.XN6.Domain.Admin.Implement;
+using JALVINO.XN6.Entity;
+using JALVINO.XN6.Infrastructure;
+using System.Collections.Generic;
+
+namespace JALVINO.XN6.Application.Col.DCM
+{
+    /// <summary>
+    /// 要货跟踪汇总表--明细弹窗
+    /// </summary>
+    public class RptReplenishTraceSumDetailColumnCtrl : IGridColumnCtrl
+    {
+        /// <summary>
+        /// The latest purchase price uses the "price" formatter. It is shown for the full price
+        /// right or the purchase right, and not for a sales right alone.
+        /// </summary>
+        public void DealColumnsWithOperRights(string operId, List<t_sys_grid_column_setting> cols)
+        {
+            t_sys_grid_column_setting colPrice = new t_sys_grid_column_setting()
+            {
+                flag = "RptReplenishTraceSumDetail",
+                field = "price",
+                title = "最新进价",
+                width = 90,
+                align = "right",
+                halign = "center",
+                formatter = "price",
+                editor = "",
+                sortable = "1",
+                hidden = "0",
+                checkbox = "0",
+                isPrint = "1",
+                styler = "",
+                orderIndex = 5,
+                operId = ""
+            };
+
+            
+            OperGrantService opergrantService = new OperGrantService();
+            List<PriceGrantType> priceGrantTypes = opergrantService.GetPriceRights(operId);
+            // The else ensures the column is added at most once even with both rights.
+            if(priceGrantTypes.Contains(PriceGrantType.HavePriceRight)) {//有查看成本价权限
+                cols.Add(colPrice);
+            } else if(priceGrantTypes.Contains(PriceGrantType.HavePurchaseRight)) {//有查看进价
+                cols.Add(colPrice);
+            }
+        }
+    }
+}

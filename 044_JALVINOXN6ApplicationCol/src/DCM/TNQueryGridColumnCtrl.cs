@@ -1,0 +1,33 @@
+using JALVINO.XN6.Domain.Admin.Contract;
+using JALVINO.XN6.Domain.Admin.Implement;
+using JALVINO.XN6.Entity;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace JALVINO.XN6.Application.Col.DCM
+{
+    /// <summary>
+    /// Adds the TN query sheet amount according to price rights.
+    /// </summary>
+    public class TNQueryGridColumnCtrl : IGridColumnCtrl
+    {
+        public void DealColumnsWithOperRights(string operId, List<t_sys_grid_column_setting> cols)
+        {
+            t_sys_grid_column_setting _sheet_amt = new t_sys_grid_column_setting() { flag = "TNQueryGrid", field = "sheet_amt", title = "单据金额", width = 93, align = "right", halign = "center", formatter = "amount", editor = "", sortable = "1", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 5, operId = "" };
+
+            OperGrantService grantService = new OperGrantService();
+            List<PriceGrantType> grantTypes = grantService.GetPriceRights(operId);
+            // Full price right or retail viewing adds sheet_amt. With neither, the column is
+            // absent.
+            if (grantTypes.Contains(PriceGrantType.price))//允许传价
+            {
+                cols.Add(_sheet_amt);
+            }
+            else if (grantTypes.Contains(PriceGrantType.seeRetailPrice))//仅允许查看零售价
+            {
+                cols.Add(_sheet_amt);
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using JALVINO.XN6.Domain.Admin.Contract;
+using JALVINO.XN6.Domain.Admin.Implement;
+using JALVINO.XN6.Domain.DCM.Implement;
+using JALVINO.XN6.Entity;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace JALVINO.XN6.Application.Col.DCM
+{
+    /// <summary>
+    /// Detail grid for TO sheets. Price columns depend on the transfer-price right.
+    /// </summary>
+    public class TOGridColumnCtrl : BaseGridColumnCtrl
+    {
+        public override void DealColumnsWithOperRights(string operId, List<t_sys_grid_column_setting> cols)
+        {
+            base.DealColumnsWithOperRights(operId, cols);
+            DOSetting setting = new DOSetting();
+
+            //价格权限
+            OperGrantService grantService = new OperGrantService();
+           // Editable price column. Any operator allowed to see it can also edit it.
+           t_sys_grid_column_setting _price = new t_sys_grid_column_setting() { flag = "TOGrid", field = "price", title = "配送价", width = 75, align = "right", halign = "center", formatter = "price", editor = "edPriceNumber", editable = "1", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 9, operId = "" };
+            t_sys_grid_column_setting _sub_amt = new t_sys_grid_column_setting() { flag = "TOGrid", field = "sub_amt", title = "金额", width = 86, align = "right", halign = "center", formatter = "amount", editor = "edNumberFormatSpan", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 10, operId = "" };
+
+            List<PriceGrantType> grantTypes = grantService.GetPriceRights(operId);
+            // Full price right or seeMedInPrice adds price and amount. The retail right alone adds
+            // neither.
+            if (grantTypes.Contains(PriceGrantType.price))//允许传价
+            {
+                 cols.Add(_price);
+                 cols.Add(_sub_amt);
+            }
+            else if (grantTypes.Contains(PriceGrantType.seeMedInPrice))//仅允许查看调出价
+            {
+                 cols.Add(_price);
+                 cols.Add(_sub_amt);
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using JALVINO.XN6.Application.Core;
+using System.Collections.Generic;
+
+namespace JALVINO.XN6.Application.Col.PrintSetting
+{
+    /// <summary>
+    /// Yearly branch sales-target layout. It matches the monthly one except that it reads yearamt
+    /// and yearper in place of monthamt and monthper.
+    /// </summary>
+    public class RptBranchTargetAtBranchYear : IPrintSettings
+    {
+        /// <summary>
+        /// Returns a new six-column list on each call.
+        /// </summary>
+        public List<PrintGridColumnDTO> Get()
+        {
+            // yearper has no formatter name, so the rate is printed as the row supplies it. Only
+            // the target and achieved amounts use "amount".
+            List<PrintGridColumnDTO> list = new List<PrintGridColumnDTO>() 
+            {
+                new PrintGridColumnDTO() { temp_no = -1 ,field ="year_month", title="期间", hidden=false, width =80, orderIndex=0, align="left" ,halign="center",formatter="", sum="0"},
+new PrintGridColumnDTO() { temp_no = -1 ,field ="code_id", title="分店编码", hidden=false, width =80, orderIndex=1, align="left" ,halign="center",formatter="", sum="0"},
+new PrintGridColumnDTO() { temp_no = -1 ,field ="codeName", title="分店名称", hidden=false, width =130, orderIndex=2, align="left" ,halign="center",formatter="", sum="0"},
+new PrintGridColumnDTO() { temp_no = -1 ,field ="targetamt", title="目标销售金额", hidden=false, width =120, orderIndex=3, align="right" ,halign="center",formatter="amount", sum="0"},
+new PrintGridColumnDTO() { temp_no = -1 ,field ="yearamt", title="已完成销售额", hidden=false, width =120, orderIndex=4, align="right" ,halign="center",formatter="amount", sum="0"},
+new PrintGridColumnDTO() { temp_no = -1 ,field ="yearper", title="销售额完成率", hidden=false, width =120, orderIndex=5, align="right" ,halign="center",formatter="", sum="0"},
+            };
+            // The columns are ordered 0 to 5 in the same sequence as the list.
+            return list;
+        }
+    }
+}

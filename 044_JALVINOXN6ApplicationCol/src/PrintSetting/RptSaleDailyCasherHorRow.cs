@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Application.Core;
+
+namespace JALVINO.XN6.Application.Col.PrintSetting
+{
+    /// <summary>
+    /// Default layout for the daily cashier sales summary: region, store and cashier columns.
+    /// </summary>
+    public class RptSaleDailyCasherHorRow : IPrintSettings
+    {
+        /// <summary>
+        /// All six columns are left-aligned text at width 150 with orderIndex 0 to 5.
+        /// </summary>
+        public List<PrintGridColumnDTO> Get()
+        {
+            // Other columns are not listed here, so only these six have defaults.
+            List<PrintGridColumnDTO> result = new List<PrintGridColumnDTO>() {
+                new PrintGridColumnDTO() { temp_no = -1 ,field = "branch_clsno" ,  title = "区域编码",hidden = false,width = 150, orderIndex = 0,align = "left",halign="center", formatter = "",	sum = "0" },
+                new PrintGridColumnDTO() { temp_no = -1 ,field = "branch_clsname" ,  title = "区域名称",hidden = false,width = 150, orderIndex = 1,align = "left",halign="center", formatter = "",	sum = "0" },
+                new PrintGridColumnDTO() { temp_no = -1 ,field = "branch_no" ,  title = "分店编码",hidden = false,width = 150, orderIndex = 2,align = "left",halign="center", formatter = "",	sum = "0" },
+                new PrintGridColumnDTO() { temp_no = -1 ,field = "branch_name" ,  title = "分店名称",hidden = false,width = 150, orderIndex = 3,align = "left",halign="center", formatter = "",	sum = "0" },
+                new PrintGridColumnDTO() { temp_no = -1 ,field = "oper_id" ,  title = "收银员编码",hidden = false,width = 150, orderIndex = 4,align = "left",halign="center", formatter = "",	sum = "0" },
+                new PrintGridColumnDTO() { temp_no = -1 ,field = "oper_name" ,  title = "收银员名称",hidden = false,width = 150, orderIndex = 5,align = "left",halign="center", formatter = "",	sum = "0" }
+            };
+
+            return result;
+        }
+    }
+}

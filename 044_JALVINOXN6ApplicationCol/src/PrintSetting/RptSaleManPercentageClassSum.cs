@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Application.Core;
+using JALVINO.XN6.Infrastructure;
+using JALVINO.XN6.Application.Core.Validation;
+using JALVINO.XN6.Entity;
+using JALVINO.XN6.Domain.Core.Models;
+using JALVINO.ISHOP.Tools;
+
+namespace JALVINO.XN6.Application.Col.PrintSetting
+{
+ /// <summary>
+ /// Column layout for the salesperson commission summary grouped by item category. Each entry pairs
+ /// a data field with its caption, width, position, alignment and number format. The field names
+ /// must match the columns of the report's result rows, or the column prints empty.
+ /// </summary>
+ public   class RptSaleManPercentageClassSum:IPrintSettings
+    {
+
+        /// <summary>
+        /// Builds a new list on every call, so a caller can reorder, hide or resize the columns it
+        /// gets back without changing the layout other callers receive.
+        /// </summary>
+        public List<PrintGridColumnDTO> Get()
+        {
+            // Columns are listed in orderIndex order, 0 through 16. Text columns are left-aligned
+            // and numeric columns right-aligned, while every header is centred. Quantities use the
+            // qty formatter, money uses amount and the two ratios use percent.
+            return new List<PrintGridColumnDTO>()
+                {
+               new PrintGridColumnDTO()
+                {
+                    // temp_no is -1 and sum is "0" on every column here, and both values are the
+                    // same throughout these layouts.
+                    temp_no=-1,field="branch_no",title="分店编码",width=80,hidden=false,orderIndex=0,formatter="",align="left",halign="center",sum="0"},
+                    new PrintGridColumnDTO(){temp_no=-1,field="branch_name",title="分店名称",width=80,hidden=false,orderIndex=1,formatter="",align="left",halign="center",sum="0"},
+                    new PrintGridColumnDTO(){temp_no=-1,field="sale_man",title="营业员编号",width=80,hidden=false,orderIndex=2,formatter="",align="left",halign="center",sum="0"} ,
+                   new PrintGridColumnDTO(){temp_no=-1,field="item_clsno",title="类别编号",width=80,hidden=false,orderIndex=3,formatter="",align="left",halign="center",sum="0"},
+                    new PrintGridColumnDTO(){temp_no=-1,field="item_clsname",title="类别名称",width=80,hidden=false,orderIndex=4,formatter="",align="left",halign="center",sum="0"},
+                    new PrintGridColumnDTO(){temp_no=-1,field="sale_name",title="营业员名称",width=80,hidden=false,orderIndex=5,formatter="",align="left",halign="center",sum="0"},
+                                       	new PrintGridColumnDTO(){temp_no=-1,field="sale_qty",title="销售数量",width=90,hidden=false,orderIndex=6,formatter="qty",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="send_qty",title="赠送数量",width=90,hidden=false,orderIndex=7,formatter="qty",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="return_qty",title="退货数量",width=90,hidden=false,orderIndex=8,formatter="qty",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="deduct_qty",title="提成数量",width=90,hidden=false,orderIndex=9,formatter="qty",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="sale_money",title="销售金额",width=90,hidden=false,orderIndex=10,formatter="amount",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="dpfm_amt",title="提成总金额",width=90,hidden=false,orderIndex=11,formatter="amount",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="rate",title="销售提成比率",width=90,hidden=false,orderIndex=12,formatter="percent",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="deduct_amt",title="销售提成金额",width=90,hidden=false,orderIndex=13,formatter="amount",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="break_amt",title="分成提成金额",width=90,hidden=false,orderIndex=14,formatter="amount",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="profit_amt",title="参考毛利",width=90,hidden=false,orderIndex=15,formatter="amount",align="right",halign="center",sum="0"},
+	                                  new PrintGridColumnDTO(){temp_no=-1,field="profit_rate",title="参考毛利率",width=90,hidden=false,orderIndex=16,formatter="percent",align="right",halign="center",sum="0"},
+	                             
+
+                                
+             
+                };
+
+
+        }
+
+
+    }
+}

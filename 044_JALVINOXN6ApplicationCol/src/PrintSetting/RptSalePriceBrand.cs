@@ -1,0 +1,40 @@
+using JALVINO.XN6.Application.Core;
+using System.Collections.Generic;
+
+namespace JALVINO.XN6.Application.Col.PrintSetting
+{
+    /// <summary>
+    /// Default layout for sales by price band within each brand. A row is one brand (item_brand and
+    /// item_brandname) in one price band (col_split).
+    /// </summary>
+    public class RptSalePriceBrand : IPrintSettings
+    {
+        /// <summary>
+        /// Returns a new list on every call.
+        /// </summary>
+        public List<PrintGridColumnDTO> Get()
+        {
+            // Amount, quantity and gross profit come first, then their shares and the profit rate,
+            // each share using "percent". item_count has hidden set to true and orderIndex 20,
+            // which places it after the visible columns (0 to 10) while leaving a gap. kb_sale_amt
+            // uses the "amount" formatter.
+            List<PrintGridColumnDTO> list = new List<PrintGridColumnDTO>(){ 
+            	
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "item_brand", title = "品牌编码", hidden = false, width = 80, orderIndex = 0, align = "left", halign = "center", formatter = "", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "item_brandname", title = "品牌名称", hidden = false, width = 80, orderIndex = 1, align = "left", halign = "center", formatter = "", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "col_split", title = "价格段", hidden = false, width = 80, orderIndex = 2, align = "left", halign = "center", formatter = "", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "sale_amt", title = "销售金额", hidden = false, width = 120, orderIndex = 3, align = "right", halign = "center", formatter = "amount", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "sale_qty", title = "销售数量", hidden = false, width = 120, orderIndex = 4, align = "right", halign = "center", formatter = "amount", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "avg_profit_amt", title = "毛利额", hidden = false, width = 120, orderIndex = 5, align = "right", halign = "center", formatter = "amount", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "sale_amt_rate", title = "金额占比", hidden = false, width = 120, orderIndex = 6, align = "right", halign = "center", formatter = "percent", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "sale_qty_rate", title = "数量占比", hidden = false, width = 120, orderIndex = 7, align = "right", halign = "center", formatter = "percent", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "avg_profit_amt_rate", title = "毛利占比", hidden = false, width = 120, orderIndex = 8, align = "right", halign = "center", formatter = "percent", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "profit_rate", title = "毛利率", hidden = false, width = 120, orderIndex = 9, align = "right", halign = "center", formatter = "percent", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "kb_sale_amt", title = "销售扣补金额", hidden = false, width = 120, orderIndex = 10, align = "right", halign = "center", formatter = "amount", sum = "0"},
+                     new PrintGridColumnDTO(){  temp_no = -1, field = "item_count", title = "商品数量", hidden = true, width = 120, orderIndex = 20, align = "right", halign = "center", formatter = "qty", sum = "0"}
+        	};
+        	       // Eleven visible columns plus the hidden item_count make twelve entries.
+        	       return list;
+        }
+    }
+}

@@ -1,0 +1,270 @@
+using JALVINO.XN6.Application.Core;
+using JALVINO.XN6.Application.Core.Interface;
+using System.Collections.Generic;
+/******* 代 码 描 述 *******/
+/********  类名：JALVINO.XN6.Application.Col.PrintSetting/RptVipBranchComseqAnalysisForHB
+ * 功 能：分店销售趋势分析(环比)打印
+*********************************/
+namespace JALVINO.XN6.Application.Col.PrintSetting
+{
+	/// <summary>
+	/// Print layout for the store sales trend report, month-on-month version. It has eighteen
+	/// columns: period, store code and store name, then four metric groups of current, prior and
+	/// rate.
+	/// </summary>
+	public class RptVipBranchComseqAnalysisForHB : IPrintSettings
+	{
+        /// <summary>
+        /// A fresh list is returned on each call, so changes a caller makes to it never reach other
+        /// callers.
+        /// </summary>
+        public List<PrintGridColumnDTO> Get()
+		{
+			// Every metric repeats the same pattern of current value, prior value under the field
+			// name with _last, and rate under the field name with _rate. Amounts and counts reach
+			// the width only when the rate stays last in its group.
+			List<PrintGridColumnDTO> Set = new List<PrintGridColumnDTO>()
+            {
+                new PrintGridColumnDTO()
+                {
+                    // The period column uses its own "period" formatter rather than the date
+                    // formatters used by other layouts.
+                    temp_no=-1,
+                    field="period",
+                    title="周期",
+                    hidden=false,
+                    width=100,
+                    orderIndex=0,
+                    align="left",
+                    halign="center",
+                    formatter="period",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="branch_no",
+                    title="分店编码",
+                    hidden=false,
+                    width=100,
+                    orderIndex=1,
+                    align="left",
+                    halign="center",
+                    formatter="",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="branch_name",
+                    title="分店名称",
+                    hidden=false,
+                    width=100,
+                    orderIndex=2,
+                    align="left",
+                    halign="center",
+                    formatter="",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_amount",
+                    title="当前销售金额",
+                    hidden=false,
+                    width=100,
+                    orderIndex=3,
+                    align="right",
+                    halign="center",
+                    formatter="amount",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_amount_last",
+                    title="同期销售金额",
+                    hidden=false,
+                    width=100,
+                    orderIndex=4,
+                    align="right",
+                    halign="center",
+                    formatter="amount",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_amount_rate",
+                    title="销售金额环比",
+                    hidden=false,
+                    width=100,
+                    orderIndex=5,
+                    align="right",
+                    halign="center",
+                    formatter="percent",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_qty",
+                    title="当前销售数量",
+                    hidden=false,
+                    width=100,
+                    orderIndex=6,
+                    align="right",
+                    halign="center",
+                    formatter="qty",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_qty_last",
+                    title="同期销售数量",
+                    hidden=false,
+                    width=100,
+                    orderIndex=7,
+                    align="right",
+                    halign="center",
+                    formatter="qty",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_qty_rate",
+                    title="销售数量环比",
+                    hidden=false,
+                    width=100,
+                    orderIndex=8,
+                    align="right",
+                    halign="center",
+                    formatter="percent",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_num",
+                    title="当前客单数",
+                    hidden=false,
+                    width=100,
+                    orderIndex=9,
+                    align="right",
+                    halign="center",
+                    formatter="qty",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_num_last",
+                    title="同期客单数",
+                    hidden=false,
+                    width=100,
+                    orderIndex=10,
+                    align="right",
+                    halign="center",
+                    formatter="qty",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_num_rate",
+                    title="客单数环比",
+                    hidden=false,
+                    width=100,
+                    orderIndex=11,
+                    align="right",
+                    halign="center",
+                    formatter="percent",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_price",
+                    title="当前客单价",
+                    hidden=false,
+                    width=100,
+                    orderIndex=12,
+                    align="right",
+                    halign="center",
+                    formatter="amount",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_price_last",
+                    title="同期客单价",
+                    hidden=false,
+                    width=100,
+                    orderIndex=13,
+                    align="right",
+                    halign="center",
+                    formatter="amount",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="cust_price_rate",
+                    title="客单价环比",
+                    hidden=false,
+                    width=100,
+                    orderIndex=14,
+                    align="right",
+                    halign="center",
+                    formatter="percent",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="vip_num",
+                    title="当前会员数",
+                    hidden=false,
+                    width=100,
+                    orderIndex=15,
+                    align="right",
+                    halign="center",
+                    formatter="qty",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="vip_num_last",
+                    title="同期会员数",
+                    hidden=false,
+                    width=100,
+                    orderIndex=16,
+                    align="right",
+                    halign="center",
+                    formatter="qty",
+                    sum="0"
+                },
+                new PrintGridColumnDTO()
+                {
+                    temp_no=-1,
+                    field="vip_num_rate",
+                    title="会员数环比",
+                    hidden=false,
+                    width=100,
+                    orderIndex=17,
+                    align="right",
+                    halign="center",
+                    formatter="percent",
+                    sum="0"
+                }
+			};
+			// Every column is 100 wide, so eighteen columns come to 1800 in total. Rates use the
+			// percent formatter and are never summed (sum "0").
+			return Set;
+		}
+	}
+}

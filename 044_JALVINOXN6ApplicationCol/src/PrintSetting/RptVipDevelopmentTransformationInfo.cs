@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Application.Core;
+
+namespace JALVINO.XN6.Application.Col.PrintSetting
+{
+   /// <summary>
+   /// Default print layout for the member detail list behind the growth and conversion report, with
+   /// one row per member.
+   /// </summary>
+   public class RptVipDevelopmentTransformationInfo:IPrintSettings
+    {
+       public List<PrintGridColumnDTO> Get()
+       {
+           // All date columns use the date formatter, not datetime, so only the day prints. These
+           // are birthday, the first three purchase dates, the last purchase date, and oper_date,
+           // which is headed as the card issue date. branch_name here is the store that issued the
+           // card. vip_sex is kept at width 50 because it holds a single short value.
+           List<PrintGridColumnDTO> datas = new List<PrintGridColumnDTO>()
+            {
+                new PrintGridColumnDTO { temp_no=-1, field="card_id",title="会员ID",hidden = false, width =100, orderIndex = 0, align = "left", halign = "center",formatter="",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="vip_name",title="会员姓名",hidden = false, width =100, orderIndex = 1, align = "left", halign = "center",formatter="",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="vip_sex",title="性别",hidden = false, width =50, orderIndex = 2, align = "left", halign = "center",formatter="",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="birthday",title="会员生日",hidden = false, width =80, orderIndex = 3, align = "left", halign = "center",formatter="date",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="mobile",title="手机",hidden = false, width =100, orderIndex = 4, align = "left", halign = "center",formatter="",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="live_place",title="居住地",hidden = false, width =100, orderIndex = 5, align = "left", halign = "center",formatter="",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="saledate_one",title="第一次消费",hidden = false, width =100, orderIndex = 6, align = "left", halign = "center",formatter="date",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="saledate_two",title="第二次消费",hidden = false, width =100, orderIndex = 7, align = "left", halign = "center",formatter="date",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="saledate_three",title="第三次消费",hidden = false, width =100, orderIndex = 8, align = "left", halign = "center",formatter="date",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="saledate_last",title="最后一次消费",hidden = false, width =100, orderIndex = 9, align = "left", halign = "center",formatter="date",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="branch_name",title="发卡门店",hidden = false, width =100, orderIndex = 10, align = "left", halign = "center",formatter="",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="oper_date",title="发卡日期",hidden = false, width =80, orderIndex = 11, align = "left", halign = "center",formatter="date",sum="0"},
+                new PrintGridColumnDTO { temp_no=-1, field="sale_name",title="营销员",hidden = false, width =100, orderIndex = 12, align = "left", halign = "center",formatter="",sum="0"}
+
+             };
+            return datas;
+       }
+    }
+}

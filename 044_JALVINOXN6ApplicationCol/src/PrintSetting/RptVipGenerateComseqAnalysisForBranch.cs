@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using JALVINO.XN6.Application.Core;
+
+namespace JALVINO.XN6.Application.Col.PrintSetting
+{
+    /// <summary>
+    /// Column layout for the same comparison grouped by store. Columns 0 to 13 repeat the age-band
+    /// layout field for field, with the key titles naming the store code and name. The member-count
+    /// triple that ends the age-band layout sits here at orderIndex 38 to 40, after the member and
+    /// non-member splits.
+    /// </summary>
+    public class RptVipGenerateComseqAnalysisForBranch : IPrintSettings
+    {
+        /// <summary>
+        /// Builds a fresh list on each call, so callers may change the returned columns without
+        /// affecting later calls. With 41 visible columns at width 100, the full grid is 4100 wide.
+        /// </summary>
+        public List<PrintGridColumnDTO> Get()
+        {
+            // orderIndex follows list position from 0 to 40. There are two key columns, then 13
+            // metrics as current, _last and _rate triples, so 2 + 13 × 3 = 41. Adding or removing
+            // a column means renumbering everything after it. Each member figure is paired with a
+            // non-member figure in adjacent triples: ticket counts at 14 to 19, sales amount at 20
+            // to 25, quantity at 26 to 31 and ticket price at 32 to 37. Non-member ticket counts
+            // use the nvip_ prefix, while the other non-member fields use notvip_. Every _rate
+            // column uses "percent". All columns have sum "0", temp_no -1 and centered headers.
+            // Codes and names are left-aligned with no formatter, and numeric columns are
+            // right-aligned.
+            List<PrintGridColumnDTO> list = new List<PrintGridColumnDTO> {
+                new PrintGridColumnDTO(){ temp_no = -1, field = "item_clsno", title= "分店编码", hidden = false , width= 100,orderIndex=0,align="left",halign="center",formatter="",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "item_clsname", title= "分店名称", hidden = false , width= 100,orderIndex=1,align="left",halign="center",formatter="",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_amount", title= "当前销售金额", hidden = false , width= 100,orderIndex=2,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_amount_last", title= "对比销售金额", hidden = false , width= 100,orderIndex=3,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_amount_rate", title= "销售金额比率", hidden = false , width= 100,orderIndex=4,align="right",halign="center",formatter="percent",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_qty", title= "当前销售数量", hidden = false , width= 100,orderIndex=5,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_qty_last", title= "对比销售数量", hidden = false , width= 100,orderIndex=6,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_qty_rate", title= "销售数量比率", hidden = false , width= 100,orderIndex=7,align="right",halign="center",formatter="percent",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_num", title= "当前客单数", hidden = false , width= 100,orderIndex=8,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_num_last", title= "对比客单数", hidden = false , width= 100,orderIndex=9,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_num_rate", title= "客单数比率", hidden = false , width= 100,orderIndex=10,align="right",halign="center",formatter="percent",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_price", title= "当前客单价", hidden = false , width= 100,orderIndex=11,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_price_last", title= "对比客单价", hidden = false , width= 100,orderIndex=12,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "cust_price_rate", title= "客单价比率", hidden = false , width= 100,orderIndex=13,align="right",halign="center",formatter="percent",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_ct_num", title= "当前会员客单数", hidden = false , width= 100,orderIndex=14,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_ct_num_last", title= "对比会员客单数", hidden = false , width= 100,orderIndex=15,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_ct_num_rate", title= "会员客单数比率", hidden = false , width= 100,orderIndex=16,align="right",halign="center",formatter="percent",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "nvip_ct_num", title= "当前非会员客单数", hidden = false , width= 100,orderIndex=17,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "nvip_ct_num_last", title= "对比非会员客单数", hidden = false , width= 100,orderIndex=18,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "nvip_ct_num_rate", title= "非会员客单数比率", hidden = false , width= 100,orderIndex=19,align="right",halign="center",formatter="percent",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_amount", title= "会员当前销售金额", hidden = false , width= 100,orderIndex=20,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_amount_last", title= "会员对比销售金额", hidden = false , width= 100,orderIndex=21,align="right",halign="center",formatter="qty",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "vip_amount_rate", title= "会员销售金额比率", hidden = false , width= 100,orderIndex=22,align="right",halign="center",formatter="percent",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_amount", title= "非会员当前销售金额", hidden = false , width= 100,orderIndex=23,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_amount_last", title= "非会员对比销售金额", hidden = false , width= 100,orderIndex=24,align="right",halign="center",formatter="amount",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_amount_rate", title= "非会员销售金额比率", hidden = false , width= 100,orderIndex=25,align="right",halign="center",formatter="percent",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "vip_cust_qty", title= "会员当前销售数量", hidden = false , width= 100,orderIndex=26,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_cust_qty_last", title= "会员对比销售数量", hidden = false , width= 100,orderIndex=27,align="right",halign="center",formatter="amount",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "vip_cust_qty_rate", title= "会员销售数量比率", hidden = false , width= 100,orderIndex=28,align="right",halign="center",formatter="percent",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_cust_qty", title= "非会员当前销售数量", hidden = false , width= 100,orderIndex=29,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_cust_qty_last", title= "非会员对比销售数量", hidden = false , width= 100,orderIndex=30,align="right",halign="center",formatter="qty",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_cust_qty_rate", title= "非会员销售数量比率", hidden = false , width= 100,orderIndex=31,align="right",halign="center",formatter="percent",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "vip_cust_price", title= "会员当前客单价", hidden = false , width= 100,orderIndex=32,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_cust_price_last", title= "会员对比客单价", hidden = false , width= 100,orderIndex=33,align="right",halign="center",formatter="qty",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "vip_cust_price_rate", title= "会员客单价比率", hidden = false , width= 100,orderIndex=34,align="right",halign="center",formatter="percent",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_cust_price", title= "非会员当前客单价", hidden = false , width= 100,orderIndex=35,align="right",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_cust_price_last", title= "非会员对比客单价", hidden = false , width= 100,orderIndex=36,align="right",halign="center",formatter="amount",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "notvip_cust_price_rate", title= "非会员客单价比率", hidden = false , width= 100,orderIndex=37,align="right",halign="center",formatter="percent",sum="0"},
+				new PrintGridColumnDTO(){ temp_no = -1, field = "vip_num", title= "当前会员数", hidden = false , width= 100,orderIndex=38,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_num_last", title= "对比会员数", hidden = false , width= 100,orderIndex=39,align="right",halign="center",formatter="qty",sum="0"},
+                new PrintGridColumnDTO(){ temp_no = -1, field = "vip_num_rate", title= "会员数比率", hidden = false , width= 100,orderIndex=40,align="right",halign="center",formatter="percent",sum="0"},
+            };
+            return list;
+        }
+    }
+}

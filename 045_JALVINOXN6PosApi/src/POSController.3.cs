@@ -1,0 +1,6 @@
+namespace JALVINO.XN6.PosApi
+{
+    public partial class POSController : POSControllerBase
+    {
+    }
+}

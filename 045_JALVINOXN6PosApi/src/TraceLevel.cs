@@ -1,0 +1,21 @@
+namespace JALVINO.XN6.PosApi
+{
+    public enum TraceLevel : int
+    {
+        NONE = 0,
+        KeyPoint = 2,
+        ITEM = 4,
+        VIP = 8,
+        PAY = 16,
+        WOrder = 32,
+        PX = 64,
+        Prc = 128,
+        Pick = 256,
+        Sheet = 512,
+        Sys = 1024,
+        Upload = 2048,
+        Download = 4096,
+        Other = 8192,
+        ALL = 268435455,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jalvino.eShop.TakeOutApi.Dto
+{
+    public class TakeawayPlatformDto
+    {
+        public string label { get; set; }
+
+        public int value { get; set; }
+    }
+}
