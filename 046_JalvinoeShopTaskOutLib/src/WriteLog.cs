@@ -24,7 +24,7 @@ namespace Jalvino.eShop.TaskOutLib
                     Directory.CreateDirectory(directory);
                 }
 
-                string filePath = directory + "\\" + fileName;
+                string filePath = Path.Combine(directory, fileName);
                 FileStream fileStream = new FileStream(filePath, FileMode.Append, FileAccess.Write);
                 StreamWriter streamWriter = new StreamWriter(fileStream);
                 streamWriter.WriteLine("时间：{0}", DateTime.Now.ToLongTimeString());
@@ -54,7 +54,7 @@ namespace Jalvino.eShop.TaskOutLib
                     Directory.CreateDirectory(directory);
                 }
 
-                string filePath = directory + "\\" + fileName;
+                string filePath = Path.Combine(directory, fileName);
                 FileStream fileStream = new FileStream(filePath, FileMode.Append, FileAccess.Write);
                 StreamWriter streamWriter = new StreamWriter(fileStream);
                 streamWriter.WriteLine("时间：{0}", DateTime.Now.ToLongTimeString());
