@@ -352,7 +352,7 @@ namespace PubWShopForm
             {
                 _orderParam.express_company = cboBoxDeliveryType1.SelectedValue as long?;
                 _orderParam.other_express_company_name = this.cboBoxDeliveryType1.Text.Trim();
-                if (_orderParam.express_company <= 0)
+                if ((_orderParam.express_company ?? 0) <= 0)
                 {
                     _showMsg("没有选择快递公司,请选择快递公司后配送。");
                     return;
@@ -371,7 +371,7 @@ namespace PubWShopForm
                         _orderParam.delivery_tel = lstStaff.First(s => s.id == _orderParam.delivery_man).staff_tel;
                     }
                 }
-                if (_orderParam.delivery_man <= 0)
+                if ((_orderParam.delivery_man ?? 0) <= 0)
                 {
                     _showMsg("没有选择配送员,请选择配送员后配送。");
                     return;
