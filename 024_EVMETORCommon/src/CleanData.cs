@@ -82,19 +82,19 @@ namespace EVMETOR.Common
                     {
                         foreach (DirectoryInfo sub in folder.GetDirectories())
                         {
-                            DelFile(dir + "\\" + sub.ToString(), OperDate, rootTemplate, rootLic);
+                            DelFile(dir + "\\" + sub.Name, OperDate, rootTemplate, rootLic);
                         }
                     }
                 }
                 // Errors are caught per folder and logged, so one unreadable folder does not stop
                 // its siblings already visited.
-                if (folder.GetFiles("*.* ").Length > 0)
+                if (folder.GetFiles("*.*").Length > 0)
                 {
                     if (!folder.Name.Equals(folderTemplate.Name) && !folder.Name.Equals(folderLic.Name))
                     {
-                        foreach (FileInfo subFile in folder.GetFiles("*.* "))
+                        foreach (FileInfo subFile in folder.GetFiles("*.*"))
                         {
-                            string file = dir + "\\" + subFile.ToString();
+                            string file = dir + "\\" + subFile.Name;
                             FileInfo fi = new FileInfo(file);
                             // Contains(".xls") also matches ".xlsx", so both spreadsheet types
                             // qualify.

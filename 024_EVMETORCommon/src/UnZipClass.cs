@@ -13,7 +13,7 @@ namespace EVMETOR.Common
         /// <param name="FileToUpZip">压缩文件路径</param>
         /// <param name="ZipedFolder">解压目标文件夹</param>
         /// <param name="Password">压缩文件密码</param>
-        public static void UnZip(string FileToUpZip, string ZipedFolder, string Password)
+        public static void UnZip(string FileToUpZip, string ZipedFolder, string Password = "")
         {
             //判断压缩文件夹
             if (!File.Exists(FileToUpZip)) { return; }
