@@ -255,7 +255,7 @@ namespace ViceController
                             catch (Exception) { }
                         } while (_viceProcess != null && DateTime.Now <= timeVaild);
 
-                        if (chanelStatus != 0)
+                        if (result == 0 && chanelStatus != 0)
                         {
                             // Kills the unresponsive process so IsOn does not report a display
                             // that cannot receive commands.
