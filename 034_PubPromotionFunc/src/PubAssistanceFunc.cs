@@ -1074,7 +1074,7 @@ namespace PubPromotionFunc
         /// <param name="saleflow">要修改的SALEFLOW</param>
         /// <param name="specPrice">计算出来的特价(MSVDMSBBOMBRPDS)</param>
         /// <param name="listSaleFlow">可能会往次要修改SALEFLOW</param>
-        public static void SetResultToSaleflow(t_rm_plan_master planModel, t_rm_saleflow saleflow, decimal specPrice, List<t_rm_saleflow> listSaleFlow = null)
+        public static bool SetResultToSaleflow(t_rm_plan_master planModel, t_rm_saleflow saleflow, decimal specPrice, List<t_rm_saleflow> listSaleFlow = null)
         {
             #region 完全移除指定的的判断
             // The pairing is dropped first, because the new plan replaces the paired DE, DF or PE
@@ -1111,6 +1111,17 @@ namespace PubPromotionFunc
             BeforeSetNewPlan(saleflow, planModel);
             saleflow.CurPlan = _extend;
             saleflow.giftcert_no = "";
+            return true;
+        }
+
+        /// <summary>
+        /// 设置促销的结果（赠送：特价为0）
+        /// </summary>
+        /// <param name="planModel">要产生结果的</param>
+        /// <param name="saleflow">要修改的SALEFLOW</param>
+        public static bool SetResultToSaleflow(t_rm_plan_master planModel, t_rm_saleflow saleflow)
+        {
+            return SetResultToSaleflow(planModel, saleflow, 0);
         }
 
         /// <summary>
@@ -1565,7 +1576,7 @@ namespace PubPromotionFunc
         /// </summary>
         /// <param name="saleflow"></param>
         /// <returns></returns>
-        public static bool CheckAllowDiscount(t_rm_saleflow saleflow)
+        public static bool CheckAllowDiscount(this t_rm_saleflow saleflow)
         {
             var productType = RetailGlobal.ProductType;
 
@@ -1659,7 +1670,7 @@ namespace PubPromotionFunc
         /// <param name="listSaleFlow"></param>
         /// <param name="saleflow"></param>
         /// <returns></returns>
-        public static t_rm_saleflow GetMatchItem(List<t_rm_saleflow> listSaleFlow, t_rm_saleflow saleflow)
+        public static t_rm_saleflow GetMatchItem(this List<t_rm_saleflow> listSaleFlow, t_rm_saleflow saleflow)
         {
             List<t_rm_saleflow> matchItem = GetMatchItemList(listSaleFlow, saleflow);
             if (matchItem != null && matchItem.Count > 0)
@@ -1676,7 +1687,7 @@ namespace PubPromotionFunc
         /// <param name="listSaleFlow"></param>
         /// <param name="saleflow"></param>
         /// <returns></returns>
-        public static List<t_rm_saleflow> GetMatchItemList(List<t_rm_saleflow> listSaleFlow, t_rm_saleflow saleflow)
+        public static List<t_rm_saleflow> GetMatchItemList(this List<t_rm_saleflow> listSaleFlow, t_rm_saleflow saleflow)
         {
             // A line without a MatchItemGuid has no partner.
             if (listSaleFlow == null || listSaleFlow.Count == 0
@@ -1695,7 +1706,7 @@ namespace PubPromotionFunc
         /// 解绑兄弟及恢复价格
         /// </summary>
         /// <param name="saleflow"></param>
-        public static void UnbindAndRestorePrice(t_rm_saleflow saleflow)
+        public static void UnbindAndRestorePrice(this t_rm_saleflow saleflow)
         {
             if (saleflow == null)
             {
@@ -1771,7 +1782,7 @@ namespace PubPromotionFunc
         /// </summary>
         /// <param name="saleflow"></param>
         /// <returns></returns>
-        public static bool IsEvenPromotionEven(t_rm_saleflow saleflow)
+        public static bool IsEvenPromotionEven(this t_rm_saleflow saleflow)
         {
             return (saleflow.CurPlan != null)
                 && (saleflow.CurPlan.PlanModel != null)

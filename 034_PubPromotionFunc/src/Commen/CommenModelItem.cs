@@ -23,13 +23,20 @@ namespace PubPromotionFunc.Commen
         PS,
         VS,
         DMS,
-        NONE
+        NONE,
+        MA,
+        FA,
+        FS,
+        FR,
+        MP,
+        FB
     }
 
     public enum ProductType
     {
         NONE,
         BRINORIA6,
+        EYBABY6,
 
     }
 }

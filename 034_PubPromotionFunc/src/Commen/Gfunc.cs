@@ -24,7 +24,7 @@ namespace PubPromotionFunc.Commen
             // flow.
             try
             {
-                string LogPath = Application.StartupPath + @"\log";
+                string LogPath = Path.Combine(Application.StartupPath, "log");
                 // The file name carries the DefDateTime date, not the clock time, so if
                 // DefDateTime is never updated every entry lands in one file.
                 string fileName = string.Format("Error{0}.txt", RetailGlobal.DefDateTime.ToString("yyyyMMdd"));
@@ -32,7 +32,7 @@ namespace PubPromotionFunc.Commen
                 {
                     Directory.CreateDirectory(LogPath);
                 }
-                string fullName = LogPath + @"\" + fileName;
+                string fullName = Path.Combine(LogPath, fileName);
                 // FileMode.Append creates the file when missing and adds at its end, so earlier
                 // entries are kept.
                 FileStream file = new FileStream(fullName, FileMode.Append, FileAccess.Write);

@@ -44,12 +44,12 @@ namespace PubPromotionFunc.Commen
         // ****************************************************
         // 转浮点数
         // ****************************************************
-        public static decimal TryDec(object obj)
+        public static decimal TryDec(this object obj)
         {
             return TryDec(obj, 0);
         }
 
-        public static decimal TryDec(object obj, decimal decDef)
+        public static decimal TryDec(this object obj, decimal decDef)
         {
             decimal flag = 0;
             if (object.Equals(obj, DBNull.Value)
@@ -73,12 +73,12 @@ namespace PubPromotionFunc.Commen
         // ****************************************************
         // 转字符串
         // ****************************************************
-        public static string TryStr(object obj)
+        public static string TryStr(this object obj)
         {
             return SIString.TryStr(obj, string.Empty);
         }
 
-        public static string TryStr(object obj, string strDef)
+        public static string TryStr(this object obj, string strDef)
         {
             // Unlike the numeric converters, an empty string is returned as it is rather than
             // replaced by the default.
@@ -282,7 +282,7 @@ namespace PubPromotionFunc.Commen
         /// <param name="strFirst">初始字符串</param>
         /// <param name="strSend">比对字符串</param>
         /// <returns></returns>
-        public static bool CheckString(object strFirst, object strSend)
+        public static bool CheckString(this object strFirst, object strSend)
         {
             // Null and DBNull compare equal to an empty or all-space string.
             if (TryStr(strFirst).Trim().ToUpper() == TryStr(strSend).Trim().ToUpper())
@@ -296,7 +296,7 @@ namespace PubPromotionFunc.Commen
         /// <param name="str">原始字符串</param>
         /// <param name="interceptCount">截取字符个数</param>
         /// <returns></returns>        
-        public static string SubChar(string str, int interceptCount)
+        public static string SubChar(this string str, int interceptCount)
         {
             return SubChar(str, interceptCount, true);
         }
@@ -309,7 +309,7 @@ namespace PubPromotionFunc.Commen
         /// <param name="interceptCount">截取字符个数</param>
         /// <param name="beginTrim">字符串头部是否截取空格</param>
         /// <returns></returns>
-        public static string SubChar(string str, int interceptCount, bool beginTrim)
+        public static string SubChar(this string str, int interceptCount, bool beginTrim)
         {
             if (str == null)
             {

@@ -34,7 +34,7 @@ namespace PubPromotionFunc.Promotion
             //查询出促销主表
             List<t_rm_plan_master> listPlanMaster = new List<t_rm_plan_master>();
             List<t_rm_plan_master_extend> listPlanExt = new List<t_rm_plan_master_extend>();
-            listPlanMaster = RetailGlobal.Bll.GetPromoteMasterMS(RetailGlobal.BranchNo, cardType, "0", PubGetModel.ChangeToString(clsModel), PubGetModel.ChangeToString(brandModel), PubGetModel.ChangeToString(itemModel), PubGetModel.ChangeToString(supcustModel));
+            listPlanMaster = RetailGlobal.Bll.GetPromoteMasterMS(RetailGlobal.BranchNo, cardType, "0", PubGetModel.ChangeToString(clsModel), PubGetModel.ChangeToString(brandModel), PubGetModel.ChangeToString(supcustModel), PubGetModel.ChangeToString(itemModel));
             //获取其他模式促销方案
             List<t_rm_plan_master> otherPlanModel = GetOtherMaster.Invoke();
             // A null result from GetOtherMaster just means there are no extra plans.
