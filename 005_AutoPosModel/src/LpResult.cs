@@ -7,6 +7,14 @@ namespace AutoPosModel
     {
         Success=0,
         WeightOver=1,
-        WeightPoor=2
+        WeightPoor=2,
+        CanAdd=3,
+        NotGetWeight=4,
+        NotCorrectWeight=5,
+        DelOneAndConnection=6,
+        NotDel=7,
+        DelAllDone=8,
+        CanPay=9,
+        NotAllowPay=10
     }
 }

@@ -5,6 +5,7 @@ namespace AutoPosModel
     /// </summary>
     public enum PrinterType
     {
+        None = 0,
         /// <summary>
         /// Continuous output, used for label printing.
         /// </summary>
@@ -20,9 +21,11 @@ namespace AutoPosModel
     /// </summary>
     public enum PortType
     {
+        None = 0,
         COM = 1,
         LPT = 2,
-        WIN = 3
+        WIN = 3,
+        WINDOWS = WIN
     }
 
     /// <summary>
@@ -36,7 +39,10 @@ namespace AutoPosModel
         Continue,   //继续执行下次操作
         Fail,       //此次设备初始化失败
         Success,    //此次设备初始化成功
-        Undefined   //未定义
+        Undefined,  //未定义
+        INIT,       //正在初始化
+        SUCCESS,    //初始化成功
+        ERROR       //初始化出错
     }
 
     /// <summary>

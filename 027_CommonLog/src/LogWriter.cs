@@ -76,7 +76,7 @@ namespace Common.Log
         /// <param name="msg">日志信息</param>
         /// <param name="ex">异常信息</param>
         /// <returns>日志数据</returns>
-        public static LogData ComposErrLog(string msg, Exception ex)
+        public static LogData ComposErrLog(string msg, Exception ex = null)
         {
             LogData logData = new LogData();
             try
@@ -540,7 +540,7 @@ namespace Common.Log
                             {
                                 try
                                 {
-                                    name = tFile.Substring(tFile.LastIndexOf('\\') + 1);
+                                    name = Path.GetFileName(tFile);
                                     // 判断是否是日志文件
                                     if (regLog.IsMatch(name))
                                     {
