@@ -577,6 +577,14 @@ namespace PubConsole
         }
 
         /// <summary>
+        /// 重置saleflow，价格恢复为原价
+        /// </summary>
+        public static void ResetSaleflow(t_rm_saleflow saleflow)
+        {
+            ResetSaleflow(saleflow, true);
+        }
+
+        /// <summary>
         /// 重置saleflow 
         /// </summary>
         /// <param name="saleflow"></param>

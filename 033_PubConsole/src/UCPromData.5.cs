@@ -4,16 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using Application.Business.Erp.SupplyChain.Common;
-using Application.Business.Erp.SupplyChain.Promotion.BLL;
-using Application.Business.Erp.SupplyChain.Promotion.IBLL;
-using Application.Business.Erp.SupplyChain.Promotion.Model;
-using Application.Business.Erp.SupplyChain.Stock.BLL;
-using Application.Business.Erp.SupplyChain.Stock.Model;
-using Application.Business.Erp.SupplyChain.Stock.Model.Entity;
-using Application.Resource.Basic.ReportDeisgnerLib.Common;
-using Application.Resource.Erp.ErpReport.BLL;
-using Application.Resource.Erp.ErpReport.Model;
 
 namespace PubConsole
 {
