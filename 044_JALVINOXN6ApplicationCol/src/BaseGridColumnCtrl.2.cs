@@ -16,17 +16,8 @@ namespace JALVINO.XN6.Application.Col
     /// <summary>
     /// 实现IGridColumnCtrl接口的抽象类，会过滤掉已经分配了权限的列
     /// </summary>
-    public abstract class BaseGridColumnCtrl : IGridColumnCtrl
+    public abstract partial class BaseGridColumnCtrl : IGridColumnCtrl
     {
-        /// <summary>
-        /// 根据操作员权限处理表格列
-        /// </summary>
-        /// <param name="operId">操作员Id</param>
-        /// <param name="cols">限制服务器端返回列时必须传入列</param>
-        public virtual void DealColumnsWithOperRights(string operId, List<t_sys_grid_column_setting> cols)
-        {
-            CastColsStyle(cols);
-        }
         /// <summary>
         /// 转换表格列中的转换规则
         /// </summary>
@@ -42,7 +33,7 @@ namespace JALVINO.XN6.Application.Col
             DataTable dtStyAll = grdSrv.ListColSettingFormatter(SysGridType.GridTypeColCSST, "");
             foreach (var col in cols)
             {
-                if (csStyListAll.Select(t => t.sys_grid_no).Contains(col.flag)&&csStyListAll.Select(t => t.column_code).Contains(col.field))
+                if (csStyListAll.Any(t => t.sys_grid_no == col.flag && t.column_code == col.field))
                 {
                     var csSty=csStyListAll.First(t => t.sys_grid_no == col.flag && t.column_code == col.field);
                     col.align = csSty.align;

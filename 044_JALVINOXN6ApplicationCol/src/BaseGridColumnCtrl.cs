@@ -6,10 +6,21 @@ namespace JALVINO.XN6.Application.Col
 {
     /// <summary>
     /// Base rule for grid columns: when batch management is off, the batch barcode, production date
-    /// and expiry date columns are taken out of the list in place.
+    /// and expiry date columns are taken out of the list in place; then the column style rows are
+    /// applied (CastColsStyle).
     /// </summary>
-    public class BaseGridColumnCtrl : IGridColumnCtrl
+    public abstract partial class BaseGridColumnCtrl : IGridColumnCtrl
     {
+        protected const string _trueStr = "1";
+        protected const string _falseStr = "0";
+
+        /// <summary>
+        /// Grid flags for the derived controllers (the constants of GridFlag).
+        /// </summary>
+        protected class _grdFlags : GridFlag
+        {
+        }
+
         /// <summary>
         ///     处理控制列
         /// </summary>
@@ -20,6 +31,7 @@ namespace JALVINO.XN6.Application.Col
             {
                 cols.RemoveAll(p => p.field == "item_barcode" || p.field == "produce_date" || p.field == "valid_date");
             }
+            CastColsStyle(cols);
         }
     }
 }

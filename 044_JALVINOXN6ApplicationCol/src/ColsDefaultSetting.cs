@@ -86,7 +86,7 @@ namespace JALVINO.XN6.Application.Col
             var objs = assembly.CreateInstance(string.Format("{0}.ColumnSetting.{1}", assemblyName, grid));
             // When the patch assembly is loaded, a grid without its own settings class gets its
             // columns from the special customer helper instead of raising an error.
-            var specDll = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == "EVMETOR.ESHOP5.Patch");
+            var specDll = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == "JALVINO.XN6.Patch");
             if (objs == null && specDll == null)
             {
                 throw new Exception("未找到此表格的列配置文件！");

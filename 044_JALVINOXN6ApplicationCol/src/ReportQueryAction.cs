@@ -1,5 +1,5 @@
 using Newtonsoft.Json.Linq;
-using JALVINO.XN6.PublicComponent.GlobalContext;
+using static JALVINO.XN6.PublicComponent.GlobalContext;
 using JALVINO.XN6.Service.CloudVip.Models;
 using System;
 using System.Collections.Generic;

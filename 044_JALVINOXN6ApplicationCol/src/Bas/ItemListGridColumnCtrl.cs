@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using JALVINO.XN6.Domain.Admin;
 using JALVINO.XN6.Domain.Admin.Contract;
+using JALVINO.XN6.Domain.Admin.Implement;
 using JALVINO.XN6.Entity;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using JALVINO.XN6.Application.Col.Core;
 using JALVINO.XN6.Application.Core.DCM;
 using JALVINO.XN6.Domain.Admin.Contract;
 using JALVINO.XN6.Domain.Admin.Implement;

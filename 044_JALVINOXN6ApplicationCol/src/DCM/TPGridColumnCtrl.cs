@@ -1,3 +1,4 @@
+using JALVINO.XN6.Domain.Admin.Contract;
 using JALVINO.XN6.Domain.DCM.Implement;
 using JALVINO.XN6.Entity;
 using System;

@@ -1,4 +1,3 @@
-using JALVINO.XN6.Application.Col.Entity.VO;
 using JALVINO.XN6.Application.Core;
 using System.Collections.Generic;
 using System.Dynamic;

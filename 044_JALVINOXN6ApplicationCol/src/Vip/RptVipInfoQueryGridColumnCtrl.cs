@@ -4,7 +4,7 @@ using System.Linq;
 using JALVINO.XN6.Domain.Admin.Contract;
 using JALVINO.XN6.Domain.Admin.Implement;
 using JALVINO.XN6.Entity;
-using JALVINO.XN6.PublicComponent.GlobalContext;
+using static JALVINO.XN6.PublicComponent.GlobalContext;
 using JALVINO.XN6.Infrastructure.Repositories;
 
 namespace JALVINO.XN6.Application.Col.Vip
