@@ -15,6 +15,7 @@ using System.Net.Security;
 using Newtonsoft.Json;
 using System.Diagnostics;
 using Microsoft.Win32;
+using EVMETOR.Common;
 
  
 namespace POSUpdate

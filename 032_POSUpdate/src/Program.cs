@@ -40,7 +40,8 @@ namespace POSUpdate
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             //load dll
-            Assembly.LoadFrom(Application.StartupPath + "\\POSUpdate.XmlSerializers.dll");
+            if (System.IO.File.Exists(Application.StartupPath + "\\POSUpdate.XmlSerializers.dll"))
+                Assembly.LoadFrom(Application.StartupPath + "\\POSUpdate.XmlSerializers.dll");
             Application.Run(new FrmMain(strForce, strManualType));
         }
     }
