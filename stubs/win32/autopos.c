@@ -1,6 +1,7 @@
 /* Stand-in for kernel32 WritePrivateProfileString (ini writing) under Mono, for 005 AutoPosModel's IniFileHelper. */
 /* Weak, so that another part's stand-in of the same function may take its place without a link clash. */
 #include <stdio.h>
+FILE *win32_fopen(const char *path, const char *mode);
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
@@ -35,7 +36,7 @@ __attribute__((weak)) long WritePrivateProfileString(const char *section, const 
     if (section == NULL || file == NULL) return 0;
     mem = open_memstream(&out, &len);
     if (mem == NULL) return 0;
-    if ((f = fopen(file, "r")) != NULL)
+    if ((f = win32_fopen(file, "r")) != NULL)
     {
         while (fgets(line, sizeof line, f))
         {
@@ -64,7 +65,7 @@ __attribute__((weak)) long WritePrivateProfileString(const char *section, const 
         fprintf(mem, "%s=%s\n", key, value);
     }
     fclose(mem);
-    if ((f = fopen(file, "w")) == NULL) { free(out); return 0; }
+    if ((f = win32_fopen(file, "w")) == NULL) { free(out); return 0; }
     fwrite(out, 1, len, f);
     fclose(f);
     free(out);

@@ -1,6 +1,7 @@
 /* Stand-in for kernel32 GetPrivateProfileString (ini reading) under Mono, for 034 PubPromotionFunc's local POS settings. */
 /* Weak, so that another part's stand-in of the same function may take its place without a link clash. */
 #include <stdio.h>
+FILE *win32_fopen(const char *path, const char *mode);
 #include <string.h>
 #include <strings.h>
 #include <ctype.h>
@@ -32,7 +33,7 @@ __attribute__((weak)) unsigned int GetPrivateProfileString(const char *section, 
     int inSection = 0;
     FILE *f;
     if (def == NULL) def = "";
-    if (section == NULL || key == NULL || file == NULL || (f = fopen(file, "r")) == NULL)
+    if (section == NULL || key == NULL || file == NULL || (f = win32_fopen(file, "r")) == NULL)
         return pp_copy(ret, size, def);
     while (fgets(line, sizeof line, f))
     {

@@ -123,7 +123,7 @@ namespace GalriNex {
                                     frmwait.TopMost = true;
                                     frmwait.ShowDialog();
                                     this.TopMost = true;
-                                    if (frmwait.trade_status == enumTradeType.Success) {
+                                    if (frmwait.trade_status == ZalreNoTradeStatus.TRADE_SUCCESS) {
                                         _isCancel = false;
                                         EnvExit();
                                         return;
@@ -426,7 +426,7 @@ namespace GalriNex {
 
                 // On success the form exits. On failure it stays open with the message so the
                 // cashier can scan again, unless the wait screen was cancelled by hand.
-                if (frmwait.trade_status == enumTradeType.Success) {
+                if (frmwait.trade_status == ZalreNoTradeStatus.TRADE_SUCCESS) {
                     _isCancel = false;
                     EnvExit();
                     return;
@@ -471,7 +471,7 @@ namespace GalriNex {
                 this.TopMost = true;
                 tmrForeWindow.Start();
 
-                if (frmwait.trade_status == enumTradeType.Success) {
+                if (frmwait.trade_status == ZalreNoTradeStatus.TRADE_SUCCESS) {
                     _isCancel = false;
                     EnvExit();
                     return;

@@ -24,15 +24,18 @@ namespace Jalvino.eShop.TakeOutApi.Common
             }
             else
             {
+                // HSSFWorkbook closes the stream it reads, so each try reads its own copy.
+                var buffer = new MemoryStream();
+                stream.CopyTo(buffer);
                 try
                 {
-                    workbook = new HSSFWorkbook(stream);
+                    workbook = new HSSFWorkbook(new MemoryStream(buffer.ToArray()));
                 }
                 catch
                 {
                     try
                     {
-                        workbook = new XSSFWorkbook(stream);
+                        workbook = new XSSFWorkbook(new MemoryStream(buffer.ToArray()));
                     }
                     catch
                     {

@@ -396,7 +396,7 @@ namespace Jalvino.eShop.TakeOutApi.Service
                 // The resolved path must stay inside the update folder; names like "..\\x" that
                 // resolve elsewhere report no version.
                 string basePath = Path.GetFullPath(updatePath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-                string filePath = Path.GetFullPath(updatePath + "\\" + fileName);
+                string filePath = Path.GetFullPath(Path.Combine(updatePath, fileName));
                 if (filePath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase) && File.Exists(filePath))
                 {
                     FileVersionInfo fi = FileVersionInfo.GetVersionInfo(filePath);
