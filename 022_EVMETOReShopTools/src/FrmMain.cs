@@ -188,7 +188,7 @@ namespace EVMETOR.eShop.Tools
             {
                 this.picTop.Image = global::EVMETOR.eShop.Tools.Properties.Resources.IMGeShopFS;
             }
-            if (version == "eShopfs5")
+            if (string.Equals(version, "eShopfs5", StringComparison.OrdinalIgnoreCase))
             {
                 this.picTop.Image = global::EVMETOR.eShop.Tools.Properties.Resources.IMGeShopFS;
                 this.lbAZXFJMS.Visible = false;

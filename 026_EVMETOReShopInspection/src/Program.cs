@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using EVMETOR.Common;
 
 namespace EVMETOR.eShop.Inspection
 {
@@ -13,6 +14,8 @@ namespace EVMETOR.eShop.Inspection
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Started on its own (not from the tools program): connect with the eShopConfig.ini settings.
+            DBCommon.db.ConnectFromConfig();
              // Opens the inspection form as the main window; the process ends when it closes.
              Application.Run(new BaseDocCheck());
 
