@@ -1,4 +1,5 @@
 using System;
+using AutoPosModel;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;

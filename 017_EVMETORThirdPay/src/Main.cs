@@ -1,4 +1,5 @@
 using System;
+using AutoPosModel;
 using System.Windows.Forms;
 
 namespace EVMETOR.ThirdPay

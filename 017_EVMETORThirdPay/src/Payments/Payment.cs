@@ -1,4 +1,5 @@
 using System;
+using AutoPosModel;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
