@@ -52,6 +52,10 @@ namespace AutoPosAPI
         /// <summary>
         /// 验证销售数据
         /// </summary>
-        CheckData = 1
+        CheckData = 1,
+        /// <summary>
+        /// 取付款行的校验数据
+        /// </summary>
+        GetCheckData = 2
     }
 }

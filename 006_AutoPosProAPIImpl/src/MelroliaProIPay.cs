@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using t_rm_saleflow = AutoPosProAPIImpl.Models.t_rm_saleflow;
+using t_rm_vip_info = AutoPosProAPIImpl.Models.t_rm_vip_info;
 
 namespace AutoPosProAPIImpl
 {

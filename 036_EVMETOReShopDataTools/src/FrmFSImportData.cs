@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using EVMETOR.Common;
+using PubFunc = EVMETOR.eShop.Analyzer.FrmCertManageFix;
 using EVMETOR.Common.Common;
 using EVMETOR.eShop.UIControl;
 
@@ -563,7 +564,7 @@ namespace EVMETOR.eShop.DataTools
                                 DateTime dt = DateTime.Now;
                                 try
                                 {
-                                    if (((ICell)cellobj).CellType == CellType.STRING)
+                                    if (((ICell)cellobj).CellType == CellType.String)
                                     {
                                         int n = 0;
                                         if (strVal.Length == 8 && int.TryParse(strVal, out n))
@@ -2307,7 +2308,7 @@ namespace EVMETOR.eShop.DataTools
                                             {
                                                 try
                                                 {
-                                                    if ((row.GetCell(j)).CellType == CellType.STRING)
+                                                    if ((row.GetCell(j)).CellType == CellType.String)
                                                     {
                                                         DateTime dt;
                                                         dt = SIString.TryDateTime(cellValue.Trim(), DateTime.Now);
@@ -2316,7 +2317,7 @@ namespace EVMETOR.eShop.DataTools
                                                     else
                                                     {
                                                         DateTime dt;
-                                                        dt = ((ICell)(row.GetCell(j))).DateCellValue;
+                                                        dt = (DateTime)((ICell)(row.GetCell(j))).DateCellValue;
                                                         dt = SIString.TryDateTime(dt.ToString().Trim(), DateTime.Now);
                                                         cellValue = dt.ToString("yyyy-MM-dd");
                                                     }
@@ -2340,7 +2341,7 @@ namespace EVMETOR.eShop.DataTools
                                             {
                                                 try
                                                 {
-                                                    if ((row.GetCell(j)).CellType == CellType.STRING)
+                                                    if ((row.GetCell(j)).CellType == CellType.String)
                                                     {
                                                         DateTime dt;
                                                         dt = SIString.TryDateTime(cellValue.Trim(), DateTime.Now);
@@ -2349,7 +2350,7 @@ namespace EVMETOR.eShop.DataTools
                                                     else
                                                     {
                                                         DateTime dt;
-                                                        dt = ((ICell)(row.GetCell(j))).DateCellValue;
+                                                        dt = (DateTime)((ICell)(row.GetCell(j))).DateCellValue;
                                                         dt = SIString.TryDateTime(dt.ToString().Trim(), DateTime.Now);
                                                         cellValue = dt.ToString("yyyy-MM-dd");
                                                     }

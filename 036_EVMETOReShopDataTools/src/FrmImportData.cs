@@ -8,6 +8,7 @@ using System.Text;
 using EVMETOR.eShop.UIControl;
 using System.Diagnostics;
 using EVMETOR.Common;
+using PubFunc = EVMETOR.eShop.Analyzer.FrmCertManageFix;
 using EVMETOR.Common.Common;
 
 namespace EVMETOR.eShop.DataTools
@@ -669,7 +670,7 @@ namespace EVMETOR.eShop.DataTools
                     HSSFWorkbook workbook = this.InitializeWorkbook(this.txtBranch.Text.Trim());
                     ISheet sheetAt = workbook.GetSheetAt(0);
                     FrmImportData.branchSheet = sheetAt;  
-                    IRowEnumerator rowEnumerator = sheetAt.GetRowEnumerator();
+                    System.Collections.IEnumerator rowEnumerator = sheetAt.GetRowEnumerator();
                     StringBuilder stringBuilder = new StringBuilder();
                     int num = 0;
                     IRow row = sheetAt.GetRow(0);
@@ -817,7 +818,7 @@ namespace EVMETOR.eShop.DataTools
                     HSSFWorkbook workbook2 = this.InitializeWorkbook(this.txtBrand.Text.Trim());
                     ISheet sheetAt2 = workbook2.GetSheetAt(0);
                     FrmImportData.brandSheet = sheetAt2; 
-                    IRowEnumerator rowEnumerator2 = sheetAt2.GetRowEnumerator();
+                    System.Collections.IEnumerator rowEnumerator2 = sheetAt2.GetRowEnumerator();
                     StringBuilder stringBuilder3 = new StringBuilder();
                     int num3 = 0;
                     IRow row3 = sheetAt2.GetRow(0);
@@ -925,7 +926,7 @@ namespace EVMETOR.eShop.DataTools
                     HSSFWorkbook workbook3 = this.InitializeWorkbook(this.txtClass.Text.Trim());
                     ISheet sheetAt3 = workbook3.GetSheetAt(0);
                     FrmImportData.ClassSheet = sheetAt3;      
-                    IRowEnumerator rowEnumerator3 = sheetAt3.GetRowEnumerator();
+                    System.Collections.IEnumerator rowEnumerator3 = sheetAt3.GetRowEnumerator();
                     StringBuilder stringBuilder5 = new StringBuilder();
                     int num5 = 0;
                     IRow row5 = sheetAt3.GetRow(0);
@@ -1042,7 +1043,7 @@ namespace EVMETOR.eShop.DataTools
                     HSSFWorkbook workbook4 = this.InitializeWorkbook(this.txtSupcust.Text.Trim());
                     ISheet sheetAt4 = workbook4.GetSheetAt(0);
                     FrmImportData.SupcustSheet = sheetAt4;       
-                    IRowEnumerator rowEnumerator4 = sheetAt4.GetRowEnumerator();
+                    System.Collections.IEnumerator rowEnumerator4 = sheetAt4.GetRowEnumerator();
                     StringBuilder stringBuilder7 = new StringBuilder();
                     int num7 = 0;
                     IRow row7 = sheetAt4.GetRow(0);
@@ -1183,7 +1184,7 @@ namespace EVMETOR.eShop.DataTools
                     HSSFWorkbook workbook5 = this.InitializeWorkbook(this.txtItem.Text.Trim());
                     ISheet sheetAt5 = workbook5.GetSheetAt(0);
                     FrmImportData.ItemSheet = sheetAt5;        
-                    IRowEnumerator rowEnumerator5 = sheetAt5.GetRowEnumerator();
+                    System.Collections.IEnumerator rowEnumerator5 = sheetAt5.GetRowEnumerator();
                     StringBuilder stringBuilder9 = new StringBuilder();
                     int num11 = 0;
                     IRow row9 = sheetAt5.GetRow(0);
@@ -1521,7 +1522,7 @@ namespace EVMETOR.eShop.DataTools
                     HSSFWorkbook workbook6 = this.InitializeWorkbook(this.txtCustomer.Text.Trim());
                     ISheet sheetAt6 = workbook6.GetSheetAt(0);
                     FrmImportData.CustomerSheet = sheetAt6;      
-                    IRowEnumerator rowEnumerator6 = sheetAt6.GetRowEnumerator();
+                    System.Collections.IEnumerator rowEnumerator6 = sheetAt6.GetRowEnumerator();
                     StringBuilder stringBuilder11 = new StringBuilder();
                     int num15 = 0;
                     IRow row11 = sheetAt6.GetRow(0);
@@ -1661,7 +1662,7 @@ namespace EVMETOR.eShop.DataTools
                     HSSFWorkbook workbook7 = this.InitializeWorkbook(this.txtVip.Text.Trim());
                     ISheet sheetAt7 = workbook7.GetSheetAt(0);
                     FrmImportData.VipSheet = sheetAt7;      
-                    IRowEnumerator rowEnumerator7 = sheetAt7.GetRowEnumerator();
+                    System.Collections.IEnumerator rowEnumerator7 = sheetAt7.GetRowEnumerator();
                     StringBuilder stringBuilder13 = new StringBuilder();
                     int num19 = 0;
                     IRow row13 = sheetAt7.GetRow(0);
@@ -1782,7 +1783,7 @@ namespace EVMETOR.eShop.DataTools
                                                     }
                                                     else
                                                     {
-                                                        now = row14.GetCell(num23).DateCellValue;
+                                                        now = (System.DateTime)row14.GetCell(num23).DateCellValue;
                                                         now = SIString.TryDateTime(now.ToString().Trim(), System.DateTime.Now);
                                                         cellValue7 = now.ToString("yyyy-MM-dd");
                                                     }
@@ -1892,7 +1893,7 @@ namespace EVMETOR.eShop.DataTools
                     HSSFWorkbook workbook8 = this.InitializeWorkbook(this.txtStored.Text.Trim());
                     ISheet sheetAt8 = workbook8.GetSheetAt(0);
                     FrmImportData.StoredSheet = sheetAt8;        //记录已经开启的sheet
-                    IRowEnumerator rowEnumerator8 = sheetAt8.GetRowEnumerator();
+                    System.Collections.IEnumerator rowEnumerator8 = sheetAt8.GetRowEnumerator();
                     StringBuilder stringBuilder15 = new StringBuilder();
                     int num24 = 0;
                     IRow row15 = sheetAt8.GetRow(0);

@@ -52,12 +52,12 @@ namespace EVMETOR.eShop.DataTools
             {
                 // Numeric and unknown cells leave the switch and fall through to the plain
                 // ToString at the end.
-                case CellType.NUMERIC:
+                case CellType.Numeric:
                 case CellType.Unknown:
                     break;
-                case CellType.STRING:
+                case CellType.String:
                     return cell.StringCellValue.Trim();
-                case CellType.FORMULA:
+                case CellType.Formula:
                     string value;
                     try
                     {
@@ -75,12 +75,12 @@ namespace EVMETOR.eShop.DataTools
                     }
                     //因为公式是通过循环批导入数据的，所以需要通过公式计算单元格的值然后从excel单元格中获取计算的值
                     return value;
-                case CellType.BLANK:
+                case CellType.Blank:
                     return string.Empty;
-                case CellType.BOOLEAN:
+                case CellType.Boolean:
                     bool b=cell.BooleanCellValue;
                     return b.ToString().Trim();
-                case CellType.ERROR:
+                case CellType.Error:
                     // Returns the raw error code as a number, not the error text shown in the
                     // sheet.
                     byte er = cell.ErrorCellValue;

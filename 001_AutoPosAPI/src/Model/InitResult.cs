@@ -28,6 +28,31 @@ namespace AutoPosAPI.Model
         /// <summary>
         /// 错误且继续
         /// </summary>
-        ErrAndContinue = 4
+        ErrAndContinue = 4,
+
+        /// <summary>
+        /// 初始化进行中
+        /// </summary>
+        INIT = 5,
+
+        /// <summary>
+        /// 门店停用
+        /// </summary>
+        NO = 6,
+
+        /// <summary>
+        /// 成功
+        /// </summary>
+        SUCCESS = 7,
+
+        /// <summary>
+        /// 错误
+        /// </summary>
+        ERROR = 8,
+
+        /// <summary>
+        /// 门店代理仓座
+        /// </summary>
+        MALL_HODELC = 9
     }
 }

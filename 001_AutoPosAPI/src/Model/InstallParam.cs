@@ -4,6 +4,7 @@ namespace AutoPosAPI.Model
     /// One install setting shown to the user. Validate and FailedMsg go with it for the check done
     /// by CkeckAPIInstallParams.
     /// </summary>
+    [System.Serializable]
     public class InstallParam
     {
         public string Id { set; get; }

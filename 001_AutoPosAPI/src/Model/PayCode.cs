@@ -63,6 +63,32 @@ namespace AutoPosAPI.Model
         /// <summary>
         /// 科纸支付
         /// </summary>
-        GarnoNix = 11
+        GarnoNix = 11,
+
+        // Names the kiosk logic (002) uses for the codes above.
+        FENSANEX_CODE = FENSANEX,
+        SHPPAY = SHP,
+        UNIONPAY = CRD,
+        DTP_CODE = DTP,
+        WXP_CODE = WXP,
+        ZFB_CODE = ZFB,
+        EVMETOR_WX = SWX,
+        EVMETOR_ALI = SZF,
+        EVMETOR_UNIONPAY = SUP,
+
+        /// <summary>
+        /// 微信支付 (back-end pay way WXZ)
+        /// </summary>
+        WXZ = 12,
+
+        /// <summary>
+        /// 其他支付，付款方式与名称由调用方给出
+        /// </summary>
+        COD = 13,
+
+        /// <summary>
+        /// 付款方式与名称由调用方给出
+        /// </summary>
+        HYY = 14
     }
 }
