@@ -9,6 +9,7 @@ using System.Net;
 using System.Text;
 using System.Configuration;
 using CaldeTro;
+using MivinorCommon;
 using System.Drawing.Imaging;
 using fendeVel.Prints;
 using fendeVel.EPricePrint.Enum;

@@ -16,7 +16,7 @@ namespace fendeVel.EPricePrint
             // Set before the form is constructed, so startup code reading RetailGlobal.BranchNo
             // sees it.
             fendeVel.Infrastructure.RetailGlobal.BranchNo = "0000";
-            Application.Run(new printForm3());
+            Application.Run(new MainForm(PrintType.价签));
         }
     }
 }

@@ -53,9 +53,10 @@ namespace fendeVel.EPricePrint.PrintDriver
                         // within one run. Another run in the same second produces the same names,
                         // and the deletes below remove those earlier files first.
                         string format = DateTime.Now.ToString("ddHHmmss");
-                        // Upper-cased so the names recorded in PrtCollections match those passed
-                        // to Label2Bitmap.
-                        string mBmpFile = string.Format("{0}\\CustomImage\\P{1}_{2}.bmp", Application.StartupPath, format, i).ToUpper();
+                        // The file name is upper-cased so the names recorded in PrtCollections match
+                        // those passed to Label2Bitmap; the folder keeps its case for case-sensitive
+                        // file systems.
+                        string mBmpFile = string.Format("{0}\\CustomImage\\{1}", Application.StartupPath, string.Format("P{0}_{1}.bmp", format, i).ToUpper());
                         string mPcxFile = Path.ChangeExtension(mBmpFile, ".pcx");
                         if (File.Exists(mBmpFile)) File.Delete(mBmpFile);
                         if (File.Exists(mPcxFile)) File.Delete(mPcxFile);
