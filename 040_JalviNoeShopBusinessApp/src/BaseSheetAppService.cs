@@ -81,6 +81,20 @@ namespace JalviNo.eShop.BusinessApp
         }
 
         /// <summary>
+        /// 保存单据: the request's "master" and "details"; a master without sheet_no is a new sheet.
+        /// </summary>
+        public ResponseDto<TMasterDTO> SaveSheet(ServiceBase.BusinessContext context)
+        {
+            var masterDto = context.GetRequestValue<TMasterDTO>("master");
+            var detailsDto = context.GetRequestValue<List<TDetailDTO>>("details");
+
+            var m = masterDto.Adapt<TMaster>();
+            var d = detailsDto.Adapt<List<TDetail>>();
+
+            return string.IsNullOrEmpty(m.sheet_no) ? SaveNewInner(m, d, context) : SaveUpdateInner(m, d, context);
+        }
+
+        /// <summary>
         /// 保存到数据库
         /// </summary>
         /// <param name="m"></param>

@@ -32,8 +32,8 @@ namespace JalviNo.eShop.BusinessApp.DCM
             // lifestyle SetDefault uses by default, unlike the transient registrations above.
             configuration.SetDefault<IPrintTemplate, PRGrid>("PRGrid");
 
-            configuration.SetDefault<IColumnSettings, PRQueryGird>("PRQueryGrid", LifeStyle.Transient);
-            configuration.SetDefault<IPrintSettings, PRQueryGridPrintSetting>("PRQueryGrid", LifeStyle.Transient);
+            configuration.SetDefault<IColumnSettings, JALVINO.XN6.Application.Col.ColumnSetting.PRQueryGrid>("PRQueryGrid", LifeStyle.Transient);
+            configuration.SetDefault<IPrintSettings, JALVINO.XN6.Application.Col.PrintSetting.PRQueryGridPrintSetting>("PRQueryGrid", LifeStyle.Transient);
 
 
 

@@ -864,13 +864,13 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
 
         private bool SaveColumnSetting(IDbTransaction trans, t_sys_print_column_setting template)
         {
-            string fields = "@temp_no,@field,@title,@width,@hidden,@orderIndex,@align,@halign,@formatter,@is_sum";
+            string fields = "@temp_no,@page_id,@field,@title,@width,@hidden,@orderIndex,@align,@halign,@formatter,@is_sum";
             return AddEntity(trans, fields, template);
         }
 
         private void SaveColumnSetting(IDbTransaction trans, List<t_sys_print_column_setting> template)
         {
-            string fields = "@temp_no,@field,@title,@width,@hidden,@orderIndex,@align,@halign,@formatter,@is_sum";
+            string fields = "@temp_no,@page_id,@field,@title,@width,@hidden,@orderIndex,@align,@halign,@formatter,@is_sum";
             AddEntity(trans, fields, template);
         }
 
@@ -940,6 +940,39 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                 isSYS = (paper.isSYS ? "1" : "0"),
                 editable = (paper.editable ? "1" : "0")
             };
+        }
+
+        /// <summary>
+        /// 蓝牙打印: the sheet services print through their provider; the base has no sheet to print.
+        /// </summary>
+        public virtual ResponseDto BluetoothPrint(BusinessContext context)
+        {
+            return new ResponseDto { success = false, message = "该单据不支持蓝牙打印" };
+        }
+
+        /// <summary>
+        /// POS机打印: as BluetoothPrint, served by the sheet services.
+        /// </summary>
+        public virtual ResponseDto<PosPrintDTO> PosPrint(string iniFilePath, BusinessContext context)
+        {
+            return new ResponseDto<PosPrintDTO> { success = false, message = "该单据不支持POS打印" };
+        }
+
+        /// <summary>
+        /// 单据配置: the default settings; the sheet services return their provider's.
+        /// </summary>
+        public virtual SheetSettingDto GetSheetConfig()
+        {
+            return new SheetSettingDto();
+        }
+
+        /// <summary>
+        /// Counts one more print on the sheet; BatchPrintIncPrintNum writes the counts.
+        /// </summary>
+        public virtual TMasterDTO IncPrintNum<TMasterDTO>(BusinessContext context, TMasterDTO dto, ref string err) where TMasterDTO : IBaseSheetMasterDTO, new()
+        {
+            dto.print_num = (dto.print_num ?? 0) + 1;
+            return dto;
         }
 
         /// <summary>

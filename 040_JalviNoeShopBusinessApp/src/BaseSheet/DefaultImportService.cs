@@ -129,6 +129,114 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             return tempdetails;
         }
 
+        /// <summary>
+        /// As GetImportNo, also naming the codes of the file that match no item: invailditems joins them with
+        /// commas and txtFilePath is the client path of a text file listing them ("" when all match). An Excel
+        /// file is read with a header row, a text file without.
+        /// </summary>
+        public virtual List<TDetailDTO> GetImportNo(BusinessContext context, string filePath, string fileExtension,
+            string stockNo, out int total, out string txtFilePath, string serverMapPath, out bool hasHeadCol, out string invailditems)
+        {
+            txtFilePath = string.Empty;
+            invailditems = string.Empty;
+            hasHeadCol = fileExtension == ".xls" || fileExtension == ".xlsx";
+            var details = GetImportNo(context, filePath, fileExtension, stockNo, out total);
+            if (total == 0)
+            {
+                return details;
+            }
+            var dtOrigin = hasHeadCol ? JALVINO.XN6.Common.ExcelHelper.GetDataTable(filePath) : TxtHelper.GetDatatable(filePath);
+            var invalid = dtOrigin.AsEnumerable().Select(e => SIConverter.TryStr(e[0]).Trim()).Where(e => e.Length > 0).Distinct()
+                .Where(code => !details.Any(d => IsCodeOf(code, d.item_no, d.item_subno, d.item_barcode))).ToList();
+            invailditems = string.Join(",", invalid);
+            txtFilePath = WriteInvalidItems(invalid, serverMapPath);
+            return details;
+        }
+
+        /// <summary>
+        /// Imports the rows of an Excel or text file: columnMaps name the file column (source) of each field
+        /// (dest); the "item_no" column (else the first) holds the item codes. Each row of a known item becomes a
+        /// detail, its other fields filled by the provider (CompleteImportItemInfo); unknown codes are returned
+        /// in lstInvalidItemNo, invailditems and the text file of txtFilePath.
+        /// </summary>
+        public virtual List<TDetailDTO> GetImportData(BusinessContext context, string filePath, bool hasColumnHeader,
+            List<ImportColumnMap> columnMaps, string stockNo, string branchNo, out List<string> lstInvalidItemNo, out string invailditems,
+            string serverMapPath, out string txtFilePath)
+        {
+            lstInvalidItemNo = new List<string>();
+            invailditems = string.Empty;
+            txtFilePath = string.Empty;
+            if (!File.Exists(filePath))
+            {
+                return new List<TDetailDTO>();
+            }
+            var fileExtension = Path.GetExtension(filePath).ToLower();
+            DataTable dtOrigin = null;
+            if (fileExtension == ".xls" || fileExtension == ".xlsx")
+            {
+                dtOrigin = JALVINO.XN6.Common.ExcelHelper.GetDataTable(filePath, hasColumnHeader);
+            }
+            else if (fileExtension == ".txt")
+            {
+                dtOrigin = TxtHelper.GetDatatable(filePath, hasColumnHeader);
+            }
+            if (dtOrigin == null || dtOrigin.Rows.Count == 0)
+            {
+                throw new ArgumentException("导入文件没有任何有效数据！");
+            }
+            var itemMap = columnMaps?.FirstOrDefault(m => m.dest == "item_no");
+            var itemCol = itemMap != null && dtOrigin.Columns.Contains(itemMap.source) ? dtOrigin.Columns.IndexOf(itemMap.source) : 0;
+            var rows = dtOrigin.AsEnumerable().Where(r => SIConverter.TryStr(r[itemCol]).Trim().Length > 0).ToList();
+            context.SaveAdd("itemNos", string.Join(",", rows.Select(r => SIConverter.TryStr(r[itemCol]).Trim())));
+            if (!string.IsNullOrEmpty(branchNo))
+            {
+                context.SaveAdd("branch_no", branchNo);
+            }
+            var items = QueryItemInfoService.LoadSelectItems(context, stockNo);
+            var imported = new List<TItemDTO>();
+            foreach (var row in rows)
+            {
+                var code = SIConverter.TryStr(row[itemCol]).Trim();
+                var found = GetFirstBaseItem(code, items);
+                if (found == null)
+                {
+                    if (!lstInvalidItemNo.Contains(code))
+                    {
+                        lstInvalidItemNo.Add(code);
+                    }
+                    continue;
+                }
+                var item = CopyObj(found);
+                _ItemProvider.CompleteImportItemInfo(context, item, columnMaps, row);
+                imported.Add(item);
+            }
+            invailditems = string.Join(",", lstInvalidItemNo);
+            txtFilePath = WriteInvalidItems(lstInvalidItemNo, serverMapPath);
+            return imported.Count == 0 ? new List<TDetailDTO>() : _DetailCreator.CreateDetails(context, imported);
+        }
+
+        private static bool IsCodeOf(string code, params string[] itemCodes)
+        {
+            return itemCodes.Any(c => c != null && c.Trim() == code);
+        }
+
+        /// <summary>
+        /// Lists the unknown codes in ExportFiles/ImportInvalid_*.txt under serverMapPath (the site folder when
+        /// empty); returns its client path, "" when there are none.
+        /// </summary>
+        private string WriteInvalidItems(List<string> invalid, string serverMapPath)
+        {
+            if (invalid.Count == 0)
+            {
+                return string.Empty;
+            }
+            var dir = Path.Combine(string.IsNullOrEmpty(serverMapPath) ? GlobalVar.ServerLocalPath : serverMapPath, _exportDirName);
+            Directory.CreateDirectory(dir);
+            var fileName = "ImportInvalid_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".txt";
+            File.WriteAllLines(Path.Combine(dir, fileName), invalid);
+            return _exportDirName + "/" + fileName;
+        }
+
         private bool ImportChoose => OtherProvider.GetSheetConfig().ImportChoose;
 
         private bool ImportLargeQty => OtherProvider.GetSheetConfig().ImportLargeQty;

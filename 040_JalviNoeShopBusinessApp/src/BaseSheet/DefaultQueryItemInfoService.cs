@@ -58,8 +58,8 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
         public virtual List<TItemDTO> LoadSelectItems(BusinessContext context, string stockNo)
         {
             var requestValues = context.DicQueryParams;
-            int page = context.Page.pageIndex;
-            int limit = context.Page.pageSize;
+            int page = context.Page.pageIndex.GetValueOrDefault();
+            int limit = context.Page.pageSize.GetValueOrDefault();
 
             var returnitemlist = new List<TItemDTO>();
             int countResult = 0;
@@ -203,6 +203,25 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             }
         }
 
+
+        /// <summary>
+        /// Completes the chosen item: the discount rate (e.g. 0.9) taken off the unit price, then the quantity,
+        /// price and amount a fresh (scale) code carries.
+        /// </summary>
+        protected virtual TItemDTO getItemsEx(BusinessContext context, string stockNo, string discount, FreshItemParamsDto freshItemParamsDto, TItemDTO item)
+        {
+            var rate = SIConverter.TryDec(discount, 0);
+            if (rate > 0 && item.price.HasValue)
+            {
+                item.price = item.price * rate;
+            }
+            if (freshItemParamsDto.bFreshItem && freshItemParamsDto.bFreshWgt)
+            {
+                item.real_qty = freshItemParamsDto.decFreshQty;
+            }
+            FreshItem(item, freshItemParamsDto.bFreshItem, freshItemParamsDto.decFreshAmt, freshItemParamsDto.bFreshWgt);
+            return item;
+        }
 
         /// <summary>
         /// 输入生鲜码切割出真正的货号

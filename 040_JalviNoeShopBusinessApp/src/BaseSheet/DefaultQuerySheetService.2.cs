@@ -56,10 +56,10 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                     {
                         if (grantBranchNoList.Count > 0)
                         {
-                            List<object> ids = grantBranchNoList.Select(x => (object)new { val = x }).ToList();
+                            List<object> ids = grantBranchNoList.Select(x => (object)new { branch_no = x }).ToList();
                             CreateTempTable(tran, "t_bd_branch_info", "@branch_no", ids, "#t1");
                         }
-                        list = Connection.Query<TOrderDTO>(sql, sqlDto.paras).ToList();
+                        list = cn.Query<TOrderDTO>(sql, sqlDto.paras, tran).ToList();
                         if (grantBranchNoList.Count > 0)
                         {
                             DropTempTable(tran, "#t1");

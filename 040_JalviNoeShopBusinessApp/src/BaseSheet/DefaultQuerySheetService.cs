@@ -73,8 +73,8 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                 }
                 _SheetProvider.RefleshOrder(context, orders);
 
-                string countSql = string.Format("select count(1) from ({0})", sqlParams.sql);
-                context.Page.count = loadAll ? orders.Count : Connection.QueryFirstOrDefault<int>(countSql);
+                string countSql = string.Format("select count(1) from ({0}) cnt", sqlParams.sql);
+                context.Page.count = loadAll ? orders.Count : Connection.QueryFirstOrDefault<int>(countSql, sqlParams.paras);
                 _SheetProvider.RefleshOrder(context, orders);
                 response.Result = orders;
             }
@@ -203,8 +203,8 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             try
             {
                 SqlParamsDto sqlParams = _SheetProvider.GetDetailsSql(sheet_no, context);
-                string countSql = string.Format("select count(1) from ({0})", sqlParams.sql);
-                int count = Connection.QueryFirstOrDefault<int>(countSql);
+                string countSql = string.Format("select count(1) from ({0}) cnt", sqlParams.sql);
+                int count = Connection.QueryFirstOrDefault<int>(countSql, sqlParams.paras);
                 PageInfo page = context.Page;
                 string pageSql = PageQuery(sqlParams.sql, page.pageIndex, page.pageSize, page.orderby, page.isAsc.Value);
                 List<TDetailDTO> details = Connection.Query<TDetailDTO>(pageSql, sqlParams.paras).ToList();

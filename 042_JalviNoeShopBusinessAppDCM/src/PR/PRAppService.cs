@@ -607,5 +607,126 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 				sheet_no = sheet_no
 			}, null, true, null, null).ToList<PRDetailDto>();
 		}
+
+		public SqlParamsDto GetMutiMasterSql(List<string> sheet_nos, BusinessContext context)
+		{
+			string sql = @"select m.*,b.branch_name,op1.oper_name as oper_name,op2.oper_name as confirm_manName from 
+                        (
+                        select * from t_jh_packagereceive_master where sheet_no in @sheet_nos
+                        ) m inner join t_bd_branch_info b on m.branch_no=b.branch_no
+                        inner join t_sys_operator op1 on op1.oper_id=m.oper_id
+                        left join t_sys_operator op2 on op2.oper_id=m.confirm_man";
+			return new SqlParamsDto
+			{
+				sql = sql,
+				paras = new
+				{
+					sheet_nos = sheet_nos
+				}
+			};
+		}
+
+		/// <summary>
+		/// One receive line per chosen item, priced at the item's price.
+		/// </summary>
+		public List<PRDetailDto> CreateDetails(BusinessContext context, List<PRItemDto> item)
+		{
+			return item.Select((PRItemDto x, int i) => new PRDetailDto
+			{
+				row_id = new decimal?(i + 1),
+				item_no = x.item_no,
+				item_name = x.item_name,
+				item_subno = x.item_subno,
+				item_size = x.item_size,
+				unit_no = x.unit_no,
+				item_barcode = x.item_barcode,
+				stock_type = x.stock_type,
+				real_qty = x.real_qty,
+				valid_price = x.price.GetValueOrDefault(),
+				sub_amt = x.real_qty * x.price,
+				tax = x.purchase_tax.GetValueOrDefault()
+			}).ToList<PRDetailDto>();
+		}
+
+		/// <summary>
+		/// The receipt text of the request's sheet (sheetNo) for the phone's Bluetooth printer, in JsonContent.
+		/// </summary>
+		public ResponseDto BluetoothPrint(BusinessContext context)
+		{
+			string sheetNo = context.GetRequestValue("sheetNo", "");
+			ResponseDto<PRMasterDto> master = base.QuerySheetService.GetMaster(sheetNo, context);
+			if (!master.success || master.Result == null)
+			{
+				return base.False(string.IsNullOrEmpty(master.message) ? "单据不存在！" : master.message);
+			}
+			QueryResponseDto<PRDetailDto> details = base.QuerySheetService.GetDetails(sheetNo, context);
+			if (!details.success)
+			{
+				return base.False(details.message);
+			}
+			return new ResponseDto
+			{
+				success = true,
+				JsonContent = this.CreateBluetoothPrintContent(master.Result, details.Result)
+			};
+		}
+
+		/// <summary>
+		/// The item's purchase price at the stock's branch (t_pc_branch_price), else its own.
+		/// </summary>
+		public void CompletePriceInfo(BusinessContext context, InnerItemInfo item, string stockNo)
+		{
+			string sql = "select coalesce(bp.price,i.price) from t_bd_item_info i left join t_pc_branch_price bp on bp.item_no=i.item_no and bp.branch_no=@branch_no where i.item_no=@item_no";
+			item.price = base.Connection.QueryFirstOrDefault<decimal?>(sql, new
+			{
+				branch_no = string.IsNullOrEmpty(stockNo) || stockNo.Length < 4 ? stockNo : stockNo.Substring(0, 4),
+				item_no = item.item_no
+			});
+		}
+
+		public List<PRItemDto> RefleshItemDto(BusinessContext context, List<PRItemDto> item)
+		{
+			return item;
+		}
+
+		public IItemQueryCreator GetItemQueryCreator(BusinessContext context)
+		{
+			return new ItemQueryCreator();
+		}
+
+		/// <summary>
+		/// Copies the mapped cells of the import row (source column) to the item's fields (dest), then works out
+		/// the amount.
+		/// </summary>
+		public void CompleteImportItemInfo(BusinessContext context, PRItemDto Item, List<ImportColumnMap> columnMaps, DataRow importData)
+		{
+			(columnMaps ?? new List<ImportColumnMap>()).ForEach(delegate(ImportColumnMap map)
+			{
+				System.Reflection.PropertyInfo property = typeof(PRItemDto).GetProperty(map.dest ?? "");
+				if (property == null || map.dest == "item_no" || !importData.Table.Columns.Contains(map.source ?? ""))
+				{
+					return;
+				}
+				string text = SIConverter.TryStr(importData[map.source]).Trim();
+				Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+				if (type == typeof(string))
+				{
+					property.SetValue(Item, text);
+				}
+				else if (type == typeof(decimal))
+				{
+					property.SetValue(Item, SIConverter.TryDec(text, 0m));
+				}
+				else if (type == typeof(DateTime))
+				{
+					DateTime dateTime;
+					if (DateTime.TryParse(text, out dateTime))
+					{
+						property.SetValue(Item, dateTime);
+					}
+				}
+			});
+			Item.sub_amt = Item.real_qty * Item.price;
+		}
 	}
 }

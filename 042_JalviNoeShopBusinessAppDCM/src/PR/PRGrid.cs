@@ -72,11 +72,9 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 				resultList.Add (t_taxAmt);
 				resultList.Add (t_subAmt);
             }
-            if (roleTypes.Contains(PriceGrantType.VipPrice))//会员价
+            else if (roleTypes.Contains(PriceGrantType.VipPrice))//会员价
             {
-				// When both InPrice and VipPrice are granted, this block runs after the one above,
-				// so the result holds the price, tax and amount column objects twice. Any change
-				// to the grant checks has to keep that in mind, because callers get both copies.
+				// Either right shows the three columns once.
 				resultList.Add(t_Price);
 				resultList.Add (t_taxAmt);
 				resultList.Add (t_subAmt);

@@ -37,7 +37,7 @@ namespace JALVINO.XN6.Entity
 
     /// <summary>门店 (t_bd_branch_info)</summary>
     [Table("t_bd_branch_info")]
-    public class t_bd_branch_info
+    public partial class t_bd_branch_info
     {
         public string branch_no { get; set; }
         public string branch_name { get; set; }

@@ -3,7 +3,7 @@ namespace JALVINO.XN6.PublicComponent
     /// <summary>
     /// The global variables of the running back office (set by the host at login).
     /// </summary>
-    public class GlobalVar
+    public partial class GlobalVar
     {
         /// <summary>会员数据脱机 (cloud member data not reachable)</summary>
         public bool IsVipOffline { get; set; }

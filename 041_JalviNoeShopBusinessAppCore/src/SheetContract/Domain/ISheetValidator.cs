@@ -19,7 +19,7 @@ namespace  JalviNo.eShop.BusinessApp.Core.SheetContract.Domain
         /// <param name="details"></param>
         /// <param name="err"></param>
         /// <returns></returns>
-        bool ValidateBeforeNewSave(IBaseSheetMasterDTO master, TDetailDTO details, ref string err);
+        bool ValidateBeforeNewSave(IBaseSheetMasterDTO master, TDetailDTO details, out string err);
         /// <summary>
         /// 修改保存前验证
         /// </summary>
@@ -27,7 +27,7 @@ namespace  JalviNo.eShop.BusinessApp.Core.SheetContract.Domain
         /// <param name="details"></param>
         /// <param name="err"></param>
         /// <returns></returns>
-        bool ValidateBeforeUpdateSave(IBaseSheetMasterDTO master, TDetailDTO details, ref string err);
+        bool ValidateBeforeUpdateSave(IBaseSheetMasterDTO master, TDetailDTO details, out string err);
         /// <summary>
         /// 审核前验证
         /// </summary>
@@ -35,14 +35,14 @@ namespace  JalviNo.eShop.BusinessApp.Core.SheetContract.Domain
         /// <param name="details"></param>
         /// <param name="err"></param>
         /// <returns></returns>
-        bool ValidateBeforeApprove(IBaseSheetMasterDTO master, TDetailDTO details, ref string err);
+        bool ValidateBeforeApprove(IBaseSheetMasterDTO master, TDetailDTO details, out string err);
         /// <summary>
         /// 删除前验证
         /// </summary>
         /// <param name="sheetNo"></param>
         /// <param name="err"></param>
         /// <returns></returns>
-        bool ValidateBeforeDelete(string sheetNo, ref string err);
+        bool ValidateBeforeDelete(string sheetNo, out string err);
         /// <summary>
         /// 主表验证
         /// </summary>

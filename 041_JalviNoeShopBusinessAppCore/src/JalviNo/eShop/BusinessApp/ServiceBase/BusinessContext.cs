@@ -240,5 +240,37 @@ namespace JalviNo.eShop.BusinessApp.ServiceBase
                 return default(T);
             }
         }
+        /// <summary>
+        /// 从上下文参数中尝试获取目标类型的结果, defaultV when the key is missing or its value converts to nothing
+        /// </summary>
+        /// <param name="key"></param>
+        /// <param name="defaultV"></param>
+        /// <returns></returns>
+        public T GetRequestValue<T>(string key, T defaultV)
+        {
+            if (!this.DicQueryParams.ContainsKey(key) || this.DicQueryParams[key] == null)
+                return defaultV;
+            try
+            {
+                var jsonstr = this.DicQueryParams[key];
+                if (jsonstr is T)
+                    return (T)jsonstr;
+                if (jsonstr is string && typeof(T) != typeof(string))
+                {
+                    if ((string)jsonstr == "")
+                        return defaultV;
+                    Type target = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+                    if (typeof(IConvertible).IsAssignableFrom(target) && !target.IsEnum)
+                        return (T)Convert.ChangeType((string)jsonstr, target);
+                }
+                IJsonSerializer Serializer = ObjectContainer.Resolve<IJsonSerializer>();
+                T v = Serializer.GetObjFromToken<T>(jsonstr);
+                return v == null ? defaultV : v;
+            }
+            catch (Exception)
+            {
+                return defaultV;
+            }
+        }
     }
 }
