@@ -1,4 +1,5 @@
 using JALVINO.XN6.Domain.Admin.Implement;
+using JALVINO.XN6.Domain.Common.Implement;
 
 namespace EVMETOR.ISHOP4.BLL
 {
@@ -13,6 +14,22 @@ namespace EVMETOR.ISHOP4.BLL
         public static string GetSystemValue(string sysVarId)
         {
             return new SysSettingService().GetSystemValByVarId(sysVarId, string.Empty, false);
+        }
+
+        /// <summary>
+        /// The system parameter sys_var_id (t_sys_system), defaultValue when not set.
+        /// </summary>
+        public static string GetSystemValue(string sysVarId, string defaultValue)
+        {
+            return new SysSettingService().GetSystemValByVarId(sysVarId, defaultValue, false);
+        }
+
+        /// <summary>
+        /// The next sheet number of a sheet type for a branch (type + branch + yyMMdd + daily serial).
+        /// </summary>
+        public static string GetSheetNo(string sheetType, string branchNo)
+        {
+            return new SheetNoService().GetSheetNo(sheetType, branchNo);
         }
     }
 }
