@@ -14,14 +14,8 @@ namespace BLL
     /// "2" prefers the official account. Any other SendType value leaves the row untouched. isStart
     /// is only ever set to true here, never back to false, so the caller must reset it.
     /// </summary>
-    public class BaseSendMessageService : IBaseSendMessageService
+    public partial class BaseSendMessageService : IBaseSendMessageService
     {
-        /// <summary>
-        /// Both public fields must be assigned before any method is called. Nothing here creates
-        /// them, so a missing one surfaces as a NullReferenceException caught by the outer catch.
-        /// </summary>
-        public DataOfSqlServer bllDataOfSqlServer;
-        public SendMessage sendMessage;
 
         #region "退货"
         /// <summary>

@@ -17,15 +17,9 @@ namespace BLL
     /// bllDataOfSqlServer and sendMessage must be assigned before any method is called, because
     /// every method uses them without a null check.
     /// </summary>
-    public class BaseSendMessageService : IBaseSendMessageService
+    public partial class BaseSendMessageService : IBaseSendMessageService
     {
-        public DataOfSqlServer bllDataOfSqlServer;
-        public SendMessage sendMessage;
 
-        /// <summary>
-        /// Optional. When it is null, a failed upgrade SMS is not retried and is only logged.
-        /// </summary>
-        public ErrorClass ErrorTimerCanllbak;
 
         /// <summary>
         /// 线上发券返回出的数据进行短信发送操作

@@ -9,18 +9,8 @@ namespace BLL
     /// <summary>
     /// 业务处理类
     /// </summary>
-    public class BaseSendMessageService : IBaseSendMessageService
+    public partial class BaseSendMessageService : IBaseSendMessageService
     { 
-        /// <summary>
-        /// Data-access object used for every query and status write below; it must be set before
-        /// any send method runs, or the first call throws a NullReferenceException.
-        /// </summary>
-        public DataOfSqlServer bllDataOfSqlServer;
-        /// <summary>
-        /// Gateway for the SMS send. A false return with errorMsg filled means the message was not
-        /// delivered, and the row is then left unmarked.
-        /// </summary>
-        public SendMessage sendMessage;
         /// <summary>
         /// 发送预约 自动短信
         /// </summary>

@@ -12,17 +12,8 @@ namespace BLL
     /// its own exceptions, so a failure in one job does not stop the caller from running the next
     /// one.
     /// </summary>
-    public class BaseSendMessageService : IBaseSendMessageService
+    public partial class BaseSendMessageService : IBaseSendMessageService
     {
-        /// <summary>
-        /// Data access for this service. It must be assigned before any job runs, because every job
-        /// except the purge and coupon jobs calls it directly.
-        /// </summary>
-        public DataOfSqlServer bllDataOfSqlServer;
-        /// <summary>
-        /// Sends the SMS messages. It must be assigned before any reminder job runs.
-        /// </summary>
-        public SendMessage sendMessage;
         /// <summary>
         /// 会员购买的商品根据推算使用天数，提前N天自动发送短信提醒
         /// </summary>

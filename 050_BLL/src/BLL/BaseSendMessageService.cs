@@ -5,6 +5,7 @@ using c_sms;
 using DAL;
 using WxMessageSend.BLL.Comm;
 using WxMessageSend.Comm;
+using Model;
 
 namespace BLL
 {

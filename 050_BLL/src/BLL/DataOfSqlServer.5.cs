@@ -9,14 +9,6 @@ namespace BLL
 {
     public partial class DataOfSqlServer
     {
-        /// <summary>转义SQL字符串值中的单引号</summary>
-        private static string EscapeSql(string value)
-        {
-            // Quotes are doubled so a value such as O'Neil becomes O''Neil inside a quoted SQL
-            // literal. Null passes through as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>Set消息参数</summary>
         /// <param name="str">原始消息内容</param>
         /// <param name="phoneNum">手机号码</param>

@@ -17,7 +17,7 @@ namespace BLL.ProductBLL
                 try
                 {
                     DataTable dt = new DataTable();
-                    dt = BLL.DataBll.GetParamMeterDT("思迅eShop小牛云商6");
+                    dt = DataBll.GetParamMeterDT("思迅eShop小牛云商6");
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         for (int i = 0; i < 3; i++)

@@ -162,8 +162,8 @@ namespace BLL.ProductBLL
         {
             try
             {
-                // The affected-row count is not used; a failure only reaches the error log.
-                int therowaffect = DataBll.DelTraceLogAsExpire();
+                // A failure only reaches the error log.
+                DataBll.DelTraceLogAsExpire();
             }
             catch (Exception er)
             {

@@ -174,7 +174,7 @@ namespace BLL.ProductBLL
                     int num = Convert.ToInt32(promotionConfig[1]);
                     string sendContent = promotionConfig[2].ToString();
 
-                    this.sendMgService.VipStoredCardAmtLowerSendMessage(num, sendContent, MessageAgentModel.userEnd, ref IsStart);
+                    this.sendMgService.VipStoredCardAmtLowerSendMessage(1, num, sendContent, MessageAgentModel.userEnd, ref IsStart);
 
                 }
             }
