@@ -20,6 +20,7 @@ namespace Setup
             // The mutex is named "Setup" and taken on creation, so any other process that opens
             // this name sees createdNew as false until this process exits or the mutex is closed.
             appMutex = new Mutex(true, "Setup", out createdNew);
+            Application.ApplicationExit += OnApplicationExit;
             if (!createdNew)
             {
                 // A second instance is allowed only for "-s" with a value. The "-u" process still

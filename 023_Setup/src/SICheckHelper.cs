@@ -796,7 +796,7 @@ namespace Setup
             {
                 DateTime firstDate = DateTime.Now.AddMonths(-3);
                 string dataFile = Path.Combine(Application.StartupPath, "data1.cab");
-                using (ZipFile zip = ZipFile.Read(dataFile, System.Text.Encoding.GetEncoding("gb2312")))
+                using (ZipFile zip = ZipFile.Read(dataFile, new ReadOptions { Encoding = System.Text.Encoding.GetEncoding("gb2312") }))
                 {
                     // This passes when at least one .dll inside data1.cab has a modification time
                     // within the last three months. The archive is read with GB2312 entry names so

@@ -127,6 +127,20 @@ namespace Setup
         }
 
         /// <summary>
+        /// Gives the site's forms-authentication cookie a name of its own port (".ASPXAUTH8088"): browsers share cookies
+        /// between ports of one host, so two sites on one machine would otherwise sign each other out. A web.config with no
+        /// forms element is left as it is.
+        /// </summary>
+        public void ModifyWebConfigAuthentication(string port)
+        {
+            XmlElement node = _xmlDoc.SelectSingleNode("/configuration/system.web/authentication/forms") as XmlElement;
+            if (node != null)
+            {
+                node.SetAttribute("name", ".ASPXAUTH" + port);
+            }
+        }
+
+        /// <summary>
         /// 用XPath方式定位节点检索修改
         /// </summary>
         /// <param name="xpath">貌似XML节点查找用此方式可能会导致错误,根据情况而定，此处未验证</param>

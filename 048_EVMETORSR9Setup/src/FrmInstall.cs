@@ -91,7 +91,7 @@ namespace EVMETOR.SR9.Setup
                     SILogger.WriteLog("开始进行解压...");
 
                     //解压安装包
-                    using (ZipFile zip = ZipFile.Read(cabFile, Encoding.GetEncoding("gb2312")))
+                    using (ZipFile zip = ZipFile.Read(cabFile, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") }))
                     {
                         zip.ExtractProgress += new EventHandler<Ionic.Zip.ExtractProgressEventArgs>(ZipFile_ExtractProgress);
                         zip.ExtractAll(SetupConfig.Location, ExtractExistingFileAction.OverwriteSilently);
@@ -379,7 +379,7 @@ namespace EVMETOR.SR9.Setup
             SILogger.WriteLog(string.Format("备份{0} 文件夹 到{1}", path, SILogger.LogPath + @"\upfile"));
             if (Directory.Exists(path))
             {
-                FolderHelper.Copy(path, SILogger.LogPath + @"\back", true);
+                FolderHelper.Copy(path, SILogger.LogPath, true);
                 System.Threading.Thread.Sleep(300);
                 SILogger.WriteLog("备份upfile文件成功");
             }
@@ -915,9 +915,8 @@ namespace EVMETOR.SR9.Setup
                 IWshRuntimeLibrary.WshShellClass shell = new IWshRuntimeLibrary.WshShellClass();
                 if (createDesktopShortcut)
                 {
-                    // The shortcut file name is AppName plus a space plus ProductName.
-                    // RemoveShortcut(productName) only looks for ProductName.lnk.
-                    IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + string.Format("\\{0}.lnk", SetupConfig.AppName + " " + SetupConfig.ProductName));
+                    // The shortcut file is ProductName.lnk, the name both RemoveShortcut forms delete.
+                    IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + string.Format("\\{0}.lnk", SetupConfig.ProductName));
                     shortcut.TargetPath = "%ProgramFiles%\\Internet Explorer\\IEXPLORE.EXE";
                     shortcut.Arguments = webSite;
                     shortcut.WorkingDirectory = SetupConfig.Location;

@@ -1,0 +1,4 @@
+// Setup's classes (023) that this installer shares: SISqlServer, SIRunEXE, SIXmlHelper, XmlType, SIDBHelper, SIRegHelper, SIFunc.
+global using global::Setup;
+
+namespace EVMETOR.SR9.Setup.InsHelper { }
