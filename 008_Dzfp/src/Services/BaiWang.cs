@@ -176,7 +176,7 @@ namespace Dzfp.Services
                     BillNo = piaodata.BillNo,
                     BranchNo = piaodata.BranchNo,
                 };
-                kpResult.KpResult = new OutSetMaster { kpr = piaodata.Kpr, kprq = DateTime.Now, zje = double.Parse(request.invoiceTotalPriceTax), zse = double.Parse(request.invoiceTotalTax), zsjje = double.Parse(request.invoiceTotalPrice) };
+                kpResult.KpResult = new OutSetMaster { kpr = piaodata.Kpr, kprq = DateTime.Now, zje = double.Parse(request.invoiceTotalPrice), zse = double.Parse(request.invoiceTotalTax), zsjje = double.Parse(request.invoiceTotalPriceTax) };
                 var caches = InsertCache(request, eticket, piaodata);
                 if (caches.Count > 0)
                 {
@@ -363,7 +363,7 @@ namespace Dzfp.Services
                 else
                 {
                     //查询商品对应科目
-                    var szInfo = KaiPiaoContext.SzPz.FirstOrDefault(f => f.szbm == detail.goodsCode);
+                    var szInfo = KaiPiaoContext.SzPz.FirstOrDefault(f => f.szbm + detail.goodsLineNo.PadLeft(4, '0') == detail.goodsCode);
                     if (szInfo != null)
                     {
                         var info2 = info.Details.FirstOrDefault(f => f.ItemNo.EmptyTrim() == szInfo.itemno.EmptyTrim());
