@@ -169,6 +169,11 @@ namespace AutoPosBLL
                 IAPIInit apiInstance = InterfaceImplMapping.GetInstanceImpl<IAPIInit>();
                 if (apiInstance != null)
                 {
+                    // A callback set before the connector was loaded is handed on now.
+                    if (GlobalParam.PelneRixFunc != null)
+                    {
+                        apiInstance.SetPelneRixFunc(GlobalParam.PelneRixFunc);
+                    }
                     DateTime ddd = DateTime.Now;
                     FuncResult<string, InitResult> initRes = null;
              
@@ -1862,8 +1867,14 @@ namespace AutoPosBLL
         {
             try
             {
-                // The delegate is stored for later use by other code. Passing null clears it.
+                // The delegate is stored and handed on to the loaded connector, whose pay rows ask
+                // it for their check data. Passing null clears it.
                 GlobalParam.PelneRixFunc = func;
+                IAPIInit instance = InterfaceImplMapping.GetInstanceImpl<IAPIInit>();
+                if (instance != null)
+                {
+                    instance.SetPelneRixFunc(func);
+                }
             }
             catch { }
         }

@@ -158,10 +158,11 @@ namespace AutoPosBLL
             bool result = true;
             lock (_currentNodeLock)
             {
+                LpData previous = _currentNode;
                 _currentNode = new LpData { ItemNo = itemNo };
                 // An index equal to Count appends a new slot. A smaller index adds the node as a
-                // child of that slot, and a larger one returns false. A negative index throws from
-                // the list indexer.
+                // child of that slot, and a larger one returns false and leaves the pending node as
+                // it was. A negative index throws from the list indexer.
                 if (_lpDataList.Count == index)
                 {
                     _lpDataList.Add(_currentNode);
@@ -178,6 +179,7 @@ namespace AutoPosBLL
                 }
                 else
                 {
+                    _currentNode = previous;
                     result = false;
                 }
             }

@@ -144,7 +144,7 @@ namespace JALVINO.Mall.Service.Service
 
                         foreach (MItem item in order.Items)
                         {
-                            if (info.Conditions.Exists(c => c.no.StartsWith(item.ClsNo, StringComparison.CurrentCultureIgnoreCase)))
+                            if (info.Conditions.Exists(c => item.ClsNo.StartsWith(c.no, StringComparison.CurrentCultureIgnoreCase)))
                             {
                                 join = true;
                                 break;
@@ -163,7 +163,7 @@ namespace JALVINO.Mall.Service.Service
 
                         foreach (MItem item in order.Items)
                         {
-                            if (info.Conditions.Exists(c => c.no.StartsWith(item.BrandNo, StringComparison.CurrentCultureIgnoreCase)))
+                            if (info.Conditions.Exists(c => item.BrandNo.StartsWith(c.no, StringComparison.CurrentCultureIgnoreCase)))
                             {
                                 join = true;
                                 break;

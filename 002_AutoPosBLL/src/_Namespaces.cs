@@ -1,0 +1,2 @@
+// Namespaces that 002's files name in using lines and that no code provides.
+namespace AutoPosModel.Vip { }

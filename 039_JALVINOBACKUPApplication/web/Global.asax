@@ -1,0 +1,1 @@
+<%@ Application Inherits="JALVINO.BACKUP.Application.WebApiApplication" Language="C#" %>
