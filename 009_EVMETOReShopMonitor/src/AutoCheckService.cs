@@ -200,6 +200,8 @@ namespace EVMETOR.eShop.Monitor
             try
             {
                 DBCommon.DbConnect();
+                // The service has only this connection: the logs, plain settings and branch data build (DBCommon.db) use it too.
+                DBCommon.db = DBCommon.dbService;
                 //临时单号修复数据
                 string mtTempSheet = DBCommon.GetSystemValue_Service("Mt_TempSheet", "1");
                 if (mtTempSheet == "1")

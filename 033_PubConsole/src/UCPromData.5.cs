@@ -397,8 +397,8 @@ namespace PubConsole
             }
 
             string filePath = sfd.FileName;
-            // A path without a drive colon is treated as cancelled and nothing is written.
-            if (filePath.IndexOf(":") < 0)
+            // A path that is not absolute is treated as cancelled and nothing is written.
+            if (!System.IO.Path.IsPathRooted(filePath))
             {
                 return; //被点了取消
             }

@@ -4,8 +4,8 @@ using System.Data.SqlClient;
 namespace PubConsole
 {
     /// <summary>
-    /// 公共业务（系统参数、礼券类型）。前台促销用到的几个查询在此直接访问数据库，
-    /// 与后台公共数据访问 GCommonDal 的同名查询一致。
+    /// 公共业务（系统参数、礼券类型）。系统参数交给后台公共数据访问 GCommonDal；
+    /// 礼券类型在此直接查询。
     /// </summary>
     public partial class GCommonBll
     {
@@ -21,19 +21,7 @@ namespace PubConsole
         /// </summary>
         public string GetSysParm(string branchNo, string varId, string defaultValue)
         {
-            object obj;
-            if (_dbHelper.ColumnExists("t_sys_system", "branch_no"))
-            {
-                obj = _dbHelper.GetSingle("select ltrim(rtrim(sys_var_value)) from t_sys_system where branch_no = @branch_no and sys_var_id=@sys_var_id",
-                    new SqlParameter[] { new SqlParameter("@branch_no", branchNo ?? string.Empty), new SqlParameter("@sys_var_id", varId ?? string.Empty) });
-            }
-            else
-            {
-                obj = _dbHelper.GetSingle("select ltrim(rtrim(sys_var_value)) from t_sys_system where sys_var_id=@sys_var_id",
-                    new SqlParameter[] { new SqlParameter("@sys_var_id", varId ?? string.Empty) });
-            }
-            string value = obj == null ? string.Empty : obj.ToString();
-            return string.IsNullOrEmpty(value) ? defaultValue : value;
+            return Dal.GetSysParm(branchNo, varId, defaultValue);
         }
 
         /// <summary>
@@ -41,9 +29,7 @@ namespace PubConsole
         /// </summary>
         public string GetSysParm(string varId)
         {
-            object obj = _dbHelper.GetSingle("select top 1 ltrim(rtrim(sys_var_value)) from t_sys_system where sys_var_id=@sys_var_id",
-                new SqlParameter[] { new SqlParameter("@sys_var_id", varId ?? string.Empty) });
-            return obj == null ? "0" : obj.ToString();
+            return Dal.GetSysParm(varId);
         }
 
         /// <summary>
@@ -51,11 +37,7 @@ namespace PubConsole
         /// </summary>
         public bool SetSysParm(string varId, string varValue)
         {
-            string sql = @"if exists(SELECT sys_var_id FROM t_sys_system where sys_var_id =@sys_var_id)
-                               Update t_sys_system set sys_var_value = @sys_var_value where sys_var_id = @sys_var_id
-                           else
-                               Insert into t_sys_system (sys_var_id, sys_var_value,sys_var_name) values (@sys_var_id, @sys_var_value,@sys_var_id)";
-            return _dbHelper.ExecuteSql(sql, new SqlParameter[] { new SqlParameter("@sys_var_id", varId ?? string.Empty), new SqlParameter("@sys_var_value", varValue ?? string.Empty) }) > 0;
+            return Dal.SetSysParm(varId, varValue);
         }
 
         /// <summary>
