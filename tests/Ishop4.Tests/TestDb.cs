@@ -51,7 +51,19 @@ namespace Ishop4.Tests
             "t_pc_price_flow_detail(sheet_no, item_no, branch_no, old_price numeric, new_price numeric, old_vip_price numeric, new_vip_price numeric, other1)",
             "t_takeaway_branch_settings(Id integer, BranchNo, TakeawayType int, TakeawayBranchId)",
             "t_sys_import_message(msg_id integer primary key autoincrement, message, oper_date)",
-            "t_import_item_temp(item_no, memo)"
+            "t_import_item_temp(item_no, memo)",
+            "t_sys_cm_data(com_no integer, com_table, key1, time_stamp integer)",
+            "t_sys_cm_breakpoint(branch_no, pos_id, com_table, bk_flow numeric, bk_datetime)",
+            "t_sys_oper_data_grant(oper_id, data_type, data_no, data_grant, time_stamp integer)",
+            "t_rm_plan_master(plan_no, plan_name, approve_flag, end_date, time_stamp integer)",
+            "t_rm_plan_detail(plan_no, item_no, time_stamp integer)",
+            "t_rm_plan_exceptgoods(plan_no, item_no, time_stamp integer)",
+            "t_rm_plan_branch(plan_no, branch_no, time_stamp integer)",
+            "t_rm_plan_rule(rule_no, rule_name, time_stamp integer)",
+            "t_rm_saleflow(branch_no, flow_no, flow_id int, item_no, sale_qnty numeric, sale_money numeric)",
+            "t_rm_payflow(branch_no, flow_no, flow_id int, pay_way, pay_amount numeric, vip_no)",
+            "t_rm_lottery_loss(flow_no, card_id, times, upload_flag, upload_status)",
+            "t_rm_operator_log(flow_no, oper_date, cashier_no, oper_type, memo)"
         };
 
         public IDbConnection GetConnection(string name)
