@@ -8,8 +8,12 @@ using System.Web.Services;
 
 namespace KZ_Offline_member
 {
-    public class CusInfo
+    [WebService(Namespace = "http://tempuri.org/")]
+    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
+    [System.ComponentModel.ToolboxItem(false)]
+    public class CusInfo : System.Web.Services.WebService
     {
+        [WebMethod]
         public string Add(string shopId, string eshopPath, string itemList)
         {
 

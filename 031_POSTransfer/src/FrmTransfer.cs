@@ -237,8 +237,10 @@ namespace POSTransfer
 
             if (InitCode == 0)
             {
-                Application.Exit();
+                // Events are pumped before Exit: under Mono, DoEvents after Exit took the quit message and the
+                // form stayed open.
                 Application.DoEvents();
+                Application.Exit();
                 return;
             }
 

@@ -27,6 +27,24 @@ namespace AspNetHost
         public override string GetRawUrl() { return Req.RawUrl; }
         public override string GetUriPath() { return Uri.UnescapeDataString(Req.Url.AbsolutePath); }
         public override string GetQueryString() { return Req.Url.Query.TrimStart('?'); }
+
+        // As xsp4 does, the file part of the path ends with the first segment holding a dot and the rest is path info
+        // (/procode/Rtm/PosService.asmx/Op: file /procode/Rtm/PosService.asmx, path info /Op); SimpleWorkerRequest
+        // would cut it after the first segment, so .asmx files in subfolders were not found.
+        public override string GetFilePath() { return SplitPath()[0]; }
+        public override string GetPathInfo() { return SplitPath()[1]; }
+        public override string GetFilePathTranslated()
+        {
+            return Path.Combine(GetAppPathTranslated(), GetFilePath().TrimStart('/').Replace('/', Path.DirectorySeparatorChar));
+        }
+
+        private string[] SplitPath()
+        {
+            string path = GetUriPath();
+            int dot = path.IndexOf('.');
+            int slash = dot < 0 ? -1 : path.IndexOf('/', dot);
+            return slash < 0 ? new[] { path, "" } : new[] { path.Substring(0, slash), path.Substring(slash) };
+        }
         public override string GetRemoteAddress() { return Req.RemoteEndPoint.Address.ToString(); }
         public override int GetRemotePort() { return Req.RemoteEndPoint.Port; }
         public override string GetLocalAddress() { return Req.LocalEndPoint.Address.ToString(); }

@@ -19,7 +19,8 @@ namespace AspNetHost
                 else if (args[i] == "--port") port = int.Parse(args[++i]);
                 else if (args[i] == "--root") root = args[++i];
             }
-            root = Path.GetFullPath(root);
+            // With a closing separator, as ASP.NET's AppDomain.BaseDirectory has it (code appends file names to it).
+            root = Path.GetFullPath(root).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             // The application's domain loads Host from the folder's bin/, as the ASP.NET hosting API requires.
             string self = typeof(Program).Assembly.Location;
             string copy = Path.Combine(root, "bin", Path.GetFileName(self));
