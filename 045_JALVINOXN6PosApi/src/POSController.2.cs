@@ -308,6 +308,7 @@ namespace JALVINO.XN6.PosApi
                     }
                 }
             }
+            result.Result = new QueryOrderStateResultDto();
             result.Result.Status = Status;
             result.Result.refundStatus = refundStatus;
             result.message = message;

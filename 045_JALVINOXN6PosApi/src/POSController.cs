@@ -8,6 +8,7 @@ using JALVINO.XN6.Common;
 using JALVINO.XN6.Entity.CloudVip;
 using JALVINO.XN6.Service.CloudVip;
 using JalviNo.eShop.CloudVIpService.Service;
+using JalviNo.eShop.FrameWorkLib.Extension;
 using JalviNo.eShop.PosModel;
 using JalviNo.eShop.PosModel.common;
 using JalviNo.eShop.Tools.LabelProServices.Service;

@@ -5,6 +5,7 @@ using JALVINO.XN6.Domain.Core;
 using JALVINO.XN6.Domain.Repository;
 using JALVINO.XN6.Entity;
 using JalviNo.eShop.FrameWorkLib.IO;
+using JalviNo.eShop.FrameWorkLib.Extension;
 using JalviNo.eShop.PosModel.common;
 using JalviNo.eShop.PosModel.Request;
 using EVMETOR.ISHOP4.BLL;
@@ -21,6 +22,7 @@ using System.Web.Http;
 
 namespace JALVINO.XN6.PosApi
 {
+    [AOP.ApiAuthorizeActionFilter]
     public class ToolsController : POSControllerBase
     {
         [HttpPost]

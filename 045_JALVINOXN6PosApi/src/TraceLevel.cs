@@ -17,5 +17,21 @@ namespace JALVINO.XN6.PosApi
         Download = 4096,
         Other = 8192,
         ALL = 268435455,
+        /// <summary>
+        ///1:删除商品库存
+        /// </summary>
+        DeleteLSP = 1 << 1,
+        /// <summary>
+        ///2:提交结算
+        /// </summary>
+        SubmitSale = 1 << 2,
+        /// <summary>
+        ///3:提交退货
+        /// </summary>
+        SubmitRetSale = 1 << 3,
+        /// <summary>
+        ///4: MIS查询总汇表
+        /// </summary>
+        MIS_XTDSUM = 1 << 4,
     }
 }

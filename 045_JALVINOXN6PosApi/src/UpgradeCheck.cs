@@ -3,6 +3,8 @@ using JALVINO.XN6.Common;
 using EVMETOR.Common;
 using EVMETOR.ISHOP4.MODEL;
 using EVMETOR.ISHOP4.WEBSERVICE;
+using EVMETOR.ISHOP4.BLL;
+using Jalvino.eShop.TaskOutLib.Lib;
 using JALVINO.XN6.PublicComponent;
 using System;
 using System.Collections.Generic;

@@ -22,6 +22,7 @@ using System.Drawing.Printing;
 using System.Data;
 using fendeVel.Windows.Forms;
 using Control = System.Windows.Forms.Control;
+using EventBindingService = ICSharpCode.FormsDesigner.Services.EventBindingService;
 
 namespace fendeVel.PrintDesignV2
 {
@@ -45,6 +46,7 @@ namespace fendeVel.PrintDesignV2
         private bool _ShouldUpdateSelectableObjects;
         private bool inUpdate;
         private IDesignerHost _host;
+        private DesignSurface _designSurface;
         private PropertyGrid _propertyGrid;
         private ISelectionService _selectionService;
         private CustomToolboxService _toolboxService;
@@ -559,7 +561,7 @@ namespace fendeVel.PrintDesignV2
                 {
                     open.Filter = "(*.price2)|*.price2";
                 }
-                if (mPrintType == PrintType.横签)
+                if (mPrintType == PrintType.条码)
                 {
                     open.Filter = "(*.price3)|*.price3";
                 }
@@ -697,7 +699,7 @@ namespace fendeVel.PrintDesignV2
                 {
                     save.Filter = "(*.price2)|*.price2";
                 }
-                if (mPrintType == PrintType.横签)
+                if (mPrintType == PrintType.条码)
                 {
                     save.Filter = "(*.price3)|*.price3";
                 }
@@ -753,7 +755,7 @@ namespace fendeVel.PrintDesignV2
             {
                 fileName = fileName + "baseDesign\\print2.xml";
             }
-            if (mPrintType == PrintType.横签)
+            if (mPrintType == PrintType.条码)
             {
                 fileName = fileName + "baseDesign\\print3.xml";
             }
@@ -790,6 +792,7 @@ namespace fendeVel.PrintDesignV2
             sc.AddService(typeof(IToolboxService), _toolboxService);
 
             DesignSurface dsrface = new DesignSurface(sc);
+            _designSurface = dsrface;
 
             sc.AddService(typeof(IEventBindingService), new EventBindingService(dsrface));           //事件绑定服务
 
@@ -1017,23 +1020,21 @@ namespace fendeVel.PrintDesignV2
         }
 
         /// <summary>
-        /// The blank first entry lets a template have no default printer. It is only added when at
-        /// least one printer is installed. On any failure comboxPrint keeps no items.
+        /// The blank first entry lets a template have no default printer; it is there even when no
+        /// printer is installed. On any failure comboxPrint keeps no items.
         /// </summary>
         private void loadPrintList()
         {
             try
             {
                 comboxPrint.Items.Clear();
-                string[] printers = new string[PrinterSettings.InstalledPrinters.Count];
-                PrinterSettings.InstalledPrinters.CopyTo(printers, 0);
-                Array.Resize<string>(ref printers, printers.Length);
-                var ls = new List<string>(printers);
-
-                if (ls.Count > 0)
+                var ls = new List<string>();
+                foreach (string printer in PrinterSettings.InstalledPrinters)
                 {
-                    ls.Insert(0, "");
+                    ls.Add(printer);
                 }
+
+                ls.Insert(0, "");
                 comboxPrint.DataSource = ls;
             }
             catch (Exception)
@@ -2044,6 +2045,15 @@ namespace fendeVel.PrintDesignV2
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            // The design surface goes with the form; left to the finalizer, its unload raises the
+            // designer events on the finalizer thread.
+            if (disposing && _designSurface != null)
+            {
+                _host.TransactionClosed -= TransactionClosed;
+                _selectionService.SelectionChanged -= selectionService_SelectionChanged;
+                _designSurface.Dispose();
+                _designSurface = null;
             }
             base.Dispose(disposing);
         }

@@ -141,11 +141,16 @@ namespace fendeVel.Printe
         }
 
         /// <summary>
-        /// 打印项的内容：以 ShareConver.Fildpix 开头的取数据行中该列（列不存在或为空时为空串），否则为 Value 原文
+        /// 打印项的内容：以 ShareConver.Fildpix 开头的取数据行中该列（列不存在或为空时为空串），否则为 Value 原文；
+        /// 设计器的“自定义”文字打印其标题（与 BasePrint 同）
         /// </summary>
         public static string GetValue(DataRow row, RepeatItem item)
         {
             string value = item.Value ?? "";
+            if ((value == "自定义信息" || value == "自定义") && !string.IsNullOrEmpty(item.ShowTitle))
+            {
+                return item.ShowTitle;
+            }
             if (value.StartsWith(ShareConver.Fildpix))
             {
                 string column = value.Substring(ShareConver.Fildpix.Length);

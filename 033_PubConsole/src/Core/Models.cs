@@ -251,19 +251,6 @@ namespace PubConsole
         public DateTime? vip_start_date { get; set; }
     }
 
-    public class t_rm_gift_type
-    {
-        public string gift_type_id { get; set; } = string.Empty;
-        public string gift_type_name { get; set; } = string.Empty;
-    }
-
-    /// <summary>
-    /// 礼券（前台缓存列表的元素）
-    /// </summary>
-    public class t_rm_gift_certificate
-    {
-    }
-
     /// <summary>
     /// 方案的会员日设置（t_pub_plan_master 会员日列）
     /// </summary>

@@ -9,6 +9,7 @@ using System.Web.Http.Filters;
 using JalviNo.eShop.FrameWorkLib;
 using JalviNo.eShop.FrameWorkLib.Components;
 using JalviNo.eShop.FrameWorkLib.Extension;
+using Dapper;
 using JALVINO.XN6.Common;
 
 namespace JALVINO.XN6.PosApi.AOP

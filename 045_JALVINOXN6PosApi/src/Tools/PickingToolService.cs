@@ -1,0 +1,9 @@
+// The picking/stocktake tools service of 043's family (JalviNo.eShop.Tools.Picking.Services), of which this project
+// holds only the DTOs: ToolsController.PickingToolsApi calls it by service name; it offers no service here.
+namespace JalviNo.eShop.Tools.Picking.Services
+{
+    public class PickingToolService
+    {
+        public static PickingToolService Instance { get; } = new PickingToolService();
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Inherits="JALVINO.XN6.PosApi.WebApiApplication" Language="C#" %>
