@@ -20,7 +20,7 @@ namespace EvmetorAlipay2Core
         public string body { get; set; }
     }
 
-    public class AlipayV2PayInfo
+    public partial class AlipayV2PayInfo
     {
         /// <summary>2 = precreate (QR), 3 = query, 6 = barcode pay, 9 = close/cancel.</summary>
         public int interface_type { get; set; }
@@ -59,7 +59,7 @@ namespace EvmetorAlipay2Core
         }
     }
 
-    public class Ali2ReturnToProduct
+    public partial class Ali2ReturnToProduct
     {
         public string code { get; set; }
         public string msg { get; set; }

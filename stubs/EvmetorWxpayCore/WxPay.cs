@@ -15,7 +15,7 @@ namespace EvmetorWxpayCore
         public string price { get; set; }
     }
 
-    public class WxPayInfo
+    public partial class WxPayInfo
     {
         /// <summary>2 = native QR order, 3 = query, 6 = barcode (micropay), 9 = close/reverse.</summary>
         public int interface_type { get; set; }
@@ -50,7 +50,7 @@ namespace EvmetorWxpayCore
         }
     }
 
-    public class WxReturnToProduct
+    public partial class WxReturnToProduct
     {
         public string return_code { get; set; }
         public string return_msg { get; set; }

@@ -7,7 +7,7 @@ namespace FaceRecognition.Common
     /// <summary>
     /// Conversion helpers that hand back a default value instead of throwing.
     /// </summary>
-    class VELTEVIKString
+    class SISString
     {
         /// <summary>
         /// Int32  转换
