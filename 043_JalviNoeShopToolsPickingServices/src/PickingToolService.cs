@@ -1,4 +1,4 @@
-// The picking/stocktake tools service of 043's family (JalviNo.eShop.Tools.Picking.Services), of which this project
+// The picking/stocktake tools service (JalviNo.eShop.Tools.Picking.Services), of which the first commit
 // holds only the DTOs: ToolsController.PickingToolsApi calls it by service name; it offers no service here.
 namespace JalviNo.eShop.Tools.Picking.Services
 {

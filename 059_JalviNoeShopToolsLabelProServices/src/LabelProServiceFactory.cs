@@ -1,4 +1,4 @@
-// The label-printing services library (JalviNo.eShop.Tools.LabelProServices), not in this project: its factory, on
+// The label-printing services library (JalviNo.eShop.Tools.LabelProServices), not in the first commit: its factory, on
 // which LabelProController calls a service by name (FrameWorkLib's ServiceFactory); it offers no service here.
 namespace JalviNo.eShop.Tools.LabelProServices
 {
