@@ -54,47 +54,10 @@ namespace JALVINO.XN6.Domain.Common.Contract
     }
 
     /// <summary>单据参考信息 of one item (prices, sales, stock).</summary>
-    public class ReferenceInfoDTO
-    {
-        public string main_supcust { get; set; }
-        public decimal? price { get; set; }
-        public decimal? sale_price { get; set; }
-        public decimal? scheme_price { get; set; }
-        public decimal? base_price { get; set; }
-        public decimal? cust_contract_price { get; set; }
-        public decimal? top_price { get; set; }
-        public decimal? bottom_price { get; set; }
-        public decimal? last_price { get; set; }
-        public decimal? supcust_contract_price { get; set; }
-        public decimal? high_in_price { get; set; }
-        public decimal? low_in_price { get; set; }
-        public decimal? cost_price { get; set; }
-        public decimal? cur_week_sale { get; set; }
-        public decimal? week_sale { get; set; }
-        public decimal? month_sale { get; set; }
-        public decimal? monthly_sale { get; set; }
-        public decimal? pf_price { get; set; }
-        public decimal? yesterday_sale { get; set; }
-        public decimal? four_week_dayavg_qty { get; set; }
-        public decimal? one_week_dayave_qty { get; set; }
-        public decimal? stock_qty { get; set; }
-    }
+    public class ReferenceInfoDTO : JalviNo.eShop.BusinessApp.Core.BaseModel.ReferenceInfoDTO { }
 
     /// <summary>审批信息: one row of t_au_sheet_auditflow.</summary>
-    public class AuditInfoDTO
-    {
-        public string sheet_id { get; set; }
-        public string sheet_no { get; set; }
-        public decimal? sheet_amt { get; set; }
-        public int au_id { get; set; }
-        public string is_audited { get; set; }
-        public string is_pass { get; set; }
-        public string oper_date { get; set; }
-        public string memo { get; set; }
-        public string oper_id { get; set; }
-        public string oper_name { get; set; }
-        public string audit_name { get; set; }
-    }
+    public class AuditInfoDTO : JalviNo.eShop.BusinessApp.Core.BaseModel.AuditInfoDTO { }
 
     /// <summary>
     /// Item prices by kind, for a branch (t_pc_branch_price, falling back to t_bd_item_info).
