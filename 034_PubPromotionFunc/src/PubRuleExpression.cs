@@ -70,7 +70,7 @@ namespace PubPromotionFunc
             if (upper1.Contains("&"))
             {
                 upper1 = upper1.Replace("&", string.Empty);
-                logicalExpression.IsAnd = false;
+                logicalExpression.IsAnd = true;
             }
             // When several keywords appear, the last matching check below sets CommandName, and
             // every matched keyword is removed from the text.

@@ -34,6 +34,10 @@ namespace PubPromotion.Tests
             Assert.True(PubConditionJudge.JudgeCondition(list, all, null, null, null, null, null, "ALL[AMT]>=T1", new Dictionary<string, string> { { "T1", "100" } }));
             Assert.False(PubConditionJudge.JudgeCondition(list, all, null, null, null, null, null, "ALL[AMT]>=T1", new Dictionary<string, string> { { "T1", "150" } }));
             Assert.True(PubConditionJudge.JudgeCondition(list, all, null, null, null, null, null, "", null));
+            // An "&" condition must hold as well: 120 reaches T1 but 2 pieces do not reach T2.
+            var both = new Dictionary<string, string> { { "T1", "100" }, { "T2", "5" } };
+            Assert.False(PubConditionJudge.JudgeCondition(list, all, null, null, null, null, null, "ALL[AMT]>=T1&ALL[QTY]>=T2", both));
+            Assert.True(PubConditionJudge.JudgeCondition(list, all, null, null, null, null, null, "ALL[AMT]>=T1|ALL[QTY]>=T2", both));
         }
 
         [Fact]
