@@ -37,6 +37,17 @@ namespace JALVINO.XN6.Entity
             this.orderIndex = orderIndex;
         }
 
+        /// <summary>A column is the same column when grid flag and field match (the controllers' Contains checks).</summary>
+        public override bool Equals(object obj)
+        {
+            return obj is t_sys_grid_column_setting other && other.flag == flag && other.field == field;
+        }
+
+        public override int GetHashCode()
+        {
+            return ((flag ?? "") + "\u0001" + (field ?? "")).GetHashCode();
+        }
+
         /// <summary>表格标识</summary>
         public string flag { get; set; }
         /// <summary>字段</summary>
