@@ -122,7 +122,7 @@ namespace AutoPosBLL
                 // captured by the continuation only through AsyncState, and both refer to the same
                 // delegate.
                 Action<InitResult, string> callBack = (param as AsyncParam<string>).CallBack as Action<InitResult, string>;
-                string iplocationGlobal = string.Empty;
+                string iplocationGlobal = initParam.ProductName;
                 string iplocation = "AutoPosController\\AutoPosProAPIImpl.dll";
                 string msg = string.Empty;
                
