@@ -125,8 +125,8 @@ namespace EvmetorCommon.Tests
             Assert.Null("not a date".TryDateTime());
             Assert.Equal(new DateTime(2000, 1, 1), SIString.TryDateTime("", new DateTime(2000, 1, 1)));
             Assert.Equal("", SIString.TryStr(DBNull.Value));
-            Assert.Equal("思迅e", SIString.GetString("思迅eShop", 5));
-            Assert.Equal("思迅", SIString.GetString("思迅eShop", 4));
+            Assert.Equal("中文e", SIString.GetString("中文eShop", 5));
+            Assert.Equal("中文", SIString.GetString("中文eShop", 4));
             Assert.True(SIString.IsNumAbc("A01b") && !SIString.IsNumAbc("A-1"));
             Assert.True(SIString.IsNumAbcExe("A-1.2") && !SIString.IsNumAbcExe("A_1"));
             Assert.True(SIString.IsExpString("a%b") && !SIString.IsExpString("ab"));
