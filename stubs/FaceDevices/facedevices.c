@@ -229,7 +229,7 @@ static void *capture_loop(void *arg)
         r.face_blur = 0.0f;
         r.face_liveness = 1;
         c->cb(c->obj, &img, 1, &r);
-        usleep(100000);
+        usleep(500000); /* two frames a second */
     }
     return NULL;
 }
