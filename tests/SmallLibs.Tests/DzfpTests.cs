@@ -58,8 +58,15 @@ namespace SmallLibs.Tests
         // The lines are cached on a pool thread after KaiPiao returns.
         private static List<KaiPiaoCache> WaitCache(string flowNo)
         {
-            for (int i = 0; i < 50; i++, Thread.Sleep(100))
+            // The code writes the cache on a pool thread and drops the write if the file is open here, so the file is
+            // opened only once it has changed (then after a pause), or every two seconds.
+            DateTime seen = File.GetLastWriteTimeUtc("kaipiaoliushui.dat");
+            for (int i = 0; i < 150; i++, Thread.Sleep(100))
             {
+                DateTime now = File.GetLastWriteTimeUtc("kaipiaoliushui.dat");
+                if (now == seen && i % 20 != 19) continue;
+                seen = now;
+                Thread.Sleep(300);
                 try
                 {
                     using (LiteDatabase db = new LiteDatabase("kaipiaoliushui.dat"))
