@@ -12,6 +12,7 @@ using System.Threading;
 using System.Xml.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using WebHost;
 using Xunit;
 
 namespace POSTransfer.Tests
@@ -19,19 +20,20 @@ namespace POSTransfer.Tests
     /// <summary>Serves copies of 030's web folder and of the back office's PosService stand-in with stubs/AspNetHost (xsp4's stand-in).</summary>
     public sealed class KZHosts : IDisposable
     {
-        public readonly string KZRoot = Path.Combine(Path.GetTempPath(), "kz-web-" + Guid.NewGuid().ToString("N"));
-        public readonly string PosRoot = Path.Combine(Path.GetTempPath(), "kz-pos-" + Guid.NewGuid().ToString("N"));
+        public readonly string KZRoot, PosRoot;
         public readonly string KZUrl, PosUrl;
         public readonly HttpClient Client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
-        private readonly List<Process> hosts = new List<Process>();
+        private readonly List<WebFolderHost> hosts = new List<WebFolderHost>();
 
         public KZHosts()
         {
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(repo, "030_KZOfflinemember")))
-                repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-            KZUrl = Start(repo, Path.Combine(repo, "030_KZOfflinemember", "web"), KZRoot) + "CusInfo.asmx";
-            PosUrl = Start(repo, Path.Combine(repo, "stubs", "EShopPosService", "web"), PosRoot);
+            string repo = WebFolderHost.Repo("030_KZOfflinemember");
+            hosts.Add(new WebFolderHost(repo, "030_KZOfflinemember/web", "kz-web"));
+            hosts.Add(new WebFolderHost(repo, "stubs/EShopPosService/web", "kz-pos"));
+            KZRoot = hosts[0].Root;
+            PosRoot = hosts[1].Root;
+            KZUrl = hosts[0].Url + "CusInfo.asmx";
+            PosUrl = hosts[1].Url;
             for (DateTime end = DateTime.Now.AddSeconds(90); ; Thread.Sleep(500))
             {
                 try
@@ -43,36 +45,10 @@ namespace POSTransfer.Tests
             }
         }
 
-        private string Start(string repo, string web, string root)
-        {
-            Copy(web, root);
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            string exe = Path.Combine(repo, "stubs", "AspNetHost", "bin", "Debug", "AspNetHost.exe");
-            var psi = new ProcessStartInfo("mono", $"\"{exe}\" --address 127.0.0.1 --port {port} --root \"{root}\"")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            Process host = Process.Start(psi);
-            host.BeginOutputReadLine();
-            host.BeginErrorReadLine();
-            hosts.Add(host);
-            return $"http://127.0.0.1:{port}/";
-        }
-
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-            foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
         public void Dispose()
         {
             Client.Dispose();
-            foreach (Process h in hosts) { try { h.Kill(); h.WaitForExit(5000); } catch (Exception) { } }
-            foreach (string r in new[] { KZRoot, PosRoot }) { try { Directory.Delete(r, true); } catch (Exception) { } }
+            foreach (WebFolderHost h in hosts) h.Dispose();
         }
     }
 

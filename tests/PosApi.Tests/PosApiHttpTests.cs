@@ -14,6 +14,7 @@ using EVMETOR.Common;
 using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json.Linq;
 using POSUpdate;
+using WebHost;
 using Xunit;
 
 // this test assembly stands in for the POS program on the server: its version is its Comments (AssemblyDescription)
@@ -24,36 +25,27 @@ namespace PosApi.Tests
     /// <summary>Serves a copy of 045's web folder on a free 127.0.0.1 port with stubs/AspNetHost (xsp4's stand-in).</summary>
     public sealed class PosApiHost : IDisposable
     {
-        public readonly string Root = Path.Combine(Path.GetTempPath(), "posapi-web-" + Guid.NewGuid().ToString("N"));
+        public readonly string Root;
         public readonly string Url;
         public readonly HttpClient Client;
-        private readonly Process host;
+        private readonly WebFolderHost host;
 
         public PosApiHost()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory, repo = bin;
-            while (!Directory.Exists(Path.Combine(repo, "045_JALVINOXN6PosApi")))
-                repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-            Copy(Path.Combine(repo, "045_JALVINOXN6PosApi", "web"), Root);
-            // the POS program on the server and the files every terminal gets at start
-            string pos = Path.Combine(Root, "POS", "POSUpdate4.0");
-            Directory.CreateDirectory(Path.Combine(pos, "sub"));
-            File.Copy(Path.Combine(bin, "PosApi.Tests.dll"), Path.Combine(pos, "POS.net.exe"));
-            File.WriteAllText(Path.Combine(pos, "a.txt"), "same");
-            File.WriteAllText(Path.Combine(pos, "sub", "b.txt"), "new");
-            Directory.CreateDirectory(Path.Combine(Root, "POS", "PosTemp"));
-            File.WriteAllText(Path.Combine(Root, "POS", "PosTemp", "temp.cfg"), "temp");
-
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            string exe = Path.Combine(repo, "stubs", "AspNetHost", "bin", "Debug", "AspNetHost.exe");
-            host = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --address 127.0.0.1 --port {port} --root \"{Root}\"")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            host.BeginOutputReadLine();
-            host.BeginErrorReadLine();
-            Url = "http://127.0.0.1:" + port;
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            host = new WebFolderHost(WebFolderHost.Repo("045_JALVINOXN6PosApi"), "045_JALVINOXN6PosApi/web", "posapi-web", root =>
+            {
+                // the POS program on the server and the files every terminal gets at start
+                string pos = Path.Combine(root, "POS", "POSUpdate4.0");
+                Directory.CreateDirectory(Path.Combine(pos, "sub"));
+                File.Copy(Path.Combine(bin, "PosApi.Tests.dll"), Path.Combine(pos, "POS.net.exe"));
+                File.WriteAllText(Path.Combine(pos, "a.txt"), "same");
+                File.WriteAllText(Path.Combine(pos, "sub", "b.txt"), "new");
+                Directory.CreateDirectory(Path.Combine(root, "POS", "PosTemp"));
+                File.WriteAllText(Path.Combine(root, "POS", "PosTemp", "temp.cfg"), "temp");
+            });
+            Root = host.Root;
+            Url = host.Url.TrimEnd('/');
             Client = new HttpClient { BaseAddress = new Uri(Url + "/api/"), Timeout = TimeSpan.FromSeconds(60) };
             for (DateTime end = DateTime.Now.AddSeconds(90); ; Thread.Sleep(500))
             {
@@ -71,18 +63,10 @@ namespace PosApi.Tests
             return (response.StatusCode, response.Content.ReadAsStringAsync().Result);
         }
 
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-            foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
         public void Dispose()
         {
             Client.Dispose();
-            try { host.Kill(); host.WaitForExit(5000); } catch (Exception) { }
-            try { Directory.Delete(Root, true); } catch (Exception) { }
+            host.Dispose();
         }
     }
 

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using JALVINO.BACKUP.Application;
 using Newtonsoft.Json;
+using WebHost;
 using Xunit;
 
 namespace SmallLibs2.Tests
@@ -18,31 +19,12 @@ namespace SmallLibs2.Tests
     {
         public readonly HttpClient Client;
         public readonly string Endpoint;
-        private readonly string root = Path.Combine(Path.GetTempPath(), "backup-web-" + Guid.NewGuid().ToString("N"));
-        private readonly Process host;
-
-        public static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
+        private readonly WebFolderHost host;
 
         public BackupHost()
         {
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(repo, "039_JALVINOBACKUPApplication")))
-                repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-            Copy(Path.Combine(repo, "039_JALVINOBACKUPApplication", "web"), root);
-            int port = FreePort();
-            string exe = Path.Combine(repo, "stubs", "AspNetHost", "bin", "Debug", "AspNetHost.exe");
-            host = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --address 127.0.0.1 --port {port} --root \"{root}\"")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            host.BeginOutputReadLine();
-            host.BeginErrorReadLine();
-            Endpoint = $"http://127.0.0.1:{port}/";
+            host = new WebFolderHost(WebFolderHost.Repo("039_JALVINOBACKUPApplication"), "039_JALVINOBACKUPApplication/web", "backup-web");
+            Endpoint = host.Url;
             Client = new HttpClient { BaseAddress = new Uri(Endpoint + "api/"), Timeout = TimeSpan.FromSeconds(60) };
             for (DateTime end = DateTime.Now.AddSeconds(90); ; Thread.Sleep(500))
             {
@@ -51,18 +33,10 @@ namespace SmallLibs2.Tests
             }
         }
 
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-            foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
         public void Dispose()
         {
             Client.Dispose();
-            try { host.Kill(); host.WaitForExit(5000); } catch (Exception) { }
-            try { Directory.Delete(root, true); } catch (Exception) { }
+            host.Dispose();
         }
     }
 
@@ -79,7 +53,7 @@ namespace SmallLibs2.Tests
         public async Task ClientPostsTheContextAndTheServiceWritesTheRecordToTheClientsDatabase()
         {
             // BackupClient posts through a relay on 127.0.0.1 that notes the request and hands it to the service
-            int port = BackupHost.FreePort();
+            int port = WebFolderHost.FreePort();
             var relay = new HttpListener();
             relay.Prefixes.Add($"http://127.0.0.1:{port}/");
             relay.Start();

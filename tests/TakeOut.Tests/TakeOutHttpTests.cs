@@ -10,6 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using NPOI.XSSF.UserModel;
+using WebHost;
 using Xunit;
 
 // this test assembly stands in for a POS update file: its version is its Comments (AssemblyDescription)
@@ -21,29 +22,20 @@ namespace TakeOut.Tests
     public sealed class TakeOutHost : IDisposable
     {
         public readonly HttpClient Client;
-        public readonly string Root = Path.Combine(Path.GetTempPath(), "takeout-web-" + Guid.NewGuid().ToString("N"));
-        private readonly Process host;
+        public readonly string Root;
+        private readonly WebFolderHost host;
 
         public TakeOutHost()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory, repo = bin;
-            while (!Directory.Exists(Path.Combine(repo, "047_JalvinoeShopTakeOutApi")))
-                repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-            Copy(Path.Combine(repo, "047_JalvinoeShopTakeOutApi", "web"), Root);
-            Directory.CreateDirectory(Path.Combine(Root, "POS", "POSUpdate4.0"));
-            File.Copy(Path.Combine(bin, "TakeOut.Tests.dll"), Path.Combine(Root, "POS", "POSUpdate4.0", "TakeOut.Tests.dll"));
-            File.Copy(Path.Combine(bin, "TakeOut.Tests.dll"), Path.Combine(Root, "POS", "TakeOut.Tests.dll"));
-
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            string exe = Path.Combine(repo, "stubs", "AspNetHost", "bin", "Debug", "AspNetHost.exe");
-            host = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --address 127.0.0.1 --port {port} --root \"{Root}\"")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            host.BeginOutputReadLine();
-            host.BeginErrorReadLine();
-            Client = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}/api/"), Timeout = TimeSpan.FromSeconds(60) };
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            host = new WebFolderHost(WebFolderHost.Repo("047_JalvinoeShopTakeOutApi"), "047_JalvinoeShopTakeOutApi/web", "takeout-web", root =>
+            {
+                Directory.CreateDirectory(Path.Combine(root, "POS", "POSUpdate4.0"));
+                File.Copy(Path.Combine(bin, "TakeOut.Tests.dll"), Path.Combine(root, "POS", "POSUpdate4.0", "TakeOut.Tests.dll"));
+                File.Copy(Path.Combine(bin, "TakeOut.Tests.dll"), Path.Combine(root, "POS", "TakeOut.Tests.dll"));
+            });
+            Root = host.Root;
+            Client = new HttpClient { BaseAddress = new Uri(host.Url + "api/"), Timeout = TimeSpan.FromSeconds(60) };
             for (DateTime end = DateTime.Now.AddSeconds(90); ; Thread.Sleep(500))
             {
                 try { if (Get("TakeOutPos/TestConnection") == "true") break; }
@@ -69,18 +61,10 @@ namespace TakeOut.Tests
             return JObject.Parse(await response.Content.ReadAsStringAsync());
         }
 
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-            foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
         public void Dispose()
         {
             Client.Dispose();
-            try { host.Kill(); host.WaitForExit(5000); } catch (Exception) { }
-            try { Directory.Delete(Root, true); } catch (Exception) { }
+            host.Dispose();
         }
     }
 
