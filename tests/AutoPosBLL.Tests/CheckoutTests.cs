@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using AutoPosAPI;
 using AutoPosAPI.Model;
@@ -54,5 +55,21 @@ public class CheckoutTests
         Assert.True(Kiosk.Run(cb => PayOperation.FlowNoPrint(rows, cb)).Item1);
         Assert.Contains(GlobalParam.PrintData, l => l.Contains("NO." + flowNo));
         Assert.False(Kiosk.Run(cb => PayOperation.FlowNoPrint(new SaleAndPayData() { saleFlows = saleFlows, payFlows = new List<PayFlow>() }, cb)).Item1);
+    }
+
+    [Fact]
+    public void SaleThroughTheSampleBackEnd()
+    {
+        Kiosk.Start();
+        // 025's AutoPosController folder in place of 006's: it adds the scanned item to the kiosk's new SaleData.
+        Assert.Equal(InitResult.SUCCESS, InterfaceImplMapping.LoadAssembly(Path.Combine(Kiosk.Dir, "Sample", "AutoPosController", "AutoPosProAPIImpl.dll")));
+        Assert.True(Kiosk.Run(cb => AppInit.Login(Kiosk.Cashier("1"), cb)).Item1);
+        GlobalParam.CurrentSaleData = null;
+        Assert.True(Kiosk.Run(cb => SaleOperation.GetFlowNo(cb, string.Empty)).Item1);
+        Assert.True(Kiosk.Run(cb => SaleOperation.GetItemInfo(new SaleSearch() { Code = "6920523300552", Qty = 2 }, cb)).Item1);
+        Assert.True(Kiosk.Run(PayOperation.GetPayData).Item1);
+        GlobalParam.ListPayInfo.Add(new PayInfo() { PayCode = PayCode.SAV, PayName = "储值卡", RealPayAmt = GlobalParam.CurrentPayData.RemainAmt });
+        Assert.True(Kiosk.Run(cb => PayOperation.SubmitOrder(true, cb)).Item1);
+        Assert.Equal(new[] { "测试接口 小票号:" + GlobalParam.CurrentFlowNoInfo.FlowNo, "日记本 2 x 5.00 = 10.00", "合计:10.00", "储值卡:10.00" }, GlobalParam.PrintData);
     }
 }

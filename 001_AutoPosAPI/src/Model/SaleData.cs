@@ -10,7 +10,7 @@ namespace AutoPosAPI.Model
     [Serializable]
     public class SaleData
     {
-        public List<ItemInfo> ItemInfoList { set; get; }
+        public List<ItemInfo> ItemInfoList { set; get; } = new List<ItemInfo>();
 
         /// <summary>
         /// 交易总金额, 需要累加
