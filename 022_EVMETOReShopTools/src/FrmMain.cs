@@ -1315,11 +1315,12 @@ namespace EVMETOR.eShop.Tools
                 // leaves both untouched.
                 if (diaRes == DialogResult.OK)
                 {
-                    ConnectDB();
+                    connect = ConnectDB();
                     DBCommon.db.Close();
 
                     //重新连接成功之后，建立日志表
-                    LogDal.CreateTable();
+                    if (connect)
+                        LogDal.CreateTable();
                 }
             }
 

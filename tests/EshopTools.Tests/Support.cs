@@ -77,6 +77,12 @@ namespace EshopTools.Tests
         /// </summary>
         public static List<string> RunClosingDialogs(Action action, params Form[] keep)
         {
+            return RunAnsweringDialogs(action, f => f.Close(), keep);
+        }
+
+        /// <summary>As RunClosingDialogs, with each window handed to <paramref name="answer"/> instead of closed.</summary>
+        public static List<string> RunAnsweringDialogs(Action action, Action<Form> answer, params Form[] keep)
+        {
             List<string> opened = new List<string>();
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
@@ -84,7 +90,7 @@ namespace EshopTools.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !keep.Contains(f)).ToList())
                 {
                     opened.Add(f.GetType().Name);
-                    f.Close();
+                    answer(f);
                 }
             };
             timer.Start();

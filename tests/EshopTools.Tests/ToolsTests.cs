@@ -63,6 +63,35 @@ namespace EshopTools.Tests
             }
         }
 
+        private class AnsweringDb : GivenDb
+        {
+            public override bool dbConnect(string server, string port, string dbName, string user, string pwd, string version, bool writeLog)
+            {
+                return true;
+            }
+        }
+
+        [Fact]
+        public void StartUp_SettingsSavedWithAServerThatDoesNotAnswerKeepsRunning_AndOneThatAnswersGetsTheLogTable()
+        {
+            foreach (DbHelper db in new[] { new DbHelper(), new AnsweringDb() })
+            {
+                // port 1 on this machine refuses at once
+                Ui.Config("[DBSet]\nVersion=eShop5\nSite=eShop\nDbPort=1\nDbName=eShop\nDbUser=sa\nMonitorServiceName=eShop监控服务\nLockServiceName=LicenseService\nAutoRunApps=1\n");
+                DBCommon.db = db;
+                using (FrmMain main = new FrmMain())
+                {
+                    Ui.RunAnsweringDialogs(() => Ui.Call(main, "FrmMain_Shown", null, EventArgs.Empty), f =>
+                    {
+                        if (!(f is FrmVersionSetup)) { f.Close(); return; }
+                        Ui.Get<TextBox>(f, "txtServer").Text = "127.0.0.1";
+                        Ui.Call(f, "btnOK_Click", null, EventArgs.Empty);
+                    }, main);
+                }
+            }
+            Assert.Contains("create table t_tool_operator_log", ((GivenDb)DBCommon.db).Executed.Single());
+        }
+
         [Fact]
         public void YCSet_SaveRunsTheStartScriptOfEachOnSwitchAndTheEndScriptOfEachOffOne()
         {
