@@ -49,11 +49,15 @@ namespace PosUpdateServer
                 catch (Exception ex) { status = 500; result = ex.Message; }
                 if (result == null) status = 404;
                 byte[] data = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(result));
-                ctx.Response.StatusCode = status;
-                ctx.Response.ContentType = "application/json; charset=utf-8";
-                ctx.Response.ContentLength64 = data.Length;
-                ctx.Response.OutputStream.Write(data, 0, data.Length);
-                ctx.Response.Close();
+                try
+                {
+                    ctx.Response.StatusCode = status;
+                    ctx.Response.ContentType = "application/json; charset=utf-8";
+                    ctx.Response.ContentLength64 = data.Length;
+                    ctx.Response.OutputStream.Write(data, 0, data.Length);
+                    ctx.Response.Close();
+                }
+                catch (ObjectDisposedException) { } // Mono's listener has already answered it (411 for a POST without a body)
             }
         }
 
@@ -128,6 +132,7 @@ namespace PosUpdateServer
         private void Zip(string name, IEnumerable<KeyValuePair<string, string>> files)
         {
             Directory.CreateDirectory(zips);
+            File.Delete(Path.Combine(zips, name)); // a POS asking again gets its temp zip built anew
             var folders = new HashSet<string>();
             using (var zip = ZipFile.Open(Path.Combine(zips, name), ZipArchiveMode.Create))
                 foreach (var f in files)
