@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EVMETOR.SR9.Setup;
@@ -62,6 +63,26 @@ namespace Installers.Tests
 
             frm.RestoreUpfile(SetupConfig.Location);
             Assert.Equal("jpg", File.ReadAllText(Path.Combine(SetupConfig.Location, "upfile", "photo.jpg")));
+        }
+
+        [Fact]
+        public void Iis_stop_and_start_reach_the_cmd_standin_and_the_copy_step_goes_on()
+        {
+            // The README's runs put the stand-in's folder first on PATH; here it is the tests' own folder.
+            string path = Environment.GetEnvironmentVariable("PATH"), log = Path.Combine(Env.NewDir("cmd"), "cmd.log");
+            Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + path);
+            Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", log);
+            try
+            {
+                SetupConfig.Location = Env.NewDir("sr9");
+                new FrmInstall(false).CopyFileToSys();  // no LockService\issfsce4g.dll: the copy fails and is logged, IIS is started again
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", null);
+            }
+            Assert.Equal(new[] { "net stop w3svc", "net start w3svc" }, File.ReadAllLines(log).Select(l => l.Substring(20)));
         }
     }
 }
