@@ -377,7 +377,7 @@ namespace fendeVel.EPricePrint
                     string strCaption = iCaption.ToString();
                    
                     // The row number string is drawn in the adjusted header row.
-                    e.Graphics.DrawString(strCaption, e.InheritedRowStyle.Font, brush,
+                    e.Graphics.DrawString(strCaption, e.InheritedRowStyle.Font ?? this.dataGridView1.Font, brush,
                         e.RowBounds.Location.X + this.dataGridView1.RowHeadersWidth / 2 - 5, e.RowBounds.Location.Y + 5);
                 }
             }
