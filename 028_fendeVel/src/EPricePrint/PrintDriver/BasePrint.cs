@@ -154,7 +154,7 @@ namespace fendeVel.EPricePrint.PrintDriver
                                         {
                                             string tj = mainSource.Rows[i]["memo"].ToString();
 
-                                            string path_Q = Application.StartupPath + "\\CustomQrcodeImage";
+                                            string path_Q = Path.Combine(Application.StartupPath, "CustomQrcodeImage");
                                             if (!Directory.Exists(path_Q))
                                             {
                                                 Directory.CreateDirectory(path_Q);
@@ -173,7 +173,7 @@ namespace fendeVel.EPricePrint.PrintDriver
                                             // sub-millisecond digits, so each QR image gets its
                                             // own file. The image is deleted right after it is
                                             // drawn.
-                                            string quanName = path_Q + string.Format("\\Q0_{0}.bmp", DateTime.Now.ToString("yyyy_MM_dd_HHmmssffff"));
+                                            string quanName = Path.Combine(path_Q, string.Format("Q0_{0}.bmp", DateTime.Now.ToString("yyyy_MM_dd_HHmmssffff")));
                                             CreateQrCode(QrCodeinfo, quanName, 100, 100);
                                             if (File.Exists(quanName))
                                             {
@@ -365,7 +365,7 @@ namespace fendeVel.EPricePrint.PrintDriver
                                         {
                                             mRepeatItem.Style.FontSize = 9;
                                         }
-                                        string path_A = Application.StartupPath + "\\CustomQrcodeImage";
+                                        string path_A = Path.Combine(Application.StartupPath, "CustomQrcodeImage");
                                         if (!Directory.Exists(path_A))
                                         {
                                             Directory.CreateDirectory(path_A);
@@ -375,7 +375,7 @@ namespace fendeVel.EPricePrint.PrintDriver
 
                                         // The barcode is saved as a file because Label2Bitmap
                                         // draws from a file path.
-                                        string wA = path_A + string.Format("\\Q1_{0}.bmp", DateTime.Now.ToString("yyyy_MM_dd_HHmmssffff"));
+                                        string wA = Path.Combine(path_A, string.Format("Q1_{0}.bmp", DateTime.Now.ToString("yyyy_MM_dd_HHmmssffff")));
                                         int width = (int)mRepeatItem.Style.Width;
                                         int height = (int)mRepeatItem.Style.Height;
 
