@@ -118,7 +118,7 @@ namespace fendeVel.EPricePrint
             string[] tarr = records.Split(new char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string item in tarr)
             {
-                var item1 = item.Split('\\');
+                var item1 = item.Split('\\', '/');
                 // The key is the file name up to its first dot, so "sub\\shelf.a.price1" gives
                 // "shelf".
                 var item2 = item1[item1.Length - 1].Split('.');
