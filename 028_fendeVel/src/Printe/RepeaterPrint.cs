@@ -11,7 +11,7 @@ namespace fendeVel.Printe
     /// <summary>
     /// 按模板把数据源逐页画出：每页 rowNums 行 × colNums 列个标签，每个标签取数据源的一行。
     /// 单元格宽为标签宽加间距（mm 换算成 96 dpi 像素），高为标签高加 Top 加间距，与调用方算出的纸张大小一致。
-    /// 页面以 96 dpi 像素为单位绘制（打印机 Graphics 的单位为 1/100 英寸，先行缩放）。
+    /// 页面以 96 dpi 像素为单位绘制（单位为 1/100 英寸的 Graphics 先行缩放，打印机的先改为以磅为单位）。
     /// </summary>
     public class RepeaterPrint
     {
@@ -57,7 +57,13 @@ namespace fendeVel.Printe
             if (source == null || currentRow >= source.Rows.Count) return false;
 
             GraphicsState state = g.Save();
-            if (g.PageUnit == GraphicsUnit.Display)
+            if (g.PageUnit == GraphicsUnit.Display && g.DpiX != 96)
+            {
+                // 打印机页面按磅绘制：Mono 的打印表面总以磅放置文字，按 1/100 英寸绘制时文字比图形大 100/72 倍
+                g.PageUnit = GraphicsUnit.Point;
+                g.ScaleTransform(72f / 96f, 72f / 96f);
+            }
+            else if (g.PageUnit == GraphicsUnit.Display)
             {
                 g.ScaleTransform(100f / 96f, 100f / 96f);
             }
