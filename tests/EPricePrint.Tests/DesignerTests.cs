@@ -29,6 +29,7 @@ namespace EPricePrint.Tests
         private readonly Store store = new Store();
 
         private readonly string shelf;
+        private readonly string rel;
 
         public DesignerTests()
         {
@@ -38,7 +39,7 @@ namespace EPricePrint.Tests
             Directory.CreateDirectory(appBase + "baseDesign");
             foreach (string f in Directory.GetFiles(Path.Combine(dir, "baseDesign")))
                 File.Copy(f, Path.Combine(appBase + "baseDesign", Path.GetFileName(f)), true);
-            string rel = Uri.UnescapeDataString(new Uri(Application.StartupPath + "/").MakeRelativeUri(new Uri(dir + "/")).ToString());
+            rel = Uri.UnescapeDataString(new Uri(Application.StartupPath + "/").MakeRelativeUri(new Uri(dir + "/")).ToString());
             File.WriteAllLines(appBase + "printDesign\\price1.list", new[] { rel + "printDesign\\default.price1", rel + "printDesign\\shelf.price1" });
             shelf = Path.Combine(dir, "printDesign", "shelf.price1");
             File.WriteAllText(shelf, "");
@@ -204,6 +205,26 @@ namespace EPricePrint.Tests
                         new PrintPageEventArgs(g, new Rectangle(0, 0, 200, 120), new Rectangle(0, 0, 200, 120), null));
                     Assert.True(Enumerable.Range(12, 140).Count(x => page.GetPixel(x, 60).R < 128) > 20);
                 }
+            }
+        }
+
+        [Fact]
+        public void LayoutListedAsTheDesignerSavesItUnderMonoShowsByNameAndLoadsWhenPicked()
+        {
+            // The designer's save-as lists Path.Combine("printDesign", name): printDesign/shelf.price1 under Mono.
+            File.WriteAllLines(appBase + "printDesign\\price1.list", new[] { rel + "printDesign\\default.price1", Path.Combine(rel + "printDesign", "shelf.price1") });
+            Repeater rep = store.GetRepeaterByName(Path.Combine(dir, "printDesign", "default.price1"));
+            rep.PrintColNums = 3;
+            store.WriteRepeaterByName(rep, shelf, PrintType.价签);
+
+            using (frmPrintDesignV2 designer = new frmPrintDesignV2(PrintType.价签, "default"))
+            {
+                designer.Show();
+                Application.DoEvents();
+                ToolStripComboBox list = (ToolStripComboBox)Get(designer, "toolStripComboBoxPrinters");
+                Assert.Contains("shelf", list.Items.Cast<string>());
+                list.SelectedItem = "shelf";
+                Assert.Equal(3, ((NumericUpDown)Get(designer, "numPrintCols")).Value);
             }
         }
 

@@ -96,6 +96,20 @@ namespace EPricePrint.Tests
             Assert.NotEmpty(Field<Repeater>("mprintRepeater").Body.ReapteHeadItems);
         }
 
+        [Fact]
+        public void AddedRowIsPaintedWithItsNumberInTheRowHeader()
+        {
+            form.Show();
+            Call("tlsItemAdd_Clicked", null, EventArgs.Empty);
+            using (Bitmap grid = new Bitmap(Grid.Width, Grid.Height))
+            {
+                Grid.DrawToBitmap(grid, new Rectangle(Point.Empty, Grid.Size));
+                Rectangle row = Grid.GetRowDisplayRectangle(0, false);
+                Assert.Contains(Enumerable.Range(Grid.RowHeadersWidth / 2 - 4, Grid.RowHeadersWidth / 2),
+                    x => Enumerable.Range(row.Top + 5, row.Height - 6).Any(y => grid.GetPixel(x, y).R < 128));
+            }
+        }
+
         private class SheetView : ISelSheet
         {
             public int Calls;
@@ -280,6 +294,9 @@ namespace EPricePrint.Tests
             string customImage = Path.Combine(Application.StartupPath, "CustomImage");
             bool made = !Directory.Exists(customImage);
             Directory.CreateDirectory(customImage);
+            // The barcode field's image is written to CustomQrcodeImage there and drawn onto the label from it.
+            string barcodes = Path.Combine(Application.StartupPath, "CustomQrcodeImage");
+            if (Directory.Exists(barcodes)) Directory.Delete(barcodes, true);
             string output = Path.Combine(dir, "tsc.prn");
             File.Delete(output);
             Environment.SetEnvironmentVariable("TSCLIB_OUTPUT", output);
@@ -293,10 +310,12 @@ namespace EPricePrint.Tests
             try
             {
                 Assert.True(PrintDriverFactory.ComPrint(PrintType.价签, rep, Field<DataTable>("mprintSource"), ref message), message);
+                Assert.NotEmpty(Directory.GetFiles(barcodes, "Q1_*.bmp"));
             }
             finally
             {
                 if (made) Directory.Delete(customImage, true);
+                if (Directory.Exists(barcodes)) Directory.Delete(barcodes, true);
             }
 
             string prn = File.ReadAllText(output);
