@@ -45,8 +45,8 @@ namespace Cmd
 
         static bool Command(string command)
         {
-            string name = command.Split(' ')[0].ToLower();
-            string rest = command.Substring(name.Length).Trim();
+            string word = command.Split(' ')[0], name = word.ToLower();
+            string rest = command.Substring(word.Length).Trim();
             if (name == "exit")
             {
                 int code;
@@ -69,7 +69,7 @@ namespace Cmd
                 _errorLevel = 1;
                 return false;
             }
-            Console.Error.WriteLine("'" + command.Split(' ')[0] + "' is not recognized as an internal or external command,");
+            Console.Error.WriteLine("'" + word + "' is not recognized as an internal or external command,");
             Console.Error.WriteLine("operable program or batch file.");
             _errorLevel = 9009;
             return false;

@@ -132,9 +132,10 @@ namespace PosUpdateServer
         private void Zip(string name, IEnumerable<KeyValuePair<string, string>> files)
         {
             Directory.CreateDirectory(zips);
-            File.Delete(Path.Combine(zips, name)); // a POS asking again gets its temp zip built anew
+            string path = Path.Combine(zips, name);
+            File.Delete(path); // a POS asking again gets its temp zip built anew
             var folders = new HashSet<string>();
-            using (var zip = ZipFile.Open(Path.Combine(zips, name), ZipArchiveMode.Create))
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
                 foreach (var f in files)
                 {
                     // a folder entry before its files, as common zip tools write them

@@ -57,15 +57,18 @@ namespace fendeVel.Printe
             if (source == null || currentRow >= source.Rows.Count) return false;
 
             GraphicsState state = g.Save();
-            if (g.PageUnit == GraphicsUnit.Display && g.DpiX != 96)
+            if (g.PageUnit == GraphicsUnit.Display)
             {
-                // 打印机页面按磅绘制：Mono 的打印表面总以磅放置文字，按 1/100 英寸绘制时文字比图形大 100/72 倍
-                g.PageUnit = GraphicsUnit.Point;
-                g.ScaleTransform(72f / 96f, 72f / 96f);
-            }
-            else if (g.PageUnit == GraphicsUnit.Display)
-            {
-                g.ScaleTransform(100f / 96f, 100f / 96f);
+                if (g.DpiX != 96)
+                {
+                    // 打印机页面按磅绘制：Mono 的打印表面总以磅放置文字，按 1/100 英寸绘制时文字比图形大 100/72 倍
+                    g.PageUnit = GraphicsUnit.Point;
+                    g.ScaleTransform(72f / 96f, 72f / 96f);
+                }
+                else
+                {
+                    g.ScaleTransform(100f / 96f, 100f / 96f);
+                }
             }
             int pageW = CellWidth * colNums;
             int pageH = CellHeight * rowNums;
