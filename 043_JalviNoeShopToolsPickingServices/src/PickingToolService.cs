@@ -12,10 +12,11 @@ namespace JalviNo.eShop.Tools.Picking.Services
     /// <summary>
     /// One call per request DTO, on the store database (XN6Db): items with the branch's price and stock
     /// (t_bd_item_info, t_pc_branch_price, t_rm_spec_price, t_im_branch_stock, t_bd_supcust_info, t_bd_item_cls,
-    /// t_bd_item_brand), stocktake sheets (t_im_check_master / t_im_check_detail) and picking sheet lines with their
-    /// boxes (t_jh_sheet_detail; its flow_id and item_state as 032's PickingVoucherDetail names them). The first commit
-    /// names no source for ItemInfoDTO's split price texts, place, multiple unit, other1, direct, min/max_qty,
-    /// plus_price, unit_box, disuse_flag and pro_code7..9, nor a column for a box label's print_flag: they stay empty.
+    /// t_bd_item_brand; for GetItemInfo also the branch's first shelf place, t_im_stock_target / t_bd_item_place, as 040's
+    /// DefaultQueryItemInfoService reads it), stocktake sheets (t_im_check_master / t_im_check_detail) and picking sheet
+    /// lines with their boxes (t_jh_sheet_detail; its flow_id and item_state as 032's PickingVoucherDetail names them).
+    /// The first commit names no source for ItemInfoDTO's split price texts, multiple unit, other1, direct, min/max_qty,
+    /// plus_price, unit_box and disuse_flag, nor a column for a box label's print_flag: they stay empty.
     /// </summary>
     public class PickingToolService
     {
@@ -41,7 +42,11 @@ namespace JalviNo.eShop.Tools.Picking.Services
             var itemNos = (request.item_nos ?? "").Split(',').Select(s => s.Trim().Trim('\'').Trim()).Where(s => s.Length > 0).ToList();
             using (var conn = XN6Db.Open())
             {
-                return conn.Query<ItemInfoDTO>("select " + ItemColumns + " from t_bd_item_info i" + ItemJoins + " where i.item_no in @item_nos order by i.item_no",
+                return conn.Query<ItemInfoDTO>("select " + ItemColumns + @", coalesce(i.pro_code7,'') as pro_code7, coalesce(i.pro_code8,'') as pro_code8,
+ coalesce(i.pro_code9,'') as pro_code9, i.build_date, pl.place_no, pl.place_name from t_bd_item_info i" + ItemJoins + @" left join (select st.item_no, st.place_no,
+ ip.place_name, row_number() over(partition by st.item_no order by ip.place_name, ip.status desc) as row_num from t_im_stock_target st
+ inner join t_bd_item_place ip on ip.place_no=st.place_no where st.branch_no=@branch_no) pl on pl.item_no=i.item_no and pl.row_num=1
+ where i.item_no in @item_nos order by i.item_no",
                     new { request.branch_no, now = DateTime.Now, item_nos = itemNos }).ToList();
             }
         }

@@ -19,15 +19,18 @@ namespace PosApi.Tests
             WebApiConfig.RegisterServices();
             TestDb.Reset();
             TestDb.Exec("drop table t_bd_item_info",
-                "create table t_bd_item_info(item_no, item_subno, item_name, item_subname, item_size, unit_no, product_area, measure_flag, purchase_spec numeric, stock_type, build_date, memo, valid_days numeric, item_supcust, vip_acc_flag, vip_acc_num numeric, pro_code1, pro_code2, pro_code3, pro_code4, pro_code5, pro_code6, sale_price numeric, vip_price numeric, main_supcust, item_clsno, item_brand)",
+                "create table t_bd_item_info(item_no, item_subno, item_name, item_subname, item_size, unit_no, product_area, measure_flag, purchase_spec numeric, stock_type, build_date, memo, valid_days numeric, item_supcust, vip_acc_flag, vip_acc_num numeric, pro_code1, pro_code2, pro_code3, pro_code4, pro_code5, pro_code6, pro_code7, pro_code8, pro_code9, sale_price numeric, vip_price numeric, main_supcust, item_clsno, item_brand)",
                 "create table t_bd_supcust_info(supcust_no, sup_name)", "create table t_bd_item_cls(item_clsno, item_clsname)",
-                "create table t_bd_item_brand(item_brand, item_brandname)", "create table t_im_check_master(sheet_no, branch_no)",
+                "create table t_bd_item_brand(item_brand, item_brandname)", "create table t_im_stock_target(branch_no, item_no, place_no)",
+                "create table t_bd_item_place(place_no, place_name, status)", "create table t_im_check_master(sheet_no, branch_no)",
                 "create table t_im_check_detail(sheet_no, row_id int, item_no, real_qty numeric, stock_qty numeric)",
                 "create table t_jh_sheet_detail(flow_id numeric, sheet_no, voucher_no, item_no, d_branch_no, real_qty numeric, org_real_qty numeric, large_qty numeric, item_state, package_no)",
-                "insert into t_bd_item_info(item_no, item_name, unit_no, sale_price, main_supcust, item_clsno, item_brand) values('A01','苹果','个',5,'S1','10','B1')",
+                "insert into t_bd_item_info(item_no, item_name, unit_no, sale_price, main_supcust, item_clsno, item_brand, pro_code7, pro_code8, build_date) values('A01','苹果','个',5,'S1','10','B1','P7','P8','2024-03-01')",
                 "insert into t_bd_item_info(item_no, item_name, sale_price) values('A02','梨',3.5)",
                 "insert into t_pc_branch_price(branch_no, item_no, sale_price) values('0001','A01',4.5)", "insert into t_im_branch_stock values('0001','A01',12)",
                 "insert into t_bd_supcust_info values('S1','果园')", "insert into t_bd_item_cls values('10','水果')", "insert into t_bd_item_brand values('B1','红星')",
+                "insert into t_bd_item_place values('H1','A架','1')", "insert into t_bd_item_place values('H2','B架','1')",
+                "insert into t_im_stock_target values('0001','A01','H2')", "insert into t_im_stock_target values('0001','A01','H1')", "insert into t_im_stock_target values('0002','A02','H1')",
                 "insert into t_jh_sheet_detail values(1,'JH01','DO01','A01','0002',0,5,0,'','')", "insert into t_jh_sheet_detail values(2,'JH01','DO01','A02','0002',3,3,0,'','')");
         }
 
@@ -47,6 +50,8 @@ namespace PosApi.Tests
             Assert.Equal(new object[] { "A01", 4.5m, 12m, "果园", "水果", "红星" },
                 new object[] { (string)a["item_no"], (decimal)a["sale_price"], (decimal)a["stock_qty"], (string)a["supcust_name"], (string)a["item_clsname"], (string)a["item_brandname"] });
             Assert.Equal(3.5m, (decimal)rows[1]["sale_price"]);
+            Assert.Equal(new[] { "P7", "P8", "", "2024-03-01", "H1", "A架" }, new[] { "pro_code7", "pro_code8", "pro_code9", "build_date", "place_no", "place_name" }.Select(k => (string)a[k]));
+            Assert.Null((string)rows[1]["place_no"]);
         }
 
         [Fact]
