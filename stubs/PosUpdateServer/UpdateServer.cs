@@ -58,6 +58,7 @@ namespace PosUpdateServer
                     ctx.Response.Close();
                 }
                 catch (ObjectDisposedException) { } // Mono's listener has already answered it (411 for a POST without a body)
+                catch (IOException) { } // the client has gone (a chunked POST without a body it gave up on)
             }
         }
 
@@ -157,8 +158,9 @@ namespace PosUpdateServer
             string folder = Path.GetFullPath(args.Length > 1 ? args[1] : "update");
             using (new UpdateServer(prefix, folder))
             {
-                Console.WriteLine("POS update stand-in on " + prefix + " serving " + folder + "; Enter ends it.");
-                if (Console.ReadLine() == null) Thread.Sleep(Timeout.Infinite);
+                // no read of the terminal: a job started with & in an interactive shell would be stopped by it
+                Console.WriteLine("POS update stand-in on " + prefix + " serving " + folder + "; Ctrl+C or kill ends it.");
+                Thread.Sleep(Timeout.Infinite);
             }
         }
     }
