@@ -110,6 +110,49 @@ namespace EPricePrint.Tests
             }
         }
 
+        [Fact]
+        public void UnknownCodeClearsTheRowAndTheNextCodeIsLookedUpAgain()
+        {
+            // Without SQL Server no code is found.
+            form.Show();
+            Call("tlsItemAdd_Clicked", null, EventArgs.Empty);
+            PrintItemInfo item = PrintItems.Instance.CurrentPrintItemInfoList[0];
+            DismissDialogs();
+            foreach (string code in new[] { "X1", "X2" })
+            {
+                item.print_num = 3;
+                item.sale_price = 5;
+                Grid.Rows[0].Cells["货号"].Value = code;
+                Call("dataGridView1_CellEndEdit", Grid, new DataGridViewCellEventArgs(Grid.Columns["货号"].Index, 0));
+                Assert.Equal(new object[] { "", 1m, 0m }, new object[] { item.item_no, item.print_num, item.sale_price });
+            }
+            Assert.Equal(new[] { RetailGlobal.AppName, RetailGlobal.AppName }, dialogs);
+        }
+
+        [Fact]
+        public void LayoutPickedUnderPreviewPrintsNothingAndUnderPrintPrints()
+        {
+            string output = UseTscPrinter();
+            Import(Items(new object[] { 1, "6901234567892", "苹果", "个", 2m, "普通" }));
+            form.Show();
+            DismissDialogs();
+            // The drop-downs list these layouts; opening one reloads them from ApplicationBase + "printDesign", which
+            // the test host lacks, so they are listed again before one is picked.
+            Action layouts = () => form.SetPrintList(new Dictionary<string, string> { { "default", Path.Combine(dir, "printDesign", "default.price1") } });
+            foreach (string command in new[] { "tlsPreview", "tlsPrint" })
+            {
+                ToolStripMenuItem opened = Field<ToolStripMenuItem>(command);
+                layouts();
+                opened.Select();
+                opened.ShowDropDown();
+                Assert.Equal(opened.Tag, Field<string>("_sourceControl"));
+                layouts();
+                Field<ContextMenuStrip>("printList").Items[0].PerformClick();
+                opened.HideDropDown();
+                Assert.Equal(command == "tlsPrint", File.Exists(output));
+            }
+        }
+
         private class SheetView : ISelSheet
         {
             public int Calls;
@@ -284,12 +327,22 @@ namespace EPricePrint.Tests
             Assert.Equal(2, pages);
         }
 
-        [Fact]
-        public void TscPrinterReceivesOneLabelImagePerCopy()
+        /// <summary>Sets a TSC label printer in 打印设置; returns the file its printer commands go to (not yet written).</summary>
+        private string UseTscPrinter()
         {
             // PrintSetHelper reads ApplicationBase + "printSet.xml" (the test host's base has no trailing separator).
             File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "printSet.xml", "<PrintSet><print type=\"print1\" name=\"TSC TTP-244 Pro\"><printName> TSC &lt;TTP-244 Pro&gt; </printName>"
                 + "<printDriver>TSC TTP-244 Pro</printDriver><numDpi>203</numDpi><sensor>1-间隙</sensor></print></PrintSet>");
+            string output = Path.Combine(dir, "tsc.prn");
+            File.Delete(output);
+            Environment.SetEnvironmentVariable("TSCLIB_OUTPUT", output);
+            return output;
+        }
+
+        [Fact]
+        public void TscPrinterReceivesOneLabelImagePerCopy()
+        {
+            string output = UseTscPrinter();
             // BasePrint writes label bitmaps to Application.StartupPath\CustomImage, here the test host's folder.
             string customImage = Path.Combine(Application.StartupPath, "CustomImage");
             bool made = !Directory.Exists(customImage);
@@ -297,9 +350,6 @@ namespace EPricePrint.Tests
             // The barcode field's image is written to CustomQrcodeImage there and drawn onto the label from it.
             string barcodes = Path.Combine(Application.StartupPath, "CustomQrcodeImage");
             if (Directory.Exists(barcodes)) Directory.Delete(barcodes, true);
-            string output = Path.Combine(dir, "tsc.prn");
-            File.Delete(output);
-            Environment.SetEnvironmentVariable("TSCLIB_OUTPUT", output);
 
             Repeater rep = TwoColumnTag();
             rep.Body.ReapteHeadItems.Add(new RepeatItem { repeatItemType = RepeatItemType.barcode, Value = ShareConver.Fildpix + "item_barcode", Style = { Left = 4, Top = 40, Width = 120, Height = 30 } });

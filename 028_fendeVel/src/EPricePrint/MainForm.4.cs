@@ -352,6 +352,9 @@ namespace fendeVel.EPricePrint
         private void menuDropDown_Opened(object sender, EventArgs e)
         {
             var menuItem = sender as ToolStripMenuItem;
+            // Mono raises this only for the shared printList's last owner (tlsPrint): the item opened is the selected one
+            foreach (ToolStripItem item in MainMenu.Items)
+                if (item.Selected && item is ToolStripMenuItem opened && opened.DropDown == printList) menuItem = opened;
             if (menuItem != null)
                 if (menuItem.Tag != null)
                     _sourceControl = menuItem.Tag.ToString().Trim();

@@ -97,7 +97,7 @@ namespace fendeVel.EPrincPrintBiz
     /// <summary>
     /// 待打印商品列表，绑定到主界面表格
     /// </summary>
-    public class PrintItemInfoList : BindingList<PrintItemInfo>
+    public class PrintItemInfoList : BindingList<PrintItemInfo>, ITypedList
     {
         public void AddDataTableToValue(DataTable table)
         {
@@ -112,6 +112,34 @@ namespace fendeVel.EPrincPrintBiz
                 PrintItemInfo.Fill(info, row);
                 Add(info);
             }
+        }
+
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            PropertyDescriptorCollection props = TypeDescriptor.GetProperties(typeof(PrintItemInfo));
+            PropertyDescriptor[] members = new PropertyDescriptor[props.Count];
+            for (int i = 0; i < props.Count; i++) members[i] = new ItemMember(props[i]);
+            return new PropertyDescriptorCollection(members);
+        }
+
+        public string GetListName(PropertyDescriptor[] listAccessors) => "";
+
+        /// <summary>
+        /// 表格写入单元格的值先转换为成员的类型（.NET 的 DataGridView 如此；Mono 的原样交给成员，如文本 "0.00"）
+        /// </summary>
+        private class ItemMember : PropertyDescriptor
+        {
+            private readonly PropertyDescriptor p;
+            public ItemMember(PropertyDescriptor p) : base(p) { this.p = p; }
+            public override Type ComponentType => p.ComponentType;
+            public override bool IsReadOnly => p.IsReadOnly;
+            public override Type PropertyType => p.PropertyType;
+            public override bool CanResetValue(object component) => p.CanResetValue(component);
+            public override object GetValue(object component) => p.GetValue(component);
+            public override void ResetValue(object component) => p.ResetValue(component);
+            public override bool ShouldSerializeValue(object component) => p.ShouldSerializeValue(component);
+            public override void SetValue(object component, object value) =>
+                p.SetValue(component, value is string s ? p.Converter.ConvertFromString(s) : value);
         }
     }
 
