@@ -211,10 +211,9 @@ namespace PubConsole.Tests
 
                 byte[] jpeg = Convert.FromBase64String(sc.Qr(nn.qrcodeUrl));
                 using (var bmp = new Bitmap(new MemoryStream(jpeg)))
-                using (var big = new Bitmap(bmp, bmp.Width * 4, bmp.Height * 4))
                 {
                     var reader = new ZXing.BarcodeReader() { Options = { TryHarder = true, PossibleFormats = new[] { ZXing.BarcodeFormat.QR_CODE } } };
-                    Assert.Equal(nn.qrcodeUrl, reader.Decode(big)?.Text);
+                    Assert.Equal(nn.qrcodeUrl, reader.Decode(bmp)?.Text);
                 }
 
                 post["identity"] = "other";
