@@ -136,8 +136,8 @@ namespace AutoPosBLL
 
                     IAccount accountInterface = InterfaceImplMapping.GetInstanceImpl<IAccount>();
                     List<AccountData> accountData = GlobalParam.Account;
-                    // If nothing has been cached yet, or the list is empty, the callback is never
-                    // called, so a caller waiting on it gets no answer. Call GetAccountData
+                    // If nothing has been cached yet, or the list is empty, the callback gets
+                    // false with an empty message. Call GetAccountData
                     // successfully before this.
                     if (accountData != null && accountData.Count > 0)
                     {
@@ -180,6 +180,10 @@ namespace AutoPosBLL
 
                             backMsg(false, "接口模块未实现接口");
                         }
+                    }
+                    else
+                    {
+                        backMsg(false, string.Empty);
                     }
                 };
 
