@@ -821,9 +821,9 @@ namespace AutoPosBLL
                                                 if (Qrt.code == "FAIL")
                                                 {
                                                     // A FAIL with a network-type text keeps polling. Any
-                                                    // other FAIL is final only when cancel is not set
-                                                    // and msg is empty; that branch reports rt.msg from
-                                                    // the first call, not Qrt's.
+                                                    // other FAIL with a message is final when cancel is
+                                                    // not set and reports Qrt's msg. A FAIL during a
+                                                    // cancel falls through to the cancel block.
                                                     if (!GlobalParam.IsCancelPay && !string.IsNullOrEmpty(Qrt.msg))
                                                     {
                                                         if (Qrt.msg.Contains("基础连接已经关闭") || Qrt.msg.Contains("超时")
@@ -832,9 +832,6 @@ namespace AutoPosBLL
                                                         {
                                                             continue;
                                                         }
-                                                    }
-                                                    else
-                                                    {
                                                         PayInfo paInfo = new PayInfo();
                                                         paInfo.RealPayAmt = payData.RemainAmt;
                                                         if (string.IsNullOrEmpty(Qrt.OrgTradeTime) || Qrt.OrgTradeTime == "")
@@ -842,7 +839,7 @@ namespace AutoPosBLL
                                                             Qrt.OrgTradeTime = OrgTradeTime;
                                                         }
                                                         paInfo.TradeNo = Qrt.out_trade_no + "/" + Qrt.OrgTradeTime;
-                                                        callBack(2, (rt != null && !string.IsNullOrEmpty(rt.msg)) ? rt.msg : "付款失败");
+                                                        callBack(2, (Qrt != null && !string.IsNullOrEmpty(Qrt.msg)) ? Qrt.msg : "付款失败");
                                                         return;
                                                     }
                                                 }
@@ -1277,7 +1274,7 @@ namespace AutoPosBLL
                 if (!CheckDTPPay(qrCallBack, payParam, payData, flowNoInfo))
                 {
                     LogWriter.WriteLog(LogWriter.ComposDTPInfoLog("支付参数异常"));
-                    callBack(0, "支付参数异常");
+                    callBack(2, "支付参数异常");
                     return;
                 }
 
@@ -1404,6 +1401,7 @@ namespace AutoPosBLL
                             catch (Exception ex)
                             {
                                 LogWriter.WriteLog(LogWriter.ComposDTPInfoLog("下载二维码失败" + ex.ToString()));
+                                callBack(2, "付款失败");
                                 return;
                             }
 
@@ -1857,6 +1855,10 @@ namespace AutoPosBLL
                                 LogWriter.WriteLog(LogWriter.ComposDTPInfoLog(msg));
                                 callBack(2, "付款失败");
                             }
+                        }
+                        else
+                        {
+                            callBack(2, "付款失败");
                         }
                     }
                     catch (Exception ex)
