@@ -49,6 +49,7 @@ namespace AutoPosDevice.Balance
         {
             if (_thread == null)
             {
+                reDo = true;
                 _thread = new Thread(ThreadRun);
                 _thread.IsBackground = true;
                 _thread.Start();
