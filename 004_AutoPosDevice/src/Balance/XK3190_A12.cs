@@ -17,8 +17,8 @@ namespace AutoPosDevice.Balance
         /// Matches frames like "N 22.530LB" only after upper-casing; the unescaped "." accepts any
         /// separator character.
         /// </summary>
-        Regex regStPag = new Regex(@"N\d{3}.\d{3}LB");
-        Regex regData = new Regex(@"\d{3}.\d{3}");
+        Regex regStPag = new Regex(@"N\s*\d{1,3}.\d{3}LB");
+        Regex regData = new Regex(@"\d{1,3}.\d{3}");
         public override string BalanceName
         {
             get
