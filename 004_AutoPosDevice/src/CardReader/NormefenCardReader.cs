@@ -84,8 +84,8 @@ namespace AutoPosDevice.CardReader
                             // Characters 1..4 hold the length of what follows the 5-character
                             // header. For example "@0015..." is complete at 20 characters.
                             int.TryParse(sb.ToString().Substring(1, 4), out tmpRes);//发送报文长度
-                            // A frame of the wrong length ends the attempt here instead of waiting
-                            // for more chunks.
+                            // A frame longer than its declared length ends the attempt here; a
+                            // shorter one waits for more chunks.
                             if (tmpRes + 5 == sb.Length)
                             {
                                 if (sb.ToString().Substring(5, 6) == "010000")
@@ -124,21 +124,13 @@ namespace AutoPosDevice.CardReader
                                     return false;
                                 }
                             }
-                            else
+                            else if (sb.Length > tmpRes + 5)
                             {
                                 errMsg = "读卡失败，" + sb.ToString().Substring(5, 6);
                                 LogWriter.WriteLog(LogWriter.ComposCardReaderLog("读卡失败，" + sb.ToString().Substring(5, 6)));
                                 return false;
                             }
 
-                        }
-                        else
-                        {
-                            // Substring(5, 6) needs at least 11 characters, so a shorter reply
-                            // throws here and is reported as a port error.
-                            errMsg = "读卡失败，" + sb.ToString().Substring(5, 6);
-                            LogWriter.WriteLog(LogWriter.ComposCardReaderLog("读卡失败，" + sb.ToString().Substring(5, 6)));
-                            return false;
                         }
                     }
                 }
@@ -173,8 +165,11 @@ namespace AutoPosDevice.CardReader
                 do
                 {
                     //发送扣款指令
-                    sPort.Write(sendMsg);
-                    LogWriter.WriteLog(LogWriter.ComposCardReaderLog("第" + timesRead.ToString() + "次发送数据：" + sendMsg));
+                    if (sb.Length == 0)
+                    {
+                        sPort.Write(sendMsg);
+                        LogWriter.WriteLog(LogWriter.ComposCardReaderLog("第" + timesRead.ToString() + "次发送数据：" + sendMsg));
+                    }
                     timesRead++;
                     Thread.Sleep(1000);
                     s1 = sPort.ReadExisting().Replace("\0", string.Empty);
@@ -215,6 +210,7 @@ namespace AutoPosDevice.CardReader
                                     {
                                         case "01":
                                             //@00150100RF010002D74C51FB
+                                            sb.Clear();
                                             continue;
                                         case "02":
                                             errMsg = "校验和错误";
@@ -234,22 +230,16 @@ namespace AutoPosDevice.CardReader
                                     return false;
                                 }
                             }
-                            else
+                            else if (sb.Length > tmpRes + 5)
                             {
                                 LogWriter.WriteLog(LogWriter.ComposCardReaderLog("付款失败，" + sb.ToString().Substring(5, 6)));
                                 errMsg = "付款失败，" + sb.ToString().Substring(5, 6);
                                 return false;
                             }
                         }
-                        else
-                        {
-                            LogWriter.WriteLog(LogWriter.ComposCardReaderLog("付款失败，" + sb.ToString().Substring(5, 6)));
-                            errMsg = "付款失败，" + sb.ToString().Substring(5, 6);
-                            return false;
-                        }
                     }
                 }
-                while (timesRead > 6);
+                while (timesRead < 6);
 
                 LogWriter.WriteLog(LogWriter.ComposCardReaderLog("扣款异常或请求超时!"));
                 errMsg = "扣款异常或请求超时!";
