@@ -667,6 +667,7 @@ namespace AutoPosDevice.Printer
 					// Print() raises PrintPage synchronously. busy is cleared in finally once it
 					// returns or throws.
 					pdoc.Print();
+					isSuccess = true;
                 }
             }
             catch (Exception ex)
@@ -677,7 +678,7 @@ namespace AutoPosDevice.Printer
             {
                 busy = false;
             }
-            // isSuccess is never set to true, so callers always get false.
+            // isSuccess is true only when Print() returned without throwing.
             return isSuccess;
         }
 
