@@ -203,9 +203,8 @@ namespace AutoPosProAPIImpl.Common
         /// </summary>
         public static decimal Round(decimal decValue)
         {
-            // Math.Round without a mode uses banker's rounding: 2.345 becomes 2.34 and 2.355
-            // becomes 2.36, not away from zero.
-            return Math.Round(decValue, 2);
+            // Midpoints round away from zero: 2.345 becomes 2.35 and 2.355 becomes 2.36.
+            return Math.Round(decValue, 2, MidpointRounding.AwayFromZero);
         }
 
         #endregion

@@ -180,7 +180,12 @@ namespace PubPromotionFunc.Commen
             }
             else
             {
-                return DateTime.Parse(obj.ToString());
+                DateTime dt;
+                if (DateTime.TryParse(obj.ToString(), out dt))
+                {
+                    return dt;
+                }
+                return dtDef;
             }
         }
 
