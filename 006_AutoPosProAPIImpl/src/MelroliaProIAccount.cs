@@ -92,12 +92,12 @@ namespace AutoPosProAPIImpl
             }
             catch (Exception)
             {
-                // The error path still returns Status true, with the partial ledger and an error
+                // The error path returns Status false, with the partial ledger and an error
                 // message.
                 return new FuncResult<List<AccountData>, bool>
                 {
                     Data = ledger,
-                    Status = true,
+                    Status = false,
                     Msg = "获取数据错误！"
                 };
             }
