@@ -110,9 +110,16 @@ namespace AutoPosProAPIImpl
                         };
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     RetailGlobal.ListSaleFlow = temp;
+                    Logger.WriteLogFile("通用促销计算异常：" + ex.ToString());
+                    return new FuncResult<PayData, bool>()
+                    {
+                        Data = null,
+                        Msg = "临时数据处理异常，请检查网络是否连接！",
+                        Status = false
+                    };
                 }
             }
             else
@@ -159,8 +166,7 @@ namespace AutoPosProAPIImpl
                             strSql2 = strSql2 + "select isnull(SUM(pay_amount),0) AS TotalPayAmount from t_auto_controller_temp_payflow where flow_no = '" + (flowNoInfo.FlowNo ?? string.Empty).Replace("'", "''") + "'";
 
                             List<t_rm_saleflow> rsDate = new List<t_rm_saleflow>();
-                            // If this query fails, the method falls through and returns success
-                            // with the pre-promotion payData.
+                            // If this query fails, the method returns a failure.
                             if (_Dal.GetTempSaleList(posInfo, flowNoInfo, SqlSaleMonShow.ToString(), ref rsDate)) //获取打折满减优惠后的商品销售明细
                             {
                                 List<ItemInfo> ListItem = new List<ItemInfo>();
@@ -221,6 +227,16 @@ namespace AutoPosProAPIImpl
                                     };
                                 }
 
+                            }
+                            else
+                            {
+                                Logger.WriteLogFile("获取促销后商品明细出错");
+                                return new FuncResult<PayData, bool>()
+                                {
+                                    Data = null,
+                                    Msg = "获取促销后商品明细出错",
+                                    Status = false
+                                };
                             }
 
                         }
@@ -644,10 +660,10 @@ namespace AutoPosProAPIImpl
                         break;
                 }
 
-                // Whatever pay_way the switch set, the stored pay_way always ends up as the
-                // caller's PayWay. From the switch, only pay_name, card_no and memo are kept. Even
-                // the memo can still be replaced further down.
-                payFlow.pay_way = item.PayWay;
+                // When the caller gives a PayWay, it replaces the pay_way the switch set. From the
+                // switch, pay_name, card_no and memo are kept. Even the memo can still be replaced
+                // further down.
+                payFlow.pay_way = string.IsNullOrEmpty(item.PayWay) ? payFlow.pay_way : item.PayWay;
                 if (RetailGlobal.IsUsePrintExt)
                 {
                     t_rm_paymentinfo payinfo = _Dal.GetPaymentinfo(RetailGlobal.BranchNo, posInfo.PosId, payFlow.pay_way);
