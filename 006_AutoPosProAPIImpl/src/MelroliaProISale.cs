@@ -242,6 +242,7 @@ namespace AutoPosProAPIImpl
             // The split drops empty pieces. If code holds only line breaks, codeArray is empty,
             // codeArray[0] throws, and the caller gets the generic scan error.
             var codeArray = code.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            List<t_rm_saleflow> batchSnapshot = null;
             try
             {
                 #region 按照换行拆分商品扫描
@@ -254,6 +255,7 @@ namespace AutoPosProAPIImpl
                     // or not at all.
                     List<t_rm_saleflow> NowSaleFlow = new List<t_rm_saleflow>();
                     NowSaleFlow = SIString.DeepCopy(RetailGlobal.ListSaleFlow);
+                    batchSnapshot = NowSaleFlow;
                     foreach (string _code in codeArray)
                     {
                         var saleflow = GetSaleFlow(posInfo.StoreNo, posInfo.PosId, posInfo.Acc, _code.ToString().Trim(), itemQty, vipInfo.CardId, inputPrice);
@@ -458,6 +460,10 @@ namespace AutoPosProAPIImpl
             }
             catch (Exception)
             {
+                if (batchSnapshot != null)
+                {
+                    RetailGlobal.ListSaleFlow = batchSnapshot;
+                }
                 return new FuncResult<SaleData, bool>() { Data = saleData, Status = false, Msg = "扫描商品异常！" };
             }
 
@@ -522,7 +528,7 @@ namespace AutoPosProAPIImpl
                         saleData.TotalSum = 0.00m;//退货数量
                         saleData.OrgTotalAmt = 0.00M;
                         // This runs before RemoveAt, so Count is still the old length.
-                        if (saleData.SelectedRowIndex == RetailGlobal.ListSaleFlow.Count)
+                        if (saleData.SelectedRowIndex == RetailGlobal.ListSaleFlow.Count - 1)
                         {
                             saleData.SelectedRowIndex = saleData.SelectedRowIndex - 1;
                         }
