@@ -28,6 +28,8 @@ namespace Dzfp.Services
 
         private String kpdate = String.Empty;
 
+        private String retryFlowNo = null;
+
         /// <summary>
         /// A fresh instance starts at attempt 1; reusing one instance carries the attempt counter
         /// over to the next invoice.
@@ -79,7 +81,7 @@ namespace Dzfp.Services
             //发票头信息
             var hangtianPostData = new HangtianPostMessage()
             {
-                DDLSH = ZendazoUtils.GetFlowNo(piaodata.BranchNo, DateTime.Now).sheetno,
+                DDLSH = retryFlowNo ?? ZendazoUtils.GetFlowNo(piaodata.BranchNo, DateTime.Now).sheetno,
                 BZ = "",
                 DDRQ = kpdate,
                 FHR = piaodata.Kpr,
@@ -95,6 +97,8 @@ namespace Dzfp.Services
                 GHF_YHMC = piaodata.User.BankName.IsNullOrEmpty() ? "" : piaodata.User.BankName,
                 KPLX = 1
             };
+
+            retryFlowNo = null;
 
             // Detail errors return "401" straight away and are never retried, since the same
             // configuration would fail again.
@@ -260,7 +264,9 @@ namespace Dzfp.Services
 
                     this.CurrentTimes++;
 
-                    // The retry builds a new message, so it gets a new flow number from GetFlowNo.
+                    // The retry builds a new message but keeps the same flow number.
+                    retryFlowNo = hangtianPostData.DDLSH;
+
                     return this.KaiPiao(piaodata);
                 }
             }
@@ -403,6 +409,8 @@ namespace Dzfp.Services
         {
             var result = new List<KaiPiaoCache>();
 
+            var lineIndex = 0;
+
             request.XMMXs.ForEach(detail =>
             {
                 var cache = new KaiPiaoCache
@@ -433,14 +441,13 @@ namespace Dzfp.Services
                 }
                 else
                 {
-                    // Maps back from tax code to item; lines sharing a tax code all resolve to the
-                    // first configured item, and an unmatched line keeps null item fields and zero
-                    // gross.
+                    // Maps each line back to the item at the same position; an unmatched line
+                    // keeps null item fields and zero gross.
                     var szInfo = KaiPiaoContext.SzPz.FirstOrDefault(f => f.szbm == detail.SPBM);
 
                     if (szInfo != null)
                     {
-                        var piao = info.Details.FirstOrDefault(f => f.ItemNo.EmptyTrim() == szInfo.itemno.EmptyTrim());
+                        var piao = info.Details.ElementAtOrDefault(lineIndex);
 
                         if (piao != null)
                         {
@@ -460,6 +467,8 @@ namespace Dzfp.Services
                     //公式:总计-不含税金额
                     cache.se = detail.XMJE - je;
                 }
+
+                lineIndex++;
 
                 result.Add(cache);
             });
