@@ -111,6 +111,14 @@ namespace FaceRecognition
 
         private IntPtr mDylibAPI;
 
+        private static byte[] ToUtf8Z(string s)
+        {
+            byte[] b = Encoding.UTF8.GetBytes(s);
+            byte[] z = new byte[b.Length + 1];
+            Array.Copy(b, z, b.Length);
+            return z;
+        }
+
         /// <summary>
         /// Encoding.UTF8.GetBytes throws ArgumentNullException on a null json, which is caught
         /// below as a SystemException and reported through finish.
@@ -138,7 +146,7 @@ namespace FaceRecognition
             {
                 type_abcp_init func = (type_abcp_init)Marshal.GetDelegateForFunctionPointer(porc,
                     typeof(type_abcp_init));
-                func(seendId, appId, appVersion, Encoding.UTF8.GetBytes(json), process, finish);
+                func(seendId, appId, appVersion, ToUtf8Z(json), process, finish);
             }
             catch (System.SystemException e)
             {
@@ -205,7 +213,7 @@ namespace FaceRecognition
             {
                 type_abcp_start_service func = (type_abcp_start_service)
                     Marshal.GetDelegateForFunctionPointer(porc, typeof(type_abcp_start_service));
-                func(seendId, appId, serviceCode,Encoding.UTF8.GetBytes(json), process, 
+                func(seendId, appId, serviceCode,ToUtf8Z(json), process, 
                     finish);
             }
             catch (System.SystemException e)
