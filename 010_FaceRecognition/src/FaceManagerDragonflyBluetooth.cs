@@ -95,8 +95,6 @@ namespace FaceRecognition
 
         private static string _version = "1.0.0.0";//版本号
         private static bool _isInitialized = false;
-
-        private static DateTime _faceIdentityCacheCallbackDateTime = DateTime.MinValue;
         #endregion
 
         #region 对外API
@@ -208,6 +206,7 @@ namespace FaceRecognition
             {
                 LogWriter.WriteLog($@"FaceIdentityPay request param:amount ->{amount}");
                 var param = new FaceIdentityRequestDto();
+                var faceIdentityCacheCallbackDateTime = DateTime.MinValue;
                 // A non-empty amount is sent with scanning turned off. A null or empty amount
                 // leaves both fields at the request object's own defaults.
                 if (!string.IsNullOrEmpty(amount))
@@ -232,22 +231,21 @@ namespace FaceRecognition
                 (code, subCode, subMsg, result) =>
                 {
                     //解决Callback方法执行两次的问题
-                    if (_faceIdentityCacheCallbackDateTime == DateTime.MinValue)
+                    if (faceIdentityCacheCallbackDateTime == DateTime.MinValue)
                     {
-                        // This timestamp is static and shared by every FaceIdentityPay call. The
-                        // first result callback ever only records its time and then carries on. A
-                        // callback from a new payment that arrives within 1500 ms of an earlier
-                        // call's callback is dropped too.
-                        _faceIdentityCacheCallbackDateTime = DateTime.Now;
+                        // This timestamp belongs to this FaceIdentityPay call only. Its first
+                        // result callback only records its time and then carries on. A repeat
+                        // callback of this call that arrives within 1500 ms is dropped.
+                        faceIdentityCacheCallbackDateTime = DateTime.Now;
                     }
                     else
                     {
-                        var span = DateTime.Now - _faceIdentityCacheCallbackDateTime;
+                        var span = DateTime.Now - faceIdentityCacheCallbackDateTime;
                         // The timestamp is refreshed even when a callback is dropped, so the
                         // window slides: results at 0 s, 1.0 s and 2.0 s let only the first
                         // through, since each later one comes 1000 ms after the one before it; a
                         // result at 3.6 s would pass again.
-                        _faceIdentityCacheCallbackDateTime = DateTime.Now;
+                        faceIdentityCacheCallbackDateTime = DateTime.Now;
                         if (span.TotalMilliseconds < 1500)
                         {
                             return;
@@ -590,14 +588,14 @@ namespace FaceRecognition
                         return;
                     }
                     var abcpResponse = JsonConvert.DeserializeObject<AbcpGetMetaInfoResponse>(result);
-                    // metainfo arrives as a JSON string inside the response and is parsed on its
-                    // own. On success only its bizTid is passed to the caller.
-                    var veriryMetainfoRes = JsonConvert.DeserializeObject<Metainfo>(abcpResponse.metainfo);
                     if (abcpResponse.code != 1000)
                     {
                         callback(false, "获取设备信息失败！");
                         return;
                     }
+                    // metainfo arrives as a JSON string inside the response and is parsed on its
+                    // own. On success only its bizTid is passed to the caller.
+                    var veriryMetainfoRes = JsonConvert.DeserializeObject<Metainfo>(abcpResponse.metainfo);
                     callback(true, veriryMetainfoRes.bizTid);
                 });
             }
