@@ -348,8 +348,10 @@ public FaceManagerEx2()
                 param2.cmd = "getWxpayfaceCode";
                 param2.version = "1";
                 param2.now = HttpClient.DateTimeToUNIX(DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")), HttpClient.UNIXPrecision);
-                // _AppId and _mch_id are statics set only in step #2. When FacePayGvar already
-                // held both values, they keep whatever an earlier call stored.
+                // _AppId and _mch_id are refreshed from the cached FacePayGvar values here, so a
+                // value stored by another payment flow is not used.
+                _AppId = FacePayGvar.AppId;
+                _mch_id = FacePayGvar.MchId;
                 param2.appid = _AppId;
                 param2.mch_id = _mch_id;
                 param2.sub_mch_id = faceParam.sub_mch_id;
