@@ -339,6 +339,7 @@ namespace FaceRecognition
                             {
                                 this.capture_at = null;
                                 this.MatImage = null;
+                                roi1.Dispose();
                             }
 
                             CvInvoke.WaitKey(1);
@@ -382,16 +383,22 @@ namespace FaceRecognition
                         this.MatImage = null;
                     }
 
-                    this.framResize = new Mat();
+                    Mat resized = new Mat();
                     //调整图片大小
-                    CvInvoke.Resize(p, framResize, new System.Drawing.Size(this.pic_face.Width, this.pic_face.Height), 0, 0, Inter.Linear);
+                    CvInvoke.Resize(p, resized, new System.Drawing.Size(this.pic_face.Width, this.pic_face.Height), 0, 0, Inter.Linear);
+                    this.framResize = resized;
                     System.Drawing.Bitmap srcImage = null;
 
                     // While a request is pending, the preview carries the please-wait banner.
                     if (Waiting)
                     {
+                        System.Drawing.Bitmap frameBmp = framResize.Bitmap;
                         srcImage
-                            = AddTextToImg(framResize.Bitmap, "正在识别，请稍后...");
+                            = AddTextToImg(frameBmp, "正在识别，请稍后...");
+                        if (srcImage != frameBmp)
+                        {
+                            frameBmp.Dispose();
+                        }
                     }
                     else
                     {
@@ -431,6 +438,7 @@ namespace FaceRecognition
                     {
                         this.SetImage(srcImage);
                     }
+                    p.Dispose();
                 }
 
                 // The SDK always gets 0, even when handling the frame throws.
@@ -467,7 +475,12 @@ namespace FaceRecognition
                     }
                     else
                     {
+                        System.Drawing.Image old = this.pic_face.Image;
                         this.pic_face.Image = ima;
+                        if (old != null && old != ima)
+                        {
+                            old.Dispose();
+                        }
 
                     }
                 }
