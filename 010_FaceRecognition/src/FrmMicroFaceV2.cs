@@ -272,44 +272,68 @@ namespace FaceRecognition
             try
             {
                 this.capture.Retrieve(frame);
-                //是否有人脸
-                if (this.Img_flag)
+                this.Invoke(new Action(() =>
                 {
-                    Rectangle orginRecr = new Rectangle(img_left, img_top, img_width, img_height);
-                    // With multiple 0.2, box (100, 50, 120, 140) becomes (84, 22, 156, 182): 16 px
-                    // more on the left, 20 right, 28 above, 14 below.
-                    Rectangle expandRectangle = ExpandRect(orginRecr, 0.2, frame.Width, frame.Height);
-                    // Drawn before the crop, so the saved snapshot carries the white border;
-                    // coordinates are camera pixels, before the resize.
-                    CvInvoke.Rectangle(frame, expandRectangle, new MCvScalar(255, 255, 255), 3, LineType.EightConnected, 0);
-                    //截取指定范围的图片
-                    Mat matExpand = new Mat(frame, expandRectangle);
-                    FaceImage = matExpand.Bitmap;
-                }
-                framResize = new Mat();
-                //视频画面大小跟随PictureBox的控件大小来显示图片
-                CvInvoke.Resize(frame, framResize, new System.Drawing.Size(this.pic_face.Width, this.pic_face.Height), 0, 0, Inter.Linear);
-                // Registering takes precedence when both flags are set.
-                if (inRegister)
-                {
-                    //画面中添加文字
-                    pic_face.Image = AddTextToImg(framResize.Bitmap, "正在注册...");
-                }
-                else if (inRecognition)
-                {
+                    //是否有人脸
+                    if (this.Img_flag)
+                    {
+                        Rectangle orginRecr = new Rectangle(img_left, img_top, img_width, img_height);
+                        // With multiple 0.2, box (100, 50, 120, 140) becomes (84, 22, 156, 182): 16 px
+                        // more on the left, 20 right, 28 above, 14 below.
+                        Rectangle expandRectangle = ExpandRect(orginRecr, 0.2, frame.Width, frame.Height);
+                        // Drawn before the crop, so the saved snapshot carries the white border;
+                        // coordinates are camera pixels, before the resize.
+                        CvInvoke.Rectangle(frame, expandRectangle, new MCvScalar(255, 255, 255), 3, LineType.EightConnected, 0);
+                        //截取指定范围的图片
+                        using (Mat matExpand = new Mat(frame, expandRectangle))
+                        {
+                            Image oldFace = FaceImage;
+                            FaceImage = matExpand.Bitmap;
+                            if (oldFace != null)
+                            {
+                                oldFace.Dispose();
+                            }
+                        }
+                    }
+                    if (framResize != null)
+                    {
+                        framResize.Dispose();
+                    }
+                    framResize = new Mat();
+                    //视频画面大小跟随PictureBox的控件大小来显示图片
+                    CvInvoke.Resize(frame, framResize, new System.Drawing.Size(this.pic_face.Width, this.pic_face.Height), 0, 0, Inter.Linear);
+                    Image oldImage = pic_face.Image;
+                    Bitmap resized = framResize.Bitmap;
+                    // Registering takes precedence when both flags are set.
+                    if (inRegister)
+                    {
+                        //画面中添加文字
+                        pic_face.Image = AddTextToImg(resized, "正在注册...");
+                    }
+                    else if (inRecognition)
+                    {
 
-                    pic_face.Image = AddTextToImg(framResize.Bitmap, "正在识别...");
-                }
-                else
-                {
-                    //将指定的矩阵显示到指定的图片中
-                    pic_face.Image = framResize.Bitmap;
-                }
+                        pic_face.Image = AddTextToImg(resized, "正在识别...");
+                    }
+                    else
+                    {
+                        //将指定的矩阵显示到指定的图片中
+                        pic_face.Image = resized;
+                    }
+                    if (resized != null && resized != pic_face.Image)
+                    {
+                        resized.Dispose();
+                    }
+                    if (oldImage != null && oldImage != pic_face.Image)
+                    {
+                        oldImage.Dispose();
+                    }
+                }));
 
             }
             catch (Exception ex)
             {
-                lbl_Msg.Text = "画面回调异常，" + ex;
+                ShowMsg("画面回调异常，" + ex);
             }
         }
 
@@ -352,7 +376,7 @@ namespace FaceRecognition
                 }
                 catch (Exception ex)
                 {
-                    lbl_Msg.Text = "追踪推送异常，" + ex;
+                    ShowMsg("追踪推送异常，" + ex);
                 }
             };
             ws.Connect();
@@ -474,6 +498,23 @@ namespace FaceRecognition
         }
 
         /// <summary>
+        /// 显示提示信息
+        /// </summary>
+        private void ShowMsg(string text)
+        {
+            if (this.IsDisposed || !this.IsHandleCreated)
+            {
+                return;
+            }
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<string>(ShowMsg), text);
+                return;
+            }
+            lbl_Msg.Text = text;
+        }
+
+        /// <summary>
         /// 相机识别
         /// </summary>
         private void AsyncWorkReg()
@@ -516,7 +557,7 @@ namespace FaceRecognition
                 }
                 catch (Exception ex)
                 {
-                    lbl_Msg.Text = "识别推送异常，" + ex;
+                    ShowMsg("识别推送异常，" + ex);
                 }
 
 
