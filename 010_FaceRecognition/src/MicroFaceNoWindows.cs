@@ -79,7 +79,8 @@ namespace FaceRecognition
         private void CameraRecog()
         {
             //识别时如果没图片返回照片不满足条件提示重新识别
-            if (MatImage == null)
+            Mat faceImage = MatImage;
+            if (faceImage == null)
             {
                 return;
             }
@@ -104,7 +105,7 @@ namespace FaceRecognition
                 {
                     Directory.CreateDirectory(Application.StartupPath + "\\MicroFaceLog\\" + DateTime.Now.ToString("yyyy-MM-dd"));
                 }
-                Image bmp = MatImage.Bitmap;
+                Image bmp = faceImage.Bitmap;
                 var imgPath = Application.StartupPath + "\\MicroFaceLog\\" + DateTime.Now.ToString("yyyy-MM-dd") + "\\" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg";
                 bmp.Save(imgPath);
                 // The saved JPEG is read back from disk, so the dictionary holds a Mat decoded
@@ -281,6 +282,7 @@ namespace FaceRecognition
                         {
                             capture_at = null;
                             MatImage = null;
+                            matTemp.Dispose();
                         }
 
                         CvInvoke.WaitKey(1);
@@ -322,6 +324,8 @@ namespace FaceRecognition
                 {
                     AddTextToImg(bmpNew.Bitmap, "正在识别，请稍后...");
                 }
+                bmpNew.Dispose();
+                bmp.Dispose();
 
                 return 0;
             }
