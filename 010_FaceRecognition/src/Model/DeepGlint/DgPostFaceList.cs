@@ -16,7 +16,7 @@ namespace FaceRecognition.Model.DeepGlint
         /// <summary>
         /// 用于排序查询的字段，与direction结合一起使用
         /// </summary>
-        public int DirectionTime { get; set; }
+        public long DirectionTime { get; set; }
 
         /// <summary>
         /// [要] 查询的出入记录ID
