@@ -455,9 +455,9 @@ namespace FaceRecognition.Model
                     else if (item.Key == "face_time_space")
                     {
                         tempV = item.Value.Trim();
-                        // Writes the backing field directly, so the value kept is whatever TryInt
-                        // returns, using the current value as the fallback.
-                        this.timeSpace = SISString.TryInt(tempV, this.timeSpace);
+                        // Goes through the TimeSpace setter, using the current value as the
+                        // TryInt fallback, so the value kept is still limited to 1 to 86400.
+                        this.TimeSpace = SISString.TryInt(tempV, this.TimeSpace);
                     }
                     else if (item.Key == "face_device_type")
                     {
