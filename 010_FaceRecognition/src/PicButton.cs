@@ -68,10 +68,11 @@ namespace FaceRecognition
             // painted.
             try
             {
-                if (lastImage != null)
+                if (lastImage != null && lastImage != myImage)
                 {
                     lastImage.Dispose();
                 }
+                lastImage = null;
             }
             catch
             {
