@@ -221,7 +221,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.FlowNo))
             {
-                xml = xml + "<FlowNo>" + p.FlowNo + "</FlowNo>";
+                xml = xml + "<FlowNo>" + Esc(p.FlowNo) + "</FlowNo>";
             }
             else
             {
@@ -232,7 +232,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.CardNo))
             {
-                xml = xml + "<CardNo>" + p.CardNo + "</CardNo>";
+                xml = xml + "<CardNo>" + Esc(p.CardNo) + "</CardNo>";
             }
             else
             {
@@ -243,7 +243,7 @@ namespace EVMETOR.ThirdPay.BLL
             xml = xml + "<Amount>" + p.Amount.ToString() + "</Amount>";
             if (!string.IsNullOrEmpty(p.PrintFile))
             {
-                xml = xml + "<PrintFile>" + p.PrintFile + "</PrintFile>";
+                xml = xml + "<PrintFile>" + Esc(p.PrintFile) + "</PrintFile>";
             }
             else
             {
@@ -252,7 +252,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.ReferenceNo))
             {
-                xml = xml + "<ReferenceNO>" + p.ReferenceNo + "</ReferenceNO>";
+                xml = xml + "<ReferenceNO>" + Esc(p.ReferenceNo) + "</ReferenceNO>";
             }
             else
             {
@@ -261,7 +261,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.OperID))
             {
-                xml = xml + "<OperID>" + p.OperID + "</OperID>";
+                xml = xml + "<OperID>" + Esc(p.OperID) + "</OperID>";
             }
             else
             {
@@ -270,7 +270,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.OperName))
             {
-                xml = xml + "<OperName>" + p.OperName + "</OperName>";
+                xml = xml + "<OperName>" + Esc(p.OperName) + "</OperName>";
             }
             else
             {
@@ -282,7 +282,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.PosID))
             {
-                xml = xml + "<PosID>" + p.PosID + "</PosID>";
+                xml = xml + "<PosID>" + Esc(p.PosID) + "</PosID>";
             }
             else
             {
@@ -291,7 +291,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.TerminalNo))
             {
-                xml = xml + "<TerminalNo>" + p.TerminalNo + "</TerminalNo>";
+                xml = xml + "<TerminalNo>" + Esc(p.TerminalNo) + "</TerminalNo>";
             }
             else
             {
@@ -300,7 +300,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.MerchantNo))
             {
-                xml = xml + "<MerchantNo>" + p.MerchantNo + "</MerchantNo>";
+                xml = xml + "<MerchantNo>" + Esc(p.MerchantNo) + "</MerchantNo>";
             }
             else
             {
@@ -309,7 +309,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.MessageText))
             {
-                xml = xml + "<MessageText>" + p.MessageText + "</MessageText>";
+                xml = xml + "<MessageText>" + Esc(p.MessageText) + "</MessageText>";
             }
             else
             {
@@ -318,7 +318,7 @@ namespace EVMETOR.ThirdPay.BLL
 
             if (!string.IsNullOrEmpty(p.Memo))
             {
-                xml = xml + "<Memo>" + p.Memo + "</Memo>";
+                xml = xml + "<Memo>" + Esc(p.Memo) + "</Memo>";
             }
             else
             {
@@ -335,5 +335,10 @@ namespace EVMETOR.ThirdPay.BLL
         /// Settings file sits beside the executable, not in the working directory the logger uses.
         /// </summary>
         public static string InitFile = Path.Combine(Application.StartupPath, "hbposepro.ini");
+
+        private static string Esc(string s)
+        {
+            return System.Security.SecurityElement.Escape(s);
+        }
     }
 }
