@@ -168,7 +168,11 @@ namespace EVMETOR.ThirdPay.Payments
 
                 lock (n)
                 {
-                    n.Read(data, 0, data.Length);//返回报文
+                    int total = 0, read;
+                    while (total < data.Length && (read = n.Read(data, total, data.Length - total)) > 0)//返回报文
+                    {
+                        total += read;
+                    }
                 }
                 // Success needs a reply of the request's length with '1' at index 89. The
                 // 16-character card number then starts at index 72. Any other reply leaves
