@@ -13,6 +13,8 @@ namespace JALVINO.Mall.Service.Service
 
         protected DBAccess _business;
 
+        private readonly object _invokeLock = new object();
+
         public virtual string UrlAddress
         {
             get
@@ -77,7 +79,10 @@ namespace JALVINO.Mall.Service.Service
         {
             Task.Factory.StartNew(() =>
             {
-                Invoke(argument);
+                lock (_invokeLock)
+                {
+                    Invoke(argument);
+                }
             });
         }
 
