@@ -112,7 +112,6 @@ namespace EVMETOR.eShop.Analyzer
             this.btnStart.Enabled = false;
             this.btnStop.Enabled = false;
             this.btnFix.Enabled = false;
-            CheckForIllegalCrossThreadCalls = false;
             // The repair sleeps for at least nine seconds, so it runs off the UI thread to keep
             // the dialog painting.
             System.Threading.Thread th = new System.Threading.Thread(FixCert);
@@ -156,8 +155,11 @@ namespace EVMETOR.eShop.Analyzer
             string lockFileName = Gfunc.GetConfigValue("LockServiceFile", "");
             string locationPath = Gfunc.GetConfigValue("InstallLocation","");
             MyThreadMessageProg prog = ShowMessageProg;
-            this.btnFix.Enabled = false;
-            this.btnFix.Text = "正在修复...";
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.btnFix.Enabled = false;
+                this.btnFix.Text = "正在修复...";
+            });
             try
             {
                 // Each missing setting stops the repair before any process is killed. The finally
@@ -259,12 +261,15 @@ namespace EVMETOR.eShop.Analyzer
                 // This also runs after the early returns above, so the buttons and the cancel
                 // button are always restored.
                 GC.Collect();
-                InitInfo();
-                this.btnFix.Enabled = true;
-                this.btnFix.Text = "立即修复";
-                this.btnFix.Enabled = true;
-                SetCloseEnable(true);
-                this.CancelButton = _baseCancelButton;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    InitInfo();
+                    this.btnFix.Enabled = true;
+                    this.btnFix.Text = "立即修复";
+                    this.btnFix.Enabled = true;
+                    SetCloseEnable(true);
+                    this.CancelButton = _baseCancelButton;
+                });
             }            
         }
 
