@@ -364,7 +364,8 @@ namespace EVMETOR.eShop.Analyzer
                 if (serExist)
                 {
                     dele("恢复 SQL Server Agent 服务初始状态......", 85);
-                    if (isStart && sampleServiceController.Status == ServiceControllerStatus.Running)
+                    sampleServiceController.Refresh();
+                    if (isStart && sampleServiceController.Status == ServiceControllerStatus.Stopped)
                     {
                         sampleServiceController.Start();
                     }
