@@ -174,7 +174,10 @@ namespace ViceController
             set
             {                
                 // Unlike the other string setters, this one accepts an empty value after trimming.
-                this._itemPicFormat = value.Trim();
+                if (value != null)
+                {
+                    this._itemPicFormat = value.Trim();
+                }
             }
             get
             {
