@@ -754,16 +754,16 @@ namespace EVMETOR.eShop.Tools.Dal
                     // write a fixed value put that value back and replace whatever was stored. For
                     // example, pos_delete_day returns to '5', in_sheet_day to '30', and the
                     // hy_sr_sjd window to 09:00 and 19:00.
-                    result = DBCommon.db.ExecuteSql(model.StartScript);
+                    result += DBCommon.db.ExecuteSql(model.StartScript);
                 }
                 else
                 {
-                    result = DBCommon.db.ExecuteSql(model.EndScript);
+                    result += DBCommon.db.ExecuteSql(model.EndScript);
                 }
             }
 
-            // Only the count from the last script in the list decides the result, because each
-            // pass overwrites it. With an empty list it stays 0 and the method returns false.
+            // The counts from all scripts in the list are added up and their total decides the
+            // result. With an empty list it stays 0 and the method returns false.
             if (result > 0)
             {
                 return true;
@@ -772,8 +772,8 @@ namespace EVMETOR.eShop.Tools.Dal
         }
 
         /// <summary>
-        /// Runs raw SQL strings in list order. The return rule matches the overload above: only the
-        /// last statement's count is checked, and an empty list gives false.
+        /// Runs raw SQL strings in list order. Only the last statement's count is checked, and an
+        /// empty list gives false.
         /// </summary>
         public bool ExecFunc(List<string> list)
         {
