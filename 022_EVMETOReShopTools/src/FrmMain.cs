@@ -241,6 +241,9 @@ namespace EVMETOR.eShop.Tools
         #endregion
 
         #region 历史数据删除
+        // Date and minute of the last automatic cleanup, so the configured minute triggers it
+        // only once.
+        private string lastCleanTime = "";
         /// <summary>
         /// 天清理定时器
         /// </summary>
@@ -256,8 +259,9 @@ namespace EVMETOR.eShop.Tools
 
             if (isAuto == "1")
             {
-                if (strTime == cleanTime)
+                if (strTime == cleanTime && lastCleanTime != DateTime.Now.ToString("yyyy-MM-dd HH:mm"))
                 {
+                    lastCleanTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                     // A background thread keeps the database cleanup off the UI thread and does
                     // not keep the process alive after Application.Exit.
                     Thread thread = new Thread(CleanData);
@@ -275,9 +279,16 @@ namespace EVMETOR.eShop.Tools
             // Days of records to keep, default 30. The cutoff passed to Clean is today minus that
             // many days, as yyyy-MM-dd. With 30 days and today being the 31st of a month, the
             // cutoff is the 1st of that month.
-            string strDay = Gfunc.GetConfigValue("SaveRecordDay", "30");
-            CleanData data = new CleanData();
-            data.Clean(DateTime.Now.AddDays(-Convert.ToInt32(strDay)).ToString("yyyy-MM-dd"));
+            try
+            {
+                string strDay = Gfunc.GetConfigValue("SaveRecordDay", "30");
+                CleanData data = new CleanData();
+                data.Clean(DateTime.Now.AddDays(-Convert.ToInt32(strDay)).ToString("yyyy-MM-dd"));
+            }
+            catch (Exception ex)
+            {
+                FileOper.WriteLog(ex.Message);
+            }
         }
         #endregion
 
@@ -557,6 +568,7 @@ namespace EVMETOR.eShop.Tools
                 case "eShop5":
                 case "eBeauty5":
                 case "eShopFS5":
+                case "eShopfs5":
                 case "EYBaby6":
                 case "ESXN6":
                     execClassName = "EVMETOR.eShop.DataTools.FrmImportData";
@@ -564,6 +576,11 @@ namespace EVMETOR.eShop.Tools
                 case "eShopFS":
                     execClassName = "EVMETOR.eShop.DataTools.FrmFSImportData";
                     break;
+            }
+            if (string.IsNullOrEmpty(execClassName))
+            {
+                this.Cursor = Cursors.Default;
+                return;
             }
 
 
