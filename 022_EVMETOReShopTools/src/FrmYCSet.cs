@@ -26,13 +26,13 @@ namespace EVMETOR.eShop.Tools
             // clears the grid columns and rebinds them by DataPropertyName.
             this.LoadData();
 
-            // Assumes the front grid has at least one row and that its Remark is not null.
+            // Does nothing when the front grid is empty; a null Remark shows as empty text.
             // Selecting row 0 here gives the SelectedRows[0] lookups in the handlers a row to
             // read.
-            if (tabControl1.SelectedIndex == 0 && dgvQtSet.Rows[0].Selected == false)
+            if (tabControl1.SelectedIndex == 0 && dgvQtSet.Rows.Count > 0 && dgvQtSet.Rows[0].Selected == false)
             {
                 dgvQtSet.Rows[0].Selected = true;
-                txtRemark.Text = dgvQtSet.SelectedRows[0].Cells["Remark"].Value.ToString();
+                txtRemark.Text = Convert.ToString(dgvQtSet.SelectedRows[0].Cells["Remark"].Value);
             }
 
             //高级设置 Tab 页默认隐藏
@@ -741,7 +741,7 @@ namespace EVMETOR.eShop.Tools
         /// </summary>
         private void dgvQtSet_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            txtRemark.Text = dgvQtSet.SelectedRows[0].Cells["Remark"].Value.ToString();
+            txtRemark.Text = Convert.ToString(dgvQtSet.SelectedRows[0].Cells["Remark"].Value);
 
             if (dgvQtSet.SelectedRows[0].Cells["NeedParams"].Value.ToString() == "是")
             {
@@ -857,10 +857,11 @@ namespace EVMETOR.eShop.Tools
             #region 控制前台删除销售数据的天数的参数需为正整数参数
             // The key is read from the hidden FuncKey grid column. That is why this grid, unlike
             // the other two, carries that column.
-            if (this.dgvQtSet.Rows[n_CurrentIndex].Cells["FuncKey"].Value.ToString().Trim() == "pos_delete_day")
+            if (Convert.ToString(this.dgvQtSet.Rows[n_CurrentIndex].Cells["FuncKey"].Value).Trim() == "pos_delete_day")
             {
-                if (!SIString.IsNum(this.dgvQtSet.Rows[n_CurrentIndex].Cells["Params"].Value.ToString()) ||
-                    Convert.ToInt32(this.dgvQtSet.Rows[n_CurrentIndex].Cells["Params"].Value) < 7)
+                string s_Params = Convert.ToString(this.dgvQtSet.Rows[n_CurrentIndex].Cells["Params"].Value);
+                if (s_Params != string.Empty && (!SIString.IsNum(s_Params) ||
+                    Convert.ToInt32(s_Params) < 7))
                 {
                     MessageBox.Show("请输入大于7的正整数！");
                     // With Params left empty, the save skips the script rebuild for this row.
