@@ -320,10 +320,9 @@ namespace Setup
                                             //版本比较，返回最高版本数据库信息
                                             if (!string.IsNullOrEmpty(versionVal))
                                             {
-                                                // Versions are compared as plain strings, so
-                                                // ordering follows characters rather than numbers.
-                                                // For example, "9.00" sorts above "10.50".
-                                                if (string.Compare(instanceVersion, versionVal) > 0)
+                                                // Versions are compared numerically part by part,
+                                                // so "10.50" sorts above "9.00".
+                                                if (CompareVersion(instanceVersion, versionVal) > 0)
                                                 {
                                                     versionVal = instanceVersion;
                                                     editionVal = instanceEdition;
@@ -495,7 +494,7 @@ namespace Setup
                                     SILogger.WriteLog("10" + vValueEdition);
                                     if (!string.IsNullOrEmpty(version))
                                     {
-                                        if (string.Compare(vValueVersion, version) > 0)
+                                        if (CompareVersion(vValueVersion, version) > 0)
                                         {
                                             version = vValueVersion;
                                             edition = vValueEdition;
