@@ -179,10 +179,9 @@ namespace Setup
                     {
                         string dbName = node.Attributes["DbName"].Value.Trim();
                         string appCode = node.Attributes["AppCode"].Value.Trim();
-                        // An entry counts as the same product only when both DbName and AppCode
-                        // match. The same DbName with a different AppCode adds a second entry.
-                        if (dbName.Equals(NewDbName, StringComparison.CurrentCultureIgnoreCase)
-                            && appCode.Equals(AppCode,StringComparison.CurrentCultureIgnoreCase))
+                        // An entry counts as the same product when its DbName matches. The same
+                        // DbName with a different AppCode replaces the existing entry.
+                        if (dbName.Equals(NewDbName, StringComparison.CurrentCultureIgnoreCase))
                         {
                             productNode.RemoveChild(node);
                             break;
