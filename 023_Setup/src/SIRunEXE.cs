@@ -89,6 +89,9 @@ namespace Setup
            try
            {
                Process p = Process.Start(processInfo);
+               // Drain both redirected streams so the child never blocks on a full pipe.
+               p.BeginOutputReadLine();
+               p.BeginErrorReadLine();
 
                p.StandardInput.WriteLine(cmdStr);
                // Without this "exit", cmd keeps waiting on stdin and WaitForExit never returns.
