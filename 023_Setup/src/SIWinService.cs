@@ -22,8 +22,8 @@ namespace Setup
         /// <param name="serviceName">服务名</param>
         public static void InstallService(IDictionary stateSaver, string filePath, string serviceName)
         {
-            // On failure, retries once through the four-argument overload. The first exception is
-            // still thrown after the retry, whatever the retry's outcome.
+            // On failure, retries once through the four-argument overload. A successful retry
+            // returns normally; a failed retry lets its exception propagate.
             int tryTimes = 0;
             try
             {
@@ -54,6 +54,7 @@ namespace Setup
                 if (tryTimes < 2)
                 {
                     InstallService(stateSaver, filePath, serviceName,tryTimes);
+                    return;
                 }
 
                 throw ex;
