@@ -210,9 +210,9 @@ namespace EVMETOR.Common
                     }
                     else
                     {
-                        // Convert.ToInt16 throws OverflowException once the stored flow_no exceeds
-                        // 32767, so the 999999 wrap below is never reached.
-                        flowNo = Convert.ToInt16(dt.Rows[0]["flow_no"]);
+                        // The stored flow_no is read as a 32-bit value, so the 999999 wrap below
+                        // can be reached.
+                        flowNo = Convert.ToInt32(dt.Rows[0]["flow_no"]);
                         // A stored date other than today restarts the sequence at 1.
                         if (dt.Rows[0]["oper_date"].ToString().Trim().Equals(System.DateTime.Now.ToString("yyyy-MM-dd")))
                         {
