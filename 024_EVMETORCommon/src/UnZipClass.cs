@@ -59,6 +59,7 @@ namespace EVMETOR.Common
                             continue;
                         }
                         // File.Create overwrites an existing file of the same name.
+                        Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                         streamWriter = File.Create(fileName);
                         int size = 2048;
                         byte[] data = new byte[2048];
