@@ -309,12 +309,15 @@ namespace EVMETOR.eShop.Inspection
             _threadCheck = new Thread(new ThreadStart(BaseDocCheckThread));
             _threadCheck.Start();
 
-            // Waits on the UI thread, checking once a second, until the scan publishes its table
-            // or its thread ends.
+            // Waits on the UI thread, pumping messages so progress paints and the stop button
+            // responds, until the scan publishes its table or its thread ends.
+            this.btnRefresh.Enabled = false;
             while (_dgvMessageDT == null && _threadCheck.IsAlive)
             {
-                Thread.Sleep(1000);
+                Application.DoEvents();
+                Thread.Sleep(50);
             }
+            this.btnRefresh.Enabled = true;
 
             if (_dgvMessageDT != null)
             {
