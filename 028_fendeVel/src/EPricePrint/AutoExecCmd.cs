@@ -51,6 +51,11 @@ namespace fendeVel.EPricePrint
         /// loop stops on its next pass.
         /// </summary>
         public static void ExecMethod(MainForm form,string methodName) {
+            if (form.InvokeRequired)
+            {
+                form.Invoke((MethodInvoker)delegate () { ExecMethod(form, methodName); });
+                return;
+            }
             //重新打印
             if (methodName == "AutoPrint")
             {
