@@ -64,14 +64,14 @@ namespace fendeVel.EPricePrint
             else
             {
                 dgr.Cells["单位"].Value = dr["unit_no"]==null ? "" : dr["unit_no"].ToString().Trim();
-                dgr.Cells["零售价"].Value = dr["sale_price"] == null ? "" : decimal.Parse(dr["sale_price"].ToString().Trim()).ToString("#0.00");
-                dgr.Cells["批发价"].Value = dr["base_price"] == null ? "" : decimal.Parse(dr["base_price"].ToString().Trim()).ToString("#0.00");
-                dgr.Cells["会员价"].Value = dr["vip_price"] == null ? "" : decimal.Parse(dr["vip_price"].ToString().Trim()).ToString("#0.00");
-                dgr.Cells["会员价2"].Value = dr["vip_price2"] == null ? "" : decimal.Parse(dr["vip_price2"].ToString().Trim()).ToString("#0.00");
-                dgr.Cells["会员价3"].Value = dr["vip_price3"] == null ? "" : decimal.Parse(dr["vip_price3"].ToString().Trim()).ToString("#0.00");
-                dgr.Cells["会员价4"].Value = dr["vip_price4"] == null ? "" : decimal.Parse(dr["vip_price4"].ToString().Trim()).ToString("#0.00");
-                dgr.Cells["会员价5"].Value = dr["vip_price5"] == null ? "" : decimal.Parse(dr["vip_price5"].ToString().Trim()).ToString("#0.00");
-                dgr.Cells["特价"].Value = dr["spec_price"] == null ? "" : decimal.Parse(dr["spec_price"].ToString().Trim()).ToString("#0.00");
+                dgr.Cells["零售价"].Value = dr["sale_price"] == null || Convert.IsDBNull(dr["sale_price"]) ? "" : decimal.Parse(dr["sale_price"].ToString().Trim()).ToString("#0.00");
+                dgr.Cells["批发价"].Value = dr["base_price"] == null || Convert.IsDBNull(dr["base_price"]) ? "" : decimal.Parse(dr["base_price"].ToString().Trim()).ToString("#0.00");
+                dgr.Cells["会员价"].Value = dr["vip_price"] == null || Convert.IsDBNull(dr["vip_price"]) ? "" : decimal.Parse(dr["vip_price"].ToString().Trim()).ToString("#0.00");
+                dgr.Cells["会员价2"].Value = dr["vip_price2"] == null || Convert.IsDBNull(dr["vip_price2"]) ? "" : decimal.Parse(dr["vip_price2"].ToString().Trim()).ToString("#0.00");
+                dgr.Cells["会员价3"].Value = dr["vip_price3"] == null || Convert.IsDBNull(dr["vip_price3"]) ? "" : decimal.Parse(dr["vip_price3"].ToString().Trim()).ToString("#0.00");
+                dgr.Cells["会员价4"].Value = dr["vip_price4"] == null || Convert.IsDBNull(dr["vip_price4"]) ? "" : decimal.Parse(dr["vip_price4"].ToString().Trim()).ToString("#0.00");
+                dgr.Cells["会员价5"].Value = dr["vip_price5"] == null || Convert.IsDBNull(dr["vip_price5"]) ? "" : decimal.Parse(dr["vip_price5"].ToString().Trim()).ToString("#0.00");
+                dgr.Cells["特价"].Value = dr["spec_price"] == null || Convert.IsDBNull(dr["spec_price"]) ? "" : decimal.Parse(dr["spec_price"].ToString().Trim()).ToString("#0.00");
             }
             dgr.Cells["规格"].Value = dr["item_size"]==null ? "" : dr["item_size"].ToString().Trim();
             dgr.Cells["品牌编码"].Value = dr["item_brand"]==null ? "" : dr["item_brand"].ToString().Trim();
