@@ -378,7 +378,7 @@ namespace fendeVel.EPricePrint
                         // For example, 30 valid days gives "30.00天".
                         newRow["valid_days"] = item.valid_days.ToString("#0.00") + "天";
                         newRow["item_supcust"] = (item.item_supcust ?? "").Trim();
-                        if (item.min_qty.Trim() != "")
+                        if ((item.min_qty ?? "").Trim() != "")
                         {
                             // decimal.Round rounds half to even: 2.5 becomes 2 and 3.5 becomes 4.
                             // Text that is not a number throws, and the caller's handler catches
@@ -620,8 +620,13 @@ namespace fendeVel.EPricePrint
                     MessageBox.Show("请在打印设置》设置打印机！", RetailGlobal.AppName);
                     return;
                 }
-                // The same sample table as custom printing, but always built with goods columns,
-                // even in card mode.
+                // The same sample table as custom printing. Card mode gets only the card columns.
+                if (mprintSource == null && mPrintType == PrintType.卡密)
+                {
+                    DataTable newSource = new DataTable();
+                    newSource.Columns.AddRange(DataGridViewHelper.CreatePrintColumnsKM());
+                    mprintSource = newSource;
+                }
                 if (mprintSource == null)
                 {
                     DataTable newSource = new DataTable();
