@@ -679,7 +679,7 @@ namespace fendeVel.EPricePrint
                 fs.Write(buffer, 0, buffer.Length);
                 fs.Close();
 
-                if (File.Exists(localFileName))
+                if (File.Exists(localPath + localFileName))
                 {
                     string[] linesT = File.ReadAllLines(Application.StartupPath + "\\" + localFileName, Encoding.UTF8);
                     if (linesT.Length > 0)
