@@ -142,8 +142,9 @@ namespace fendeVel.EPricePrint
 
         public MainForm()
         {
-            // Only reads configuration here. Unlike the other constructor it does not build the
-            // controls or run initForm.
+            // Builds the controls and reads configuration here. Unlike the other constructor it
+            // does not run initForm.
+            InitializeComponent();
             convertCmdParameter();
         }
 
@@ -541,7 +542,7 @@ namespace fendeVel.EPricePrint
             // are prices.
             for (int i = 0; i < newPrice.Count; i++)
             {
-                if (oldRow[i]["spec_price"] == "0")
+                if (Convert.ToString(oldRow[i]["spec_price"]) == "0")
                 {
                     oldRow[i]["spec_price"] = newPrice[i];
                 }
@@ -564,7 +565,7 @@ namespace fendeVel.EPricePrint
                 int j = -1;
                 for (int m = 0; m < dgv.Rows.Count; m++)//打印页面总的行数
                 {
-                    if (dgv.Rows[m].Cells[0].Value.ToString() == dt.Rows[i]["item_no"].ToString())
+                    if (Convert.ToString(dgv.Rows[m].Cells[0].Value) == dt.Rows[i]["item_no"].ToString())
                     {
                         j = m;
                     }
@@ -825,10 +826,10 @@ namespace fendeVel.EPricePrint
                         // 快速报价单 货号位置和条码位置一样，所以取的是条码，这样查询会有问题
                         string value = string.Empty;
                         // In this mode the item-number position holds the barcode, so the barcode
-                        // column is compared. Its value must not be null.
+                        // column is compared. A null value is read as an empty string.
                         if (IsShowColor)
                         {
-                            value = dgvr.Cells["条码"].Value.ToString().Trim();
+                            value = Convert.ToString(dgvr.Cells["条码"].Value).Trim();
                         }
                         else
                         {
