@@ -72,10 +72,9 @@ namespace fendeVel.EPricePrint.PrintDriver
                         {
                             mdpi_x = 96;
                         }
-                        // Both operands are ints, so this is integer division and the fraction is
-                        // dropped: 203 / 96 gives 2 and 150 / 96 gives 1. Any printer dpi below
-                        // the system dpi gives 0, which the next line turns into 1.
-                        double dpixRate = mdpix_x / mdpi_x;//dpi宽度和系统dpi倍数
+                        // The division is done in floating point so the fraction is kept:
+                        // 203 / 96 gives about 2.11 and 150 / 96 gives about 1.56.
+                        double dpixRate = (double)mdpix_x / mdpi_x;//dpi宽度和系统dpi倍数
                         dpixRate = dpixRate <= 0 ? 1 : dpixRate;//				
                         // Millimetres to pixels at the system dpi: a 60 mm wide label at 96 dpi
                         // gives 60 * 96 / 25.4, about 226.8 pixels.
@@ -124,7 +123,7 @@ namespace fendeVel.EPricePrint.PrintDriver
                             RepeatItem mRepeatItem = mRepeater.Body.ReapteHeadItems[j];
 
                             logHelper.Debug(mRepeatItem.ToJson());
-                            // Designer coordinates are multiplied by the integer dpi ratio to
+                            // Designer coordinates are multiplied by the dpi ratio to
                             // place items on the printer-resolution canvas.
                             int x = (int)(mRepeatItem.Style.Left * dpixRate);
                             int y = (int)(mRepeatItem.Style.Top * dpixRate);
@@ -593,16 +592,16 @@ namespace fendeVel.EPricePrint.PrintDriver
         /// </summary>
         protected SizeF GetFontSize(string content, string familyName, float emSize)
         {
-            Font font1 = new Font(familyName, emSize);
-
-            Panel p = new Panel();
-            Graphics g = Graphics.FromHwnd(p.Handle);
-
-            StringFormat format = new StringFormat(StringFormat.GenericTypographic);
-            // The 1000 wrap width means longer text is measured as several lines, which increases
-            // the returned height.
-            SizeF Sizef = g.MeasureString(content, font1, 1000, format);
-            return Sizef;
+            using (Font font1 = new Font(familyName, emSize))
+            using (Panel p = new Panel())
+            using (Graphics g = Graphics.FromHwnd(p.Handle))
+            using (StringFormat format = new StringFormat(StringFormat.GenericTypographic))
+            {
+                // The 1000 wrap width means longer text is measured as several lines, which increases
+                // the returned height.
+                SizeF Sizef = g.MeasureString(content, font1, 1000, format);
+                return Sizef;
+            }
         }
         /// <summary>
         /// 获取数据对应“双击值填充”关值
