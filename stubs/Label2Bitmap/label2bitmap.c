@@ -204,7 +204,7 @@ int DrawBmp(int x, int y, const char *fileName)
     return DrawBmpZoom(x, y, 0, 0, fileName);
 }
 
-int FillColorRgb(int x, int y, int64_t width, int64_t height, int r, int g, int b)
+int FillColorRgb(int x, int y, int width, int height, int r, int g, int b)
 {
     int dx, dy;
     unsigned char v = (unsigned char)((r * 30 + g * 59 + b * 11) / 100);
@@ -231,7 +231,7 @@ int GetBmpSize(const char *fileName, int *width, int *height)
 int SaveToBmp(const char *fileName, int bRotate180) { return canvas.px ? bmp_save(fileName, &canvas, bRotate180) : 0; }
 int SaveToPCX(const char *fileName, int bRotate180) { return canvas.px ? pcx_save(fileName, &canvas, 203, bRotate180) : 0; }
 
-static int64_t rotate(const char *src, const char *out, int clockwise)
+static int rotate(const char *src, const char *out, int clockwise)
 {
     img_t a = {0, 0, NULL}, b = {0, 0, NULL};
     int x, y, ok;
@@ -247,8 +247,8 @@ static int64_t rotate(const char *src, const char *out, int clockwise)
     return ok ? 0 : -1;
 }
 
-int64_t ClockwiseRoTate90(const char *srcFileName, const char *outFileName, int dpi) { (void)dpi; return rotate(srcFileName, outFileName, 1); }
-int64_t ContraRotate90(const char *srcFileName, const char *outFileName, int dpi) { (void)dpi; return rotate(srcFileName, outFileName, 0); }
+int ClockwiseRoTate90(const char *srcFileName, const char *outFileName, int dpi) { (void)dpi; return rotate(srcFileName, outFileName, 1); }
+int ContraRotate90(const char *srcFileName, const char *outFileName, int dpi) { (void)dpi; return rotate(srcFileName, outFileName, 0); }
 
 int BmpTPcx(const char *srcFileName, const char *outFileName, float dpi)
 {
