@@ -122,7 +122,7 @@ namespace fendeVel.EPricePrint
                 // The key is the file name up to its first dot, so "sub\\shelf.a.price1" gives
                 // "shelf".
                 var item2 = item1[item1.Length - 1].Split('.');
-                var path = Application.StartupPath + "\\" + item;
+                var path = Path.Combine(Application.StartupPath, item);
                 // Entries whose file no longer exists are skipped. For duplicate keys the first
                 // line wins.
                 if (File.Exists(path) && !lb.ContainsKey(item2[0]))
