@@ -235,6 +235,10 @@ namespace fendeVel.PrintDesignV2
             toolStripComboBoxPrinters.SelectedIndexChanged += toolStripComboBoxPrinters_SelectedIndexChanged;
             //装载打印配置文件
             getdesgin(mprintName);
+            if (mprintRepeater == null)
+            {
+                initmprint();
+            }
             //设置区域信息
             setDataToUI(mprintRepeater.Left, mprintRepeater.Top, mprintRepeater.PrintColNums, (float)mprintRepeater.PrintMidNums, mprintRepeater.PrintNums, mprintRepeater.PrintColNums, mprintRepeater.PrintRowNums, mprintRepeater.RotationAngles, mprintRepeater.IsShowBorder);
             // This must run before SwitchToolBox, because LoadDataToComboType5 casts
@@ -689,6 +693,16 @@ namespace fendeVel.PrintDesignV2
                 MessageBox.Show("标签行数不能为零,请重新输入", RetailGlobal.AppName, MessageBoxButtons.OK);
                 return;
             }
+            objPageSet_setPageAreaEvent(
+                (float)this.numLeft.Value,
+                (float)this.numTop.Value,
+                Convert.ToSingle(this.numPrintCols.Value),
+                (float)this.numMid.Value,
+                Convert.ToInt32(this.checkBox1.Checked ? 1 : 0),
+                Convert.ToInt32(this.numPrintCols.Value),
+                Convert.ToInt32(this.numPrintRows.Value),
+                this.checkBox1.Checked,
+                Convert.ToInt32(this.cboRotationAngle.Text));
             using (SaveFileDialog save = new SaveFileDialog())
             {
                 if (mPrintType == PrintType.价签)
@@ -1064,7 +1078,7 @@ namespace fendeVel.PrintDesignV2
                 tsmiSelectAll_Click(null, null);
                 return;
             }
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && !_propertyGrid.ContainsFocus)
             {
                 tsmiDelete_Click(null, null);
             }
