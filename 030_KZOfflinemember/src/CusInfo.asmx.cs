@@ -134,7 +134,7 @@ namespace KZ_Offline_member
                 }
 
 
-                if (tempitem["f_phone"] != null && tempitem["f_phone"].ToString() != "")
+                if (tempitem.ContainsKey("f_phone") && tempitem["f_phone"] != null && tempitem["f_phone"].ToString() != "")
                 {
                     if (!PhoneNumber((tempitem["f_phone"] ?? "").ToString()))
                     {
