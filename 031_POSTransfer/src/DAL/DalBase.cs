@@ -80,9 +80,9 @@ namespace POSTransfer.DAL
 
                 IsNewDb = (!File.Exists(_dbPosItemFileName));
                 _dbPosItem.ConnectionString = "Data Source=" + _dbPosItemFileName + ";Emulator=True;Encoding=UTF8;";
-                _dbPosSale.ConnectionString = "Data Source=" + _dbPosSaleFileName + ";NewDatabase=" + IsNewTable.ToString() + ";Emulator=True;Encoding=UTF8;";
                 if (_dbPosSale.State != ConnectionState.Closed)
                     _dbPosSale.Close();
+                _dbPosSale.ConnectionString = "Data Source=" + _dbPosSaleFileName + ";NewDatabase=" + IsNewTable.ToString() + ";Emulator=True;Encoding=UTF8;";
 
                  // The item database is checked before it is opened, so a file that fails the
                  // check is deleted and then rebuilt from scratch below instead of being opened as
@@ -752,6 +752,7 @@ namespace POSTransfer.DAL
                 }
                 catch
                 { }
+                return false;
             }
             finally
             {
@@ -767,9 +768,7 @@ namespace POSTransfer.DAL
                     { }
                 }
             }
-            // After an exception, the result equals whether the open succeeded. An open that
-            // worked but a query that then threw still counts as true. A file that could not be
-            // opened returns false.
+            // After an exception, the result is false, whether the open or the query threw.
             return isOpenLite;
         }
     }
