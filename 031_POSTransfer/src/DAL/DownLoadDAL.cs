@@ -913,6 +913,7 @@ namespace POSTransfer.DAL
         public int DownLoadBranchPrice(string strBranchNo)
         {
             string strWhereItemNo = string.Empty;
+            string strWhereBranchNo = string.Empty;
             int RecordCount = 0;
             int CurPage = 0;
 
@@ -935,16 +936,19 @@ namespace POSTransfer.DAL
                     // Same keyset scheme as the item download. The previous key is captured before
                     // the reset, and the loop runs again only when a page fills a batch of 1000.
                     string strLastItemNo = strWhereItemNo;
+                    string strLastBranchNo = strWhereBranchNo;
                     if (CurPage > 1)
                     {
-                        strSql2 = strSql + " and (item_no > @last_item_no)  order by item_no asc";
+                        strSql2 = strSql + " and (item_no > @last_item_no or (item_no = @last_item_no and branch_no > @last_branch_no))  order by item_no asc, branch_no asc";
                         strWhereItemNo = string.Empty;
+                        strWhereBranchNo = string.Empty;
                     }
                     else
-                        strSql2 = strSql + " order by item_no asc";
+                        strSql2 = strSql + " order by item_no asc, branch_no asc";
 
                     SqlCommand cmd = new SqlCommand(strSql2, dbHelper.SqlConn);
                     cmd.Parameters.Add("@last_item_no", SqlDbType.VarChar).Value = strLastItemNo;
+                    cmd.Parameters.Add("@last_branch_no", SqlDbType.VarChar).Value = strLastBranchNo;
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     DataTable dt = new DataTable();
                     da.Fill(dt);
@@ -969,6 +973,7 @@ namespace POSTransfer.DAL
                             RecordCount += DownLoadBranchPriceByThousand(list, CurPage);
                             list.Clear();
                             strWhereItemNo = info.item_no;
+                            strWhereBranchNo = info.branch_no;
                         }
                     }
                 }
@@ -2398,6 +2403,7 @@ namespace POSTransfer.DAL
         public byte[] GetItemZipFileBody()
         {
             byte[] retbyte = null;
+            bool opened = false;
 
             try
             {
@@ -2407,9 +2413,13 @@ namespace POSTransfer.DAL
                 cmd.CommandText = "select filebody from sys_verfile where systemname = 'POS.net item.db' and filename = 'item.zip'";
                 cmd.CommandTimeout = 300;
                 cmd.Connection = dbHelper.SqlConn;
-                // The connection is opened here and closed in the finally block. If it is already
-                // open, Open throws, the empty catch swallows the error, and null is returned.
-                dbHelper.SqlConn.Open();
+                // The connection is opened here only if it is not already open, and then closed
+                // in the finally block.
+                if (dbHelper.SqlConn.State != ConnectionState.Open)
+                {
+                    dbHelper.SqlConn.Open();
+                    opened = true;
+                }
                 SqlDataReader sdr = cmd.ExecuteReader();
                 if (!Object.Equals(sdr, null))
                 {
@@ -2427,9 +2437,9 @@ namespace POSTransfer.DAL
             {
                 try
                 {
-                    // The connection is closed only when it is open, and any error from Close is
-                    // ignored.
-                    if (dbHelper.SqlConn.State == ConnectionState.Open)
+                    // The connection is closed only when this method opened it, and any error from
+                    // Close is ignored.
+                    if (opened && dbHelper.SqlConn.State == ConnectionState.Open)
                         dbHelper.SqlConn.Close();
                 }
                 catch
