@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace POSUpdate
@@ -148,6 +149,7 @@ namespace POSUpdate
                     }
                     byte[] data = Convert.FromBase64String(base64Value);
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new DataTypeBinder();
                     using (MemoryStream ms = new MemoryStream(data))
                     {
                         object obj = bf.Deserialize(ms);
@@ -167,6 +169,35 @@ namespace POSUpdate
         }
 
         #endregion
+
+        /// <summary>
+        /// 仅允许DataSet/DataTable及其所需的类型
+        /// </summary>
+        private sealed class DataTypeBinder : SerializationBinder
+        {
+            private static readonly HashSet<string> allowedCoreTypes = new HashSet<string>
+            {
+                "System.Collections.ArrayList",
+                "System.Collections.Hashtable",
+                "System.Collections.BitArray",
+                "System.Guid",
+                "System.DateTimeOffset",
+                "System.DBNull",
+                "System.Version",
+                "System.UnitySerializationHolder"
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName);
+                if (t != null && (t.Assembly == typeof(DataTable).Assembly
+                    || (t.Assembly == typeof(object).Assembly && allowedCoreTypes.Contains(t.FullName))))
+                {
+                    return t;
+                }
+                throw new SerializationException("Type not allowed: " + typeName);
+            }
+        }
 
         /// <summary>
         /// GET方法调用WS
