@@ -86,9 +86,11 @@ namespace POSUpdate
                     catch (Exception)
                     {
                         StartPOS();
+                        return;
                     }
                     if (serverVersion == string.Empty)
                     {
+                        StartPOS();
                         return;
                     }
                     //本地数据
@@ -292,7 +294,8 @@ namespace POSUpdate
                 xDoc.Load("Application.xml");
                 XmlNamespaceManager namespaceMgr = new XmlNamespaceManager(xDoc.NameTable);
                 XmlNode sentence = xDoc.SelectSingleNode("applicationConfig/PosId", namespaceMgr);
-                posId = sentence.InnerText;
+                if (sentence != null)
+                    posId = sentence.InnerText;
             }
             return posId;
         }
