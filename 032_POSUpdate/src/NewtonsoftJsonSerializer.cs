@@ -45,8 +45,7 @@ namespace POSUpdate
 
         public T Deserialize<T>(string value) where T : class
         {
-            JObject jobj = JObject.Parse(value);
-            return JsonConvert.DeserializeObject<T>(jobj.ToString(), Settings);
+            return JsonConvert.DeserializeObject<T>(value, Settings);
         }
 
         /// <summary>
