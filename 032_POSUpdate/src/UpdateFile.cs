@@ -69,7 +69,7 @@ namespace POSUpdate
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (Name == null ? 0 : Name.GetHashCode()) ^ (LastVer == null ? 0 : LastVer.GetHashCode());
         }
     }
 }
