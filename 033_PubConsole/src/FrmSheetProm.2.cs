@@ -794,10 +794,10 @@ namespace PubConsole
                                         }
                                         else
                                         {
-                                            // Duplicate detection uses IndexOf, which is a
-                                            // substring match, so a code contained inside one
-                                            // already listed is skipped as well.
-                                            if (branchList.IndexOf(branchNo) < 0)
+                                            // Duplicate detection compares whole codes between
+                                            // the "|" separators, so a code contained inside one
+                                            // already listed is still added.
+                                            if (("|" + branchList + "|").IndexOf("|" + branchNo + "|") < 0)
                                             {
                                                 branchList = branchList + "|" + branchNo;
                                             }
@@ -813,7 +813,7 @@ namespace PubConsole
                                 }
                                 else
                                 {
-                                    if (branchList.IndexOf(branchNo) < 0)
+                                    if (("|" + branchList + "|").IndexOf("|" + branchNo + "|") < 0)
                                     {
                                         branchList = branchList + "|" + branchNo;
                                     }
