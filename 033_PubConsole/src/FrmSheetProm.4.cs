@@ -359,7 +359,7 @@ namespace PubConsole
 			}
 			else if (text.IndexOf("|") >= 0)
 			{
-				str = text.Substring(0, text.IndexOf("|") - 1);
+				str = text.Substring(0, text.IndexOf("|"));
 			}
 			else
 			{
@@ -518,7 +518,7 @@ namespace PubConsole
 		{
 			if (this.ucSendItem.Visible && this.ucSendItem.ExistsCol("row_id"))
 			{
-				for (int i = 0; i < this.ucSendItem.DgvData.DtSource.Rows.Count; i++)
+				for (int i = this.ucSendItem.DgvData.DtSource.Rows.Count - 1; i >= 0; i--)
 				{
 					if (SISString.TryInt(this.ucSendItem.DgvData.DtSource.Rows[i]["row_id"].ToString()) == row_id)
 					{
@@ -529,7 +529,7 @@ namespace PubConsole
 			}
 			if (this.ucSendGift.Visible && this.ucSendGift.ExistsCol("row_id"))
 			{
-				for (int i = 0; i < this.ucSendGift.DgvData.DtSource.Rows.Count; i++)
+				for (int i = this.ucSendGift.DgvData.DtSource.Rows.Count - 1; i >= 0; i--)
 				{
 					if (SISString.TryInt(this.ucSendGift.DgvData.DtSource.Rows[i]["row_id"].ToString()) == row_id)
 					{
@@ -540,7 +540,7 @@ namespace PubConsole
 			}
 			if (this.ucExtItem.Visible && this.ucExtItem.ExistsCol("row_id"))
 			{
-				for (int i = 0; i < this.ucExtItem.DgvData.DtSource.Rows.Count; i++)
+				for (int i = this.ucExtItem.DgvData.DtSource.Rows.Count - 1; i >= 0; i--)
 				{
 					if (SISString.TryInt( this.ucExtItem.DgvData.DtSource.Rows[i]["row_id"].ToString()) == row_id)
 					{
