@@ -592,8 +592,7 @@ namespace PubConsole {
                             if (_currentRuleNo == "MPB" || _currentRuleNo == "MPC") {
                                 AddDetail(-1, plan_no, rowId, "T", t1);
                                 AddDetail(-1, plan_no, rowId, "R", t2);
-                                t2 = SISString.Str2Str(ucMix.TxtPrice.Text);
-                                AddDetail(-1, plan_no, rowId, "R1", t2);
+                                AddDetail(-1, plan_no, rowId, "R1", SISString.Str2Str(ucMix.TxtPrice.Text));
                             }
                         }
                     }
