@@ -350,7 +350,7 @@ namespace PubConsole
                         // Otherwise the rows are split into i_col brand rows and rowC class rows.
                         // For example, with types B,B,B,C,C: the first C is at index 3, so rowC
                         // becomes 4, i_col = 3 and rowC = 5 - 3 = 2.
-                        i_col = rowC - 1;
+                        i_col = rowC > 0 ? rowC - 1 : dtm.Rows.Count;
                         rowC = dtm.Rows.Count - i_col;
                     }
                     // Brands and classes are paired by position, and the longer list sets the flow
