@@ -1545,7 +1545,7 @@ namespace PubConsole
                     }
                     // Goods rows whose row_id no longer matches any detail row are deleted, so
                     // goods left behind by removed detail rows are not saved or counted.
-                    foreach (DataRow dr in ucExtItem.DgvData.DtSource.Rows)
+                    foreach (DataRow dr in ucExtItem.DgvData.DtSource.Select())
                     {
                         lbid = -1;
                         lbid = SISString.TryInt(dr["row_id"].ToString());
