@@ -143,11 +143,11 @@ namespace PubConsole
                         for (y = i + 1; y < ucData.DgvData.Rows.Count; y++)
                         {
                             itemn_comp = SISString.Str2Str(ucData.DgvData.Rows[y].Cells[code].Value.ToString());
-                            // Mutual substring test: a code that contains, or is contained in,
+                            // Mutual prefix test: a code that starts with, or is the start of,
                             // another row's code counts as a parent/child pair. For example,
-                            // category "01" and "0103" clash, and so do brand "AB" and "XAB",
-                            // because the match is anywhere in the string, not only at the start.
-                            if (itemn_comp.ToUpper().IndexOf(itemn.ToUpper()) >= 0 || itemn.ToUpper().IndexOf(itemn_comp.ToUpper()) >= 0)
+                            // category "01" and "0103" clash, but brand "AB" and "XAB" do not,
+                            // because the match must be at the start of the string.
+                            if (itemn_comp.ToUpper().IndexOf(itemn.ToUpper()) == 0 || itemn.ToUpper().IndexOf(itemn_comp.ToUpper()) == 0)
                             {
                                 colname = ucData.DgvData.Columns[code].HeaderText;
                                 // The message says brand for every range flag except C, including
