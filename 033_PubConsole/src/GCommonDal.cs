@@ -1794,7 +1794,7 @@ OR b.vip_rem LIKE @filter)");
                 string strSql = @" if not exists(SELECT sys_var_id FROM t_sys_system where branch_no = @branch_no and sys_var_id =@sys_var_id) 
                                         Insert into t_sys_system (sys_var_id, sys_var_value,sys_var_name,branch_no) values (@sys_var_id, @sys_var_value,@sys_var_id,@branch_no) 
                                    else
-                                        Update t_sys_system set sys_var_value = @sys_var_value where sys_var_id = @sys_var_id ";
+                                        Update t_sys_system set sys_var_value = @sys_var_value where sys_var_id = @sys_var_id and branch_no = @branch_no ";
 
                 return _dbHelper.ExecuteSql(strSql, parameters) > 0;
             }
