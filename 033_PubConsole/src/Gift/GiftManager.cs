@@ -412,7 +412,7 @@ namespace PubConsole.Gift
                     // ones are right-padded with "1" and cut to three characters.
                     if (queryCls.GrantString.Length < 3)
                     {
-                        queryCls.GrantString = SISString.Right(queryCls.GrantString + "111", 3);
+                        queryCls.GrantString = (queryCls.GrantString + "111").Substring(0, 3);
                     }
 
                     if (queryCls.yPos.Length > 0)
@@ -812,9 +812,8 @@ namespace PubConsole.Gift
                             rs.ErrorCode = "1";
                             rs.ErrorMessage = "";
                             LogWriter.WriteLog("线上礼券状态更新，券号[" + giftcertno + "],成功!", false);
-                            // After an online reversal, exec is false, so the database pass below
-                            // is skipped for every number in this request.
-                            exec = false;
+                            // After an online reversal, this number is skipped in the database
+                            // pass below.
                         }
                     }
                     else
@@ -870,6 +869,7 @@ namespace PubConsole.Gift
                 {
                     foreach (string giftCertNo in giftCertNoList)
                     {
+                        if (par.OptType == "2" && giftCertNo.Substring(0, 1) == "=") continue;
                         if (bll.GiftCertUse(par.OptType, giftCertNo, par.FlowNo, par.PayOper, par.PayBranch, par.Memo, out errMsg))
                         {
                             rs.ErrorCode = "1";
@@ -1185,7 +1185,7 @@ namespace PubConsole.Gift
                             }
                             // Local numbers are marked used (OptType "0") only after the list
                             // selection succeeded, and only when there are any.
-                            if (!string.IsNullOrEmpty(giftCertJson.GiftCertNo))
+                            if (letv_gift1.result.ErrorCode == "1" && !string.IsNullOrEmpty(giftCertJson.GiftCertNo))
                             {
                                 string str = JsonConvert.SerializeObject(giftCertJson);
                                 string result = this.UpdateGiftCertState(str);
