@@ -143,7 +143,7 @@ namespace PubConsole.Gift
 		               (@giftcert_no,@gift_type,@gift_money,@oper_id,getdate(),
 		               '1',@begin_date,@end_date,@send_branch,NULL,
 		               NULL,NULL,NULL,@card_id,@vmplan_no,
-		               @sale_flow_no,@bag_no,NULL,@memo,NULL)
+		               @sale_flow_no,@bag_no,@Savelist_flowno,@memo,NULL)
 	            if @@error<>0 
 		            begin 
 			            rollback tran 
@@ -175,7 +175,7 @@ namespace PubConsole.Gift
             as
             begin
 	            if @optType = '0'
-	            UPDATE t_pub_gift_certificate SET status = '2', flow_no = @flow_no, pay_oper = @pay_oper, pay_date = GETDATE(), pay_branch = @pay_branch,memo = @memo WHERE giftcert_no = @giftcert_no
+	            UPDATE t_pub_gift_certificate SET status = '2', flow_no = @flow_no, pay_oper = @pay_oper, pay_date = GETDATE(), pay_branch = @pay_branch,memo = @memo WHERE giftcert_no = @giftcert_no AND status = '1'
 	            else if @optType = '1'
 	            UPDATE t_pub_gift_certificate SET status = '4', memo = @memo
                                     WHERE savelist_flowno = @flow_no AND status = '1'
@@ -482,7 +482,14 @@ namespace PubConsole.Gift
 				            --礼券使用后更新表 
 				            update t_pub_gift_certificate 
 				            set status ='2',flow_no = @flow_no,pay_date = @n_pay_date,pay_oper = @pay_oper,pay_branch = @pay_branch
-				            where card_id = @card_id and giftcert_no = @giftcert_no 
+				            where card_id = @card_id and giftcert_no = @giftcert_no and status = '1'
+				            if @@rowcount = 0
+				            begin
+					            set @error = '礼券已使用'
+					            set @n_status = '2'
+					            select @n_status as n_status,@error as error
+					            return
+				            end
 				
 				            set @n_status = '1'
 				            select @n_status as n_status,'礼券使用成功' as error
@@ -556,12 +563,12 @@ namespace PubConsole.Gift
 	            if @oper_type = 'C'		--C.礼券使用情况
 	            begin
 		            select @li_use = isnull(count(1),0) from t_pub_gift_certificate g with(nolock),t_rm_vip_info v with(nolock),t_pub_gift_type t with(nolock) 
-			            where g.card_id = v.card_id and g.gift_type = t.gift_type_id and status= '2' and g.card_id=@card_id and v.oper_id = @oper_id and t.gift_type <> '1'
+			            where g.card_id = v.card_id and g.gift_type = t.gift_type_id and status= '2' and g.card_id=@card_id and isnull(v.oper_id,'') like @oper_id and t.gift_type <> '1'
 		            select @li_notuse = isnull(count(1),0) from t_pub_gift_certificate g with(nolock),t_rm_vip_info v with(nolock),t_pub_gift_type t with(nolock)  
 			            where g.card_id = v.card_id and g.gift_type = t.gift_type_id and status= '1' and end_date > getdate() and 
 				              g.card_id=@card_id and isnull(v.oper_id,'') like @oper_id and t.gift_type <> '1'
 		            select @li_past = isnull(count(1),0) from t_pub_gift_certificate g with(nolock),t_rm_vip_info v with(nolock),t_pub_gift_type t with(nolock) 
-			            where g.card_id = v.card_id and g.gift_type = t.gift_type_id and status= '1' and end_date < getdate() and g.card_id=@card_id and v.oper_id = @oper_id and t.gift_type <> '1'
+			            where g.card_id = v.card_id and g.gift_type = t.gift_type_id and status= '1' and end_date < getdate() and g.card_id=@card_id and isnull(v.oper_id,'') like @oper_id and t.gift_type <> '1'
 
 		            select @li_use as use_num,		--已使用张数
 			               @li_notuse as not_usenum,--未使用张数
@@ -768,7 +775,7 @@ namespace PubConsole.Gift
 					            --20200520 设置券可用类别为0101(二级类别)，如商品所属类别为010101（三级类别），券不可用，需优化
 					            select @count = count(1),@sum_qty = sum(qty),@sum_amt = sum(amount) from #sale_item 
             --					where left(#sale_item.item_clsno,2) in(select rangeno from dbo.fn_sxstr_tab(@gift_range))
-					            where charindex( (select rangeno from dbo.fn_sxstr_tab(@gift_range)),#sale_item.item_clsno) = 1
+					            where exists(select 1 from dbo.fn_sxstr_tab(@gift_range) r where charindex(r.rangeno,#sale_item.item_clsno) = 1)
 
 					            if len(@gift_range) > 0
 						            set @gift_ranname = dbo.fn_sxstr_cls(@gift_range,'1') 
@@ -778,7 +785,7 @@ namespace PubConsole.Gift
 				            begin
 					            select @count = count(1),@sum_qty = sum(qty),@sum_amt = sum(amount) from #sale_item 
             --					where left(#sale_item.item_brand,2) in(select rangeno from dbo.fn_sxstr_tab(@gift_range))
-					            where charindex( (select rangeno from dbo.fn_sxstr_tab(@gift_range)),#sale_item.item_brand) = 1
+					            where exists(select 1 from dbo.fn_sxstr_tab(@gift_range) r where charindex(r.rangeno,#sale_item.item_brand) = 1)
 					            if len(@gift_range) > 0
 						            set @gift_ranname = dbo.fn_sxstr_brand(@gift_range,'2') 
 						            set @condstr1 = '购买品牌('+@gift_ranname+')下商品'
