@@ -537,7 +537,7 @@ begin
       confirm_date datetime null,
       plan_name varchar(100) null,multiple_flag char(1) null,et_give_qty numeric(16,2) null,
       amt numeric(16,2) null,ex_amt numeric(16,2) null,rule_no varchar(5) null,range_flag char(1) null,
-      vip_type varchar(50) null,sect_dis char(1) null,over_nodis char(1) null,  
+      vip_type varchar(255) null,sect_dis char(1) null,over_nodis char(1) null,  
       is_time char(1) null,time_begin varchar(8) null,time_end varchar(8) null,card_limit char(1) null,orgi_compute char(1) null,  
          orgi_cond char(1) null,pub_flag char(1) null,  rule_describe varchar(60) null,  
          row_id int null,rule_para varchar(20) null,rule_val varchar(30) null,cross_flag char(1) null,notacc_flag char(1) null,
