@@ -398,9 +398,9 @@ namespace PubConsole
                                     sqlParamList.Add(sqlParam6);
                                 }
                             }
-                            else
+                            if (!existsPlan || SISString.Str2Str(SISString.TryStr(dtMaster.Rows[0]["approve_flag"])) != "2")
                             {
-                                //总部没有该促销单则上传到总部
+                                //总部没有该促销单或需重新写入时则上传到总部
                                 foreach (DataRow rw1 in dtMaster.Rows)
                                 {
                                     SqlServerParam sqlPara = new SqlServerParam();
@@ -2190,9 +2190,10 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                 if (SpCont.SParam.IsSupportAI)
                 {
                     GCommonDal _comdal1 = new GCommonDal(SpCont.SParam.dbHelper);
-                    decimal decAmt = decimal.Parse(amt);
+                    decimal decAmt = amt.Length > 0 ? decimal.Parse(amt) : 0;
                     if (!_comdal1.sendStopAIToOL(itemNo, plan_no, "", SpCont.SParam.ProductId, decAmt))
                     {
+                        trans.Rollback();
                         return false;
                     }
                 }
@@ -3980,7 +3981,8 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                                     t_pub_plan_branch model = new t_pub_plan_branch();
                                     model.plan_no = plan_no;
                                     model.branch_no = branch2;
-                                    list_branch1.Add(model);
+                                    if (!list_branch1.Exists(b => b.branch_no == branch2))
+                                        list_branch1.Add(model);
                                 }
                             }
                             else
@@ -3988,7 +3990,8 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                                 t_pub_plan_branch model = new t_pub_plan_branch();
                                 model.plan_no = plan_no;
                                 model.branch_no = branch_no1;
-                                list_branch1.Add(model);
+                                if (!list_branch1.Exists(b => b.branch_no == branch_no1))
+                                    list_branch1.Add(model);
                             }
                             t_pub_plan_detail model5 = new t_pub_plan_detail();
                             model5.plan_no = plan_no;
