@@ -1213,7 +1213,7 @@ namespace PubConsole
                         continue;
                     }
 
-                    if (sf.item_no.ToUpper().StartsWith(rmPlanI.Buy_Item.ToUpper()))
+                    if (sf.item_no.ToUpper().Equals(rmPlanI.Buy_Item.ToUpper()))
                     {
                         resultPrice = sf.source_price * rmPlanI.Result_Price;                        
                         if (byVipPrice && rmPlanI.Multiple_Flag.Equals("1"))
