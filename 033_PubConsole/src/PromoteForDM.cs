@@ -38,10 +38,10 @@ namespace PubConsole
                             {
                                 // Class and brand match by case-insensitive prefix, while item
                                 // match must be exact. A line matching several range rows is added
-                                // once per row, so its quantity is counted more than once.
+                                // and counted only once.
                                 if (_dm.range_flag == "C")
                                 {
-                                    if (_saleflow.item_clsno.ToUpper().StartsWith(_master.Buy_Item.ToUpper()))
+                                    if (_saleflow.item_clsno.ToUpper().StartsWith(_master.Buy_Item.ToUpper()) && !list2.Contains(_saleflow))
                                     {
                                         d += _saleflow.sale_qnty;
                                         list2.Add(_saleflow);
@@ -49,13 +49,13 @@ namespace PubConsole
                                 }
                                 else if (_dm.range_flag == "B")
                                 {
-                                    if (_saleflow.item_brand.ToUpper().StartsWith(_master.Buy_Item.ToUpper()))
+                                    if (_saleflow.item_brand.ToUpper().StartsWith(_master.Buy_Item.ToUpper()) && !list2.Contains(_saleflow))
                                     {
                                         d += _saleflow.sale_qnty;
                                         list2.Add(_saleflow);
                                     }
                                 }
-                                else if ((_dm.range_flag == "I") && _saleflow.item_no.ToUpper().Equals(_master.Buy_Item.ToUpper()))
+                                else if ((_dm.range_flag == "I") && _saleflow.item_no.ToUpper().Equals(_master.Buy_Item.ToUpper()) && !list2.Contains(_saleflow))
                                 {
                                     d += _saleflow.sale_qnty;
                                     list2.Add(_saleflow);
