@@ -327,9 +327,9 @@ namespace PubConsole
                             item2.item_barcode = _gift5.Item_barcode;
                             item2.color_code = _gift5.Color_code;
                             item2.size_code = _gift5.Size_code;
-                            // The add-on money is divided by the selected buy quantity d2, so an
-                            // ItemQty of zero throws here.
-                            num17 = (master.Add_Qty_Money / d2) * num14;
+                            // The add-on money is divided by the selected gift-goods quantity d2
+                            // (ItemQty); when it is zero no add-on price is charged.
+                            num17 = (d2 == 0M) ? 0M : ((master.Add_Qty_Money / d2) * num14);
                             item2.sell_way = (num17 == 0M) ? "C" : "A";
                             item2.is_sale_gift = true;
                             PromotionHelper.SetResultToSaleflow(item2, num17, master.plan_no, 2);
@@ -373,7 +373,7 @@ namespace PubConsole
                 }
                 // Voucher-only gifts, with no goods picked, charge the add-on to a single unit of
                 // the first line. That unit is split off first when the line holds more than one.
-                if (((master.GiftList.Count > 0) && (list.Count == 0)) && (master.Add_Qty_Money > 0M))
+                if ((((master.GiftList != null) && (master.GiftList.Count > 0)) && (list.Count == 0)) && (master.Add_Qty_Money > 0M))
                 {
                     t_rm_saleflow flow7 = null;
                     if (listSaleFlow[0].sale_qnty > 1M)
