@@ -477,6 +477,7 @@ namespace PubConsole
                 }
                 if (count == -1)
                 {
+                    list.Clear();
                     break;
                 }
                 // When the unit loop runs to the end of the line, count is sale_qnty + 1, so the
@@ -485,6 +486,7 @@ namespace PubConsole
                 if (count >= item.sale_qnty)//满足
                 {
                     list.Add(item);
+                    if (actQty == promotionQty) break;
                     continue;
                 }
                 else if (count < item.sale_qnty)
