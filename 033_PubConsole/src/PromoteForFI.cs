@@ -35,6 +35,7 @@ namespace PubConsole
                     memberqty = sendfrm.ItemQty;
                     Multiple = sendfrm.ItemMultiple;
                     list = sendfrm.LstPromoteGift;
+                    lstZZ = list;
                     isSelect = true;
                 }
             }
