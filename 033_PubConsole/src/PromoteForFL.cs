@@ -69,7 +69,7 @@ namespace PubConsole
                     price = item.sale_price;
                 }
                 // Without repeat offers, only lines up to the first threshold are bound. With
-                // repeat offers, every eligible line is bound.
+                // repeat offers, every eligible line is bound once the threshold is met.
                 if (master.Multiple_Flag != "1")
                 {
                     if (String.IsNullOrEmpty(item.plan_no))
@@ -94,7 +94,7 @@ namespace PubConsole
                 }
                 else
                 {
-                    if (String.IsNullOrEmpty(item.plan_no))
+                    if (Multipli > 0 && String.IsNullOrEmpty(item.plan_no))
                     {
                         if (item.promote_plan.Contains(master.plan_no))
                         {
