@@ -137,8 +137,8 @@ namespace PubConsole
             }
             
 
-            // Only master.SaleAmt is checked; in original-price mode the divisor is rangeamt,
-            // which is checked by nothing here.
+            // Only master.SaleAmt is checked here; in original-price mode the divisor is rangeamt,
+            // which is checked just before its division.
             if (rangeAmt <= 0)
             {
                 return false;
@@ -147,6 +147,10 @@ namespace PubConsole
             decimal saleAmt = 0;
             if ((master.pub_flag && spCont.SParam.IsPromotionSourceCx) || (!master.pub_flag && master.orgi_compute))
             {
+                if (rangeamt <= 0)
+                {
+                    return false;
+                }
                 saleAmt = 1 - (allowSalePrice / rangeamt);
             }
             else
