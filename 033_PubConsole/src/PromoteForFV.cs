@@ -18,8 +18,8 @@ namespace PubConsole
         public bool ExecResultFV(List<t_rm_saleflow> listSaleFlow, t_rm_plan_master master)
         {
             int counts = 0;
-            // Pre-set to 1 on every branch below, so the gift loop at the end always runs at least
-            // once, even when the threshold is not reached.
+            // Set on every branch below; it is 0 when the threshold is not reached, so the gift
+            // loop at the end does not run.
             decimal totalMoney = 0;//买赠达到金额
 
             //计算参与买赠的总金额         
@@ -50,7 +50,7 @@ namespace PubConsole
             }
             else
             {
-                counts = 1;
+                counts = 0;
             }
 
             decimal totalSel = 0;
