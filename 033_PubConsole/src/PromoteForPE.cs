@@ -51,7 +51,7 @@ namespace PubConsole
             }
 
             //第二步 查找对应计划是否存在？
-            t_rm_plan_master master = lstPlan.Find(a => a.range_flag == "I" && a.Buy_Item.ToUpper() == curSale.item_no.ToUpper());
+            t_rm_plan_master master = lstPlan.Find(a => a.range_flag == "I" && a.Buy_Item.ToUpper() == curSale.item_no.ToUpper() && a.rule_no.Equals("PE"));
 
             if (master == null) //直接退出
                 return false;
