@@ -116,7 +116,7 @@ namespace PubConsole
                         if (saleflow3.item_no.ToUpper().Equals(plan.Buy_Item.ToUpper()))
                         {
                             // A matching line flagged "N" stops the whole bundle. flag2 then ends
-                            // the plan loop with Alltimes left at whatever it already was.
+                            // the plan loop with Alltimes reset to 0.
                             if (saleflow3.promote_flag.Equals("N"))
                             {
                                 flag2 = false;
@@ -127,6 +127,7 @@ namespace PubConsole
                     }
                     if (!flag2)
                     {
+                        Alltimes = 0;
                         break;
                     }
                     // Whole bundle multiples this plan can cover. For example, 7 units against
@@ -362,6 +363,7 @@ namespace PubConsole
                     }
                     if (!flag2)
                     {
+                        Alltimes = 0;
                         break;
                     }
                     perCount = (int)(PromQty / plan.Buy_Qty_Money);
