@@ -73,7 +73,7 @@ namespace PubConsole
                                 curSaleTemp.dec_rate = plan.dec_rate;
                                 actqty = 0;
                             }
-                            else if (curSaleTemp.spec_flag.ToLower() == "pt")//把之前优惠的分割出来，不优惠的部分的价格恢复为原价（之前优惠过会员价的话要恢复为会员价）
+                            else if (curSaleTemp.spec_flag.ToLower() == "pt" && curSaleTemp.plan_no == plan.plan_no)//把之前优惠的分割出来，不优惠的部分的价格恢复为原价（之前优惠过会员价的话要恢复为会员价）
                             {
                                 if (actqty > 0)
                                 {
