@@ -738,6 +738,7 @@ begin
 			 AND a.begin_date <= getdate()
 			 AND a.end_date   >= getdate()
 			 AND a.rule_no in('PSI','PTI','DDI','PQI')
+             and (substring(b.week, DATEPART(dw, getdate()), 1) = '1')
 			 AND b.plan_no = a.plan_no
 			 AND c.plan_no = a.plan_no
 			 and b.approve_flag = '1'
@@ -755,6 +756,7 @@ begin
 			 AND a.begin_date <= getdate()
 			 AND a.end_date   >= getdate()
 			 AND a.rule_no='PSI'
+             and (substring(b.week, DATEPART(dw, getdate()), 1) = '1')
 			 AND b.plan_no = a.plan_no
 			 AND c.plan_no = a.plan_no
 			 and b.approve_flag = '1'
