@@ -112,15 +112,20 @@ namespace PubConsole
             int num = 0;
             for (int i = 0; i < strArray2.Length; i++)
             {
+                num = -1;
                 foreach (pubDataGridViewExt.DataColumnParm parm in grid.ListColumn)
                 {
-                    // A saved col_id must match a ListColumn name. If none matches, num keeps its
-                    // value from the previous pass (0 on the first).
+                    // A saved col_id must match a ListColumn name. If none matches, the saved
+                    // entry is skipped.
                     if (parm.ColumnName == strArray4[i])
                     {
                         num = grid.ListColumn.IndexOf(parm);
                         break;
                     }
+                }
+                if (num < 0)
+                {
+                    continue;
                 }
                 pubDataGridViewExt.DataColumnParm li = grid.ListColumn[num] as pubDataGridViewExt.DataColumnParm;
                 // This changes the shared ListColumn entry itself, so the saved visibility, print
@@ -171,7 +176,7 @@ namespace PubConsole
                 };
                 // DtData needs at least two columns: the first is the bound value and the second
                 // is the text shown.
-                column3.DataPropertyName = li.DtData.Columns[0].ColumnName;
+                column3.ValueMember = li.DtData.Columns[0].ColumnName;
                 column3.DisplayMember = li.DtData.Columns[1].ColumnName;
                 column3.DataSource = li.DtData;
                 column3.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
