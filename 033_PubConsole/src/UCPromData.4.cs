@@ -340,16 +340,16 @@ namespace PubConsole
                                         iRow = 0;
                                         for (int j = 0; j < dt2.Rows.Count; j++)
                                         {
-                                            if (SISString.Str2Str(dt2.Rows[j]["item_no"].ToString()).ToLower() == itemno.ToLower())
+                                            if (j != e.RowIndex && SISString.Str2Str(dt2.Rows[j]["item_no"].ToString()).ToLower() == itemno.ToLower())
                                             {
                                                 iRow = j + 1;
                                                 break;
                                             }
                                         }
 
-                                        // A match on the row being edited is not a duplicate. Only
-                                        // the first matching row is checked, so a duplicate that
-                                        // lies below the current row is still reported.
+                                        // A match on the row being edited is not a duplicate. That
+                                        // row is skipped, so a duplicate that lies above or below
+                                        // the current row is reported.
                                         if (iRow > 0 && iRow - 1 != e.RowIndex)
                                         {
                                             MsgBox.Show(string.Format("编码为[{0}]的商品已存在第[{1}]行，不允许重复输入!", itemno, iRow));
@@ -522,7 +522,7 @@ namespace PubConsole
                                         if (this.dgvData.Columns.Contains("stock_qty"))
                                         {
 
-                                            string brs = FrmProm.StockQtyBranch;
+                                            string brs = FrmProm != null ? FrmProm.StockQtyBranch : "";
                                             if (string.IsNullOrEmpty(brs))
                                             {
                                                 brs = "";
