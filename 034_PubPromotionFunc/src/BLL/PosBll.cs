@@ -288,7 +288,14 @@ namespace PubPromotionFunc.BLL
                     // rows only.
                     if (planDt.Rows.Count > 499)
                     {
-                        dtDetail = _dal.GetPlanDetail(_dal.GetPlanDetailSQL(resp.plan_no, irow_id));
+                        if (dr["rule_no"].ToString() == "FU" || dr["rule_no"].ToString() == "FK" || dr["rule_no"].ToString() == "FM")
+                        {
+                            dtDetail = _dal.GetPlanDetail(_dal.GetPlanDetailFuSql(resp.plan_no, irow_id));
+                        }
+                        else
+                        {
+                            dtDetail = _dal.GetPlanDetail(_dal.GetPlanDetailSQL(resp.plan_no, irow_id));
+                        }
                     }
 
                     // In the combined path dtDetail holds the details of every plan. The plan_no
