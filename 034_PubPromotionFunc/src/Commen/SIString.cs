@@ -111,9 +111,8 @@ namespace PubPromotionFunc.Commen
             obj = obj.ToString().Replace("￥", "").Replace("$", "");
             if (obj.ToString().Contains("."))
             {
-                // short.Parse throws a FormatException on text containing a point, so a value like
-                // "12.0" raises an exception instead of returning the default.
-                obj = short.Parse(obj.ToString());
+                // Text containing a point, such as "12.0", yields the default.
+                return defInt;
             }
             // Values outside -32768..32767 fail here and return defInt.
             if (short.TryParse(obj.ToString(), out flag))
@@ -166,8 +165,13 @@ namespace PubPromotionFunc.Commen
             }
             else
             {
-                // An empty or unparsable string throws here instead of returning null.
-                return DateTime.Parse(obj.ToString());
+                // An empty or unparsable string returns null.
+                DateTime dt;
+                if (DateTime.TryParse(obj.ToString(), out dt))
+                {
+                    return dt;
+                }
+                return null;
             }
         }
 
@@ -464,9 +468,11 @@ namespace PubPromotionFunc.Commen
                         }
                     }
                     // If len is below 2 and the first character is double-byte, curChars stays 0,
-                    // nothing is removed and the loop never ends.
+                    // so that character is taken alone as one piece.
                     if (curChars >= 0)
                     {
+                        if (curChars == 0)
+                            curChars = 1;
                         curStr = str.Substring(0, curChars);
                         str = str.Substring(curChars);
                         strByteLen = Encoding.Default.GetByteCount(str);
