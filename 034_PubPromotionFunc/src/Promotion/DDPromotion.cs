@@ -225,12 +225,15 @@ namespace PubPromotionFunc.Promotion
             decimal r1 = 0;
             string clsNoCompStr = string.Empty;
             string brandCompStr = string.Empty;
-            // A missing R1 leaves r1 at zero. Unlike the Add path, the method does not return
-            // early, and a zero price then passes the lower-price check on lines with a positive
-            // price.
+            // A missing or unparsable R1 leaves r1 at zero. As on the Add path, the plan is then
+            // treated as not applicable to any line.
             if (master.DicParm.ContainsKey("R1"))
             {
                 r1 = SIString.TryDec(master.DicParm["R1"]);
+            }
+            if (r1 == 0)
+            {
+                return false;
             }
             t_rm_plan_master_extend extentModel;
 
@@ -380,7 +383,7 @@ namespace PubPromotionFunc.Promotion
                 }
             }
 
-            // Always returns true, whether or not any line was repriced.
+            // Returns true whenever R1 is nonzero, whether or not any line was repriced.
             return true;
         }
         #endregion
