@@ -179,9 +179,9 @@ namespace PubPromotionFunc.Promotion {
                 listSaleFlow.AddRange(listAdd);
             }
             if (deleteSfList.Count > 0) {
-                // All fractional, non-gift, chargeable lines are removed here, not only the ones
-                // in deleteSfList. The lines set aside are appended back only after pairing.
-                listSaleFlow.RemoveAll(t => t.sale_qnty > 0 && t.sale_qnty < 1 && (t.sale_price != 0 || t.sell_way != 'C') && t.Gift_type != "1");
+                // Fractional, non-gift, chargeable lines that passed the discount and promotion
+                // item checks are removed here. The lines set aside are appended back only after pairing.
+                listSaleFlow.RemoveAll(t => t.sale_qnty > 0 && t.sale_qnty < 1 && (t.sale_price != 0 || t.sell_way != 'C') && t.Gift_type != "1" && PubAssistanceFunc.CheckAllowDiscount(t) && PubAssistanceFunc.CheckPromotionItem(planModel, t));
             }
 
             // Every pairing is checked to be one-to-one. A missing partner, or more than one
