@@ -98,7 +98,7 @@ namespace PubPromotionFunc.Promotion
                 }
                 else
                 {
-                    if (DisCount > tempDisCount)
+                    if (tempDisCount != 0 && DisCount > tempDisCount)
                     {
                         DisCount = tempDisCount;
                     }
