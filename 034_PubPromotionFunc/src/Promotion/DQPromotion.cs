@@ -367,10 +367,10 @@ namespace PubPromotionFunc.Promotion
         public static List<t_rm_saleflow> ExecResultOfAddForJTDQ(List<t_rm_saleflow> listSaleFlow, t_rm_saleflow curSale, List<t_rm_plan_master> listPlanModel
             , t_rm_vip_info vipInfo = null, List<t_rm_vip_cls_discount> vipTypeClsDiscount = null)
         {
-            decimal sumQnty = 0; //全场匹配成功的总商品数
             Dictionary<string, decimal> dicCls = new Dictionary<string, decimal>();
             Dictionary<string, decimal> dicBrand = new Dictionary<string, decimal>();
             Dictionary<string, decimal> dicItem = new Dictionary<string, decimal>();
+            Dictionary<t_rm_plan_master, decimal> dicAll = new Dictionary<t_rm_plan_master, decimal>();
             #region 聚体促销分类
             List <t_rm_plan_master> listAll = new List<t_rm_plan_master>();
             List<t_rm_plan_master> listCls = new List<t_rm_plan_master>();
@@ -491,9 +491,6 @@ namespace PubPromotionFunc.Promotion
                 t_rm_plan_master model = null;
 
                 #region 提前锁定商品的活动
-                // Running all-store count. It includes every earlier matched unit, whatever plan
-                // they used. The nth unit visited sees a total of n.
-                sumQnty += saleFlow.sale_qnty;
 
                 decimal oper_t;
                 decimal oper_r;
@@ -505,9 +502,11 @@ namespace PubPromotionFunc.Promotion
                         // throws KeyNotFoundException.
                         oper_r = SIString.TryDec(master.DicParm["R1"].ToString());
                         oper_t = SIString.TryDec(master.DicParm["T1"].ToString());
+                        // Per-plan all-store count: only units that pass this plan's item check.
+                        dicAll[master] = (dicAll.ContainsKey(master) ? dicAll[master] : 0) + saleFlow.sale_qnty;
 
                         //取出满足要求的商品总数量
-                        if (sumQnty >= oper_t)
+                        if (dicAll[master] >= oper_t)
                         {
                             if (aliasMaster == null)
                             {
@@ -925,7 +924,7 @@ namespace PubPromotionFunc.Promotion
                     {
                         #region 商品已经进行折扣，需要重新计算
                         saleFlow.CurPlan = new t_rm_plan_master_extend();
-                        saleFlow.sale_price = Math.Round(saleFlow.sale_price, Convert.ToInt32(RetailGlobal.PosSalePrcPointF.Substring(1, 1)));
+                        saleFlow.sale_price = Math.Round(saleFlow.source_price, Convert.ToInt32(RetailGlobal.PosSalePrcPointF.Substring(1, 1)));
                         saleFlow.sale_money = Math.Round(saleFlow.sale_price * saleFlow.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                         saleFlow.giftcert_no = "";
                         #endregion
