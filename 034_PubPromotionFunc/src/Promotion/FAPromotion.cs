@@ -220,6 +220,10 @@ namespace PubPromotionFunc.Promotion
                 {
                     times = (int)(listItem.Qty / wdth);
                 }
+                else if (planModel.range_flag == "W" || planModel.range_flag == "O")
+                {
+                    times = (int)(PubAssistanceFunc.GetWOAmtQty(listSaleFlow, planModel) / wdth);
+                }
                 if (times > 0)
                 {
                     fa = fa * times;
@@ -513,6 +517,7 @@ namespace PubPromotionFunc.Promotion
                         {
                             totalSalAmt -= item.sale_qnty;
                         }
+                        orginAmt += item.sale_money;
                         continue;
                     }
                 }
