@@ -223,10 +223,9 @@ namespace PubPromotionFunc.Promotion
                             item.sale_qnty = item.sale_qnty - allfee;
                             item.sale_money = item.sale_qnty * item.sale_price;
                             item.source_money = item.sale_qnty * item.source_price;
-                            // allfee here becomes the reduced quantity minus allfee, not zero. For
-                            // qty 10 with allfee 4, the original keeps 6 and allfee becomes 2, so
-                            // marking continues on later lines.
-                            allfee = item.sale_qnty - allfee;
+                            // allfee is used up here. For qty 10 with allfee 4, the original
+                            // keeps 6 and allfee becomes 0, so marking stops.
+                            allfee = 0;
 
                             saleflow.TotPlan.Add(obj);
                             SaleFlowBak.Add(saleflow);
@@ -402,9 +401,8 @@ namespace PubPromotionFunc.Promotion
                             item.sale_qnty = item.sale_qnty - allfee;
                             item.sale_money = item.sale_qnty * item.sale_price;
                             item.source_money = item.sale_qnty * item.source_price;
-                            // Leftover allfee is the reduced quantity minus allfee, the same as in
-                            // the dialog variant.
-                            allfee = item.sale_qnty - allfee;
+                            // allfee is used up here, the same as in the dialog variant.
+                            allfee = 0;
 
                             saleflow.TotPlan.Add(obj);
                             SaleFlowBak2.Add(saleflow);
