@@ -28,7 +28,7 @@ namespace PubPromotionFunc.Promotion
             // quantity, and the fee is split across the gift lines by price share.
             string itemNo = string.Empty;
             decimal saleQty = 0, fee = 0, dprice = 0, orgPrice = 0, allfee = 0, allPrice = 0;
-            int goodCount = 0;
+            int goodCount = 0, giftNo = 0;
 
             //判断是否是需要赠送券，需要赠送券的话还需要赠送券的ID
             if (!RetailGlobal.Bll.CheckSendBarcode(planModel.plan_no, planModel.row_id))
@@ -49,10 +49,11 @@ namespace PubPromotionFunc.Promotion
                     y++;
                 }
             }
-            // sum1 is never reset between required items, so quantities of different items add up.
-            // For example, 1 of A plus 2 of B against a requirement of 3 for B passes.
+            // sum1 is reset for each required item, so each item is judged on its own quantity.
+            // As in JudgeConditionFK, the gift is granted once any required item reaches it.
             foreach (string goods in tgoodDic.Keys)
             {
+                sum1 = 0;
                 foreach (var item in listSaleFlow)
                 {
                     if (item.item_no == goods)
@@ -189,7 +190,7 @@ namespace PubPromotionFunc.Promotion
                             }
                         }
                         //检查如果这是最后一行了那么，则会把价格减去已经赠送的价格。
-                        if (i + 1 == goodCount)
+                        if (++giftNo == goodCount)
                             dprice = fee - allfee;
 
                         //如果是保质期商品则带关联关系回赠，不是则不带，空便可以
