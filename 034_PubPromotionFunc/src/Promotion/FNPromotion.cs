@@ -102,6 +102,7 @@ namespace PubPromotionFunc.Promotion
                     {
                         iteam = SIString.TryStr(listFI[i].item_no);
                         saleQty = SIString.TryDec(listFI[i].sale_qnty, 1); //销售数量为空默认为1件
+                        if (saleQty == 0) continue;
                         t_rm_saleflow itemInfoModel =
                             RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, iteam, saleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
                         if (itemInfoModel == null)
@@ -147,13 +148,14 @@ namespace PubPromotionFunc.Promotion
                 avgMoney = planMoney / totCount;
             }
 
+            int lineNo = 0;
             for (int i = 0; i < listFI.Count; i++)
             {
                 if (listFI[i] != null)
                 {
                     iteam = SIString.TryStr(listFI[i].item_no);
                     saleQty = SIString.TryDec(listFI[i].sale_qnty, 1); //销售数量为空默认为1件
-                    // Zero-quantity gifts are skipped here, but the first pass still counted them
+                    // Zero-quantity gifts are skipped here, as in the first pass, so they are not
                     // in totCount and totSaleMoney.
                     if (saleQty == 0) continue;
                     t_rm_saleflow itemInfoModel =
@@ -189,11 +191,11 @@ namespace PubPromotionFunc.Promotion
                             // priced 20 and 40 (total 60) gives 10 and 20.
                             avgMoney = planMoney * (salePrice / totSaleMoney);
                         }
-                        // Only the line whose index plus one equals totCount takes the remainder,
-                        // so rounding drift ends on it. Example: planMoney 10 split over three
-                        // gifts gives 3.33 and 3.33, and the third gets 10 - 6.66 = 3.34. This
-                        // holds only while no entry before it was skipped or null.
-                        if (i + 1 == totCount)//最后一笔用金额余量
+                        // Only the line whose count of added lines plus one equals totCount takes
+                        // the remainder, so rounding drift ends on it. Example: planMoney 10 split
+                        // over three gifts gives 3.33 and 3.33, and the third gets 10 - 6.66 = 3.34.
+                        // Skipped and null entries are not counted.
+                        if (lineNo + 1 == totCount)//最后一笔用金额余量
                         {
                             avgMoney = planMoney - allMoney;
                         }
@@ -209,10 +211,11 @@ namespace PubPromotionFunc.Promotion
                         itemInfoModel.sale_qnty = saleQty;
                         // The second character of PosSaleAmtPointF gives the number of decimal
                         // places for amounts, so the string must have at least two characters and
-                        // a digit there. allMoney below still adds the unrounded share.
+                        // a digit there. allMoney below adds the rounded amount.
                         itemInfoModel.sale_money = Math.Round(avgMoney, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                         PubAssistanceFunc.SetResultToSaleflowForTot(planModel, itemInfoModel, 0);//购物车形式不需要设置优惠前后的折扣
-                        allMoney += avgMoney;
+                        allMoney += itemInfoModel.sale_money;
+                        lineNo++;
                         listSaleFlow.Add(itemInfoModel);
                         isOptFI = true;
                     }
