@@ -346,7 +346,7 @@ namespace PubPromotionFunc.Promotion
                     if(planModel.rule_no.Equals("FA") || planModel.rule_no.Equals("FS") || planModel.rule_no.Equals("FR")
                         || planModel.rule_no.Equals("FX") || planModel.rule_no.Equals("FY"))
                     {
-                        iQty += saleModel.source_money;
+                        iQty += saleModel.sale_money;
                         dAmt2 = saleModel.source_money;
                     }
                     else
@@ -538,7 +538,10 @@ namespace PubPromotionFunc.Promotion
                     }
                 }
                 decimal dAmtSa = Math.Round(dFavorable * (dAmt2 / dTargetAmt), Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
+                // A promoted line counts in iQty with the amount its share is taken from.
+                iQty -= saleModel.sale_money;
                 PubAssistanceFunc.SetResultToSaleflowForTot(planModel, saleModel, dAmtSa);
+                iQty += saleModel.sale_money + dAmtSa;
             }
 
             if (dFavorable <= 0)
