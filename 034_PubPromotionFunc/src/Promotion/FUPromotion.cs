@@ -112,9 +112,9 @@ namespace PubPromotionFunc.Promotion
                 int tMultiple = 0;
                 if (planModel.range_flag == "O" || planModel.range_flag == "W")
                 {
-                    // For O and W the threshold comes from planAmount, which is still zero here,
-                    // so these scopes reach the exception below.
-                    tAmt = planAmount;
+                    // For O and W the threshold is read from T1 as for the other scopes.
+                    if (planModel.DicParm.ContainsKey("T1"))
+                        tAmt = SIString.TryDec(planModel.DicParm["T1"]);
                 }
                 else
                 {
