@@ -65,7 +65,7 @@ namespace PubPromotionFunc.Promotion
                 return false;
 
             // 进入促销结果生成阶段
-            if (ExecGiftPackage(moneySum.ToString(), string.Empty, null,null))
+            if (ExecGiftPackage(moneySum.ToString(), string.Empty, vipInfo, planModel))
             {
                 // Results are written to every line, including lines that did not count toward the
                 // total.
