@@ -184,11 +184,15 @@ namespace PubPromotionFunc.Promotion
                 {
                     intMy = (int)(PubAssistanceFunc.GetWOAmtQty(listSaleFlow, planModel) / get_t_val);
                 }
-                // A quantity below one threshold leaves intMy at 0. targetValue then keeps its
-                // single R value.
+                // A quantity below one threshold leaves intMy at 0. targetValue then becomes 0
+                // and no line is marked.
                 if (intMy > 0)
                 {
                     targetValue = targetValue * intMy;
+                }
+                else
+                {
+                    targetValue = 0;
                 }
             }
 
