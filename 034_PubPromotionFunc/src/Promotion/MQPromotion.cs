@@ -74,15 +74,15 @@ namespace PubPromotionFunc.Promotion
                 {
                     rv = SIString.TryDec(planModel.DicParm["R" + intI.ToString()]);
                 }
-                // The first R read becomes the starting value, and a later 0 still replaces a
-                // nonzero value, because 0 is smaller.
+                // The first nonzero R read becomes the starting value, and a later 0 is skipped
+                // so it does not replace a nonzero value.
                 if (getRval == 0)
                 {
                     getRval = rv;
                 }
                 else
                 {
-                    if (getRval > rv)
+                    if (rv != 0 && getRval > rv)
                         getRval = rv;
                 }
                 #endregion
