@@ -738,6 +738,7 @@ namespace PubPromotionFunc.Promotion
                                 && listSaleFlow[i].item_barcode == listSaleFlow[j].item_barcode
                                 && listSaleFlow[i].sale_price == listSaleFlow[j].sale_price
                                 && listSaleFlow[i].IsJC == listSaleFlow[j].IsJC
+                                && listSaleFlow[j].CurPlan != null
                                 && listSaleFlow[i].CurPlan.PlanModel.plan_no == listSaleFlow[j].CurPlan.PlanModel.plan_no)
                             {
                                 listSaleFlow[i].sale_qnty += listSaleFlow[j].sale_qnty;
