@@ -367,7 +367,7 @@ namespace PubPromotionFunc.Promotion
 			#region 将不能成为匹配的那一行放回listSaleFlow集合
 			if (listMay.Count > 0)
 			{
-				listSaleFlow.AddRange(listMay);
+				listSaleFlow.AddRange(listMay.Where(x => !listSaleFlow.Any(y => ReferenceEquals(x, y))).ToList());
 			}
 			#endregion
 
