@@ -257,7 +257,8 @@ namespace PubPromotionFunc.Promotion
                                 || saleflow.sale_price == 0
                                 || saleflow.Gift_type == "1"
                                 || !PubAssistanceFunc.CheckPromotionItem(model, saleflow)
-                                || SIString.TryInt(saleflow.pro_id) > 0)
+                                || SIString.TryInt(saleflow.pro_id) > 0
+                                || (!RetailGlobal.IsPosYCTJ && saleflow.sale_price < saleflow.source_price))
                             {
                                 continue;
                             }
@@ -292,6 +293,7 @@ namespace PubPromotionFunc.Promotion
                                     t_rm_saleflow newFlow = saleflow.Clone() as t_rm_saleflow;
                                     newFlow.pro_id = itemPg.group_no.ToString();
                                     newFlow.sale_qnty = currQty;
+                                    newFlow.source_money = newFlow.source_price * newFlow.sale_qnty;
                                     currQty = 0;
                                     if (newFlow.sale_price > itemPGInfo.sale_price)
                                     {
