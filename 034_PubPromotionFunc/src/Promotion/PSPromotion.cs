@@ -212,9 +212,8 @@ namespace PubPromotionFunc.Promotion
                         restSale.flow_id = PubAssistanceFunc.GetMaxFlowId(listSaleFlow);
                         restSale.sale_qnty = sale.sale_qnty - limitQty;
                         RefreshAmounts(restSale);
-                        // Advances the index so that the appended remainder, visited later, is not
-                        // handled as part of this pass.
-                        index++;
+                        // The appended remainder is visited later, after the lines already in the
+                        // list.
                         listSaleFlow.Insert(listSaleFlow.Count, restSale);
                         // Attaches this plan to the remainder when its price differs, so
                         // RollBackLast has a plan to roll back from.
@@ -250,7 +249,7 @@ namespace PubPromotionFunc.Promotion
                     }
                     else if (sale.CurPlan == null || sale.CurPlan.PlanModel == null || !sale.CurPlan.PlanModel.plan_no.Contains("DM"))
                     {
-                        if (sale.CurPlan.has_spe_price != planExtend.has_spe_price)
+                        if (sale.CurPlan == null || sale.CurPlan.has_spe_price != planExtend.has_spe_price)
                         {
                             sale.CurPlan = planExtend;
                         }
