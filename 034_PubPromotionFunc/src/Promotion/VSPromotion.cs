@@ -384,7 +384,7 @@ namespace PubPromotionFunc.Promotion
                         {
                             lc1 += t.qty;
                             var dateT = SIString.TryDateTime(t.saleDate).Value;
-                            TimeSpan ts = dateT.Subtract(DateTime.Now);
+                            TimeSpan ts = dateT.Date.Subtract(DateTime.Now.Date);
                             if (ts.Days == 0)
                             {
                                 lc2 += t.qty;
@@ -536,11 +536,14 @@ namespace PubPromotionFunc.Promotion
                 //总量大于 会员数量时（无会员时 会员数量初始为0）
                 if (!gk0 && isVip==true)
                 {
-                    // When the total is smaller than the member limit, limitcd stays 0 and the
-                    // next active limit, or the line quantity split, decides.
+                    // When the total is smaller than the member limit, the total caps limitcd.
                     if (spe.total_limit >= spe.vip_limit)
                     {
                         limitcd = spe.vip_limit;
+                    }
+                    else
+                    {
+                        limitcd = spe.total_limit;
                     }
                 }
                 else
