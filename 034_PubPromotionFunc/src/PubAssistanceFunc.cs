@@ -555,6 +555,7 @@ namespace PubPromotionFunc
                         {
                             return a.PlanModel.rule_no == planMaster.PlanModel.rule_no
                                 && a.PlanModel.range_flag == planMaster.PlanModel.range_flag
+                                && a.PlanModel.DicParm.Keys.Any(k => k.ToUpper().StartsWith("BRAND"))
                                 && GetFirstValue("BRAND", a.PlanModel.DicParm) == GetFirstValue("BRAND", planMaster.PlanModel.DicParm);
                         });
                     }
@@ -564,6 +565,7 @@ namespace PubPromotionFunc
                         {
                             return a.PlanModel.rule_no == planMaster.PlanModel.rule_no
                                 && a.PlanModel.range_flag == planMaster.PlanModel.range_flag
+                                && a.PlanModel.DicParm.Keys.Any(k => k.ToUpper().StartsWith("CLS"))
                                 && GetFirstValue("CLS", a.PlanModel.DicParm) == GetFirstValue("CLS", planMaster.PlanModel.DicParm);
                         });
                     }
@@ -573,6 +575,7 @@ namespace PubPromotionFunc
                         {
                             return a.PlanModel.rule_no == planMaster.PlanModel.rule_no
                                 && a.PlanModel.range_flag == planMaster.PlanModel.range_flag
+                                && a.PlanModel.DicParm.Keys.Any(k => k.ToUpper().StartsWith("ITEM"))
                                 && GetFirstValue("ITEM", a.PlanModel.DicParm) == GetFirstValue("ITEM", planMaster.PlanModel.DicParm);
                         });
                     }
