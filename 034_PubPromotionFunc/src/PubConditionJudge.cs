@@ -1253,19 +1253,18 @@ namespace PubPromotionFunc
 
                             bool sameItem = false;
                             bool sameBrand = false;
+                            bool sameCls = false;
                             sameItem = itemList.Contains(item.item_no.ToUpper());
                             // Brands match only on the whole code, upper-cased on both sides. No
                             // prefix levels are tried here.
                             sameBrand = brandList.Contains(item.item_brand.ToUpper());
-                            // A line can add to the total more than once: once for each matching
-                            // class level, and again for an item match and for a brand match.
-                            // Example: a line of class "0102" whose item is also listed, with
-                            // classes "01" and "0102" both in the plan, adds its amount three
-                            // times.
+                            // A line adds to the total at most once, whether it matches on one or
+                            // more class levels, on the item or on the brand.
                             for (int i = 1; i <= item.item_clsno.Length / 2; i++)
                             {
-                                if (clsList.Contains(item.item_clsno.Substring(0, 2 * i)))
+                                if (!sameCls && clsList.Contains(item.item_clsno.Substring(0, 2 * i)))
                                 {
+                                    sameCls = true;
                                     if (express.Result.IsAmt)
                                     {
                                         // 参加促销的商品总额以优惠后（合买算法,批零混合促销算法新增处理所有明细能否按新零售商品原售价+原价）或者真实支出金额
@@ -1284,7 +1283,7 @@ namespace PubPromotionFunc
                                     }
                                 }
                             }
-                            if (sameItem)
+                            if (sameItem && !sameCls)
                             {
                                 if (express.Result.IsAmt)
                                 {
@@ -1303,7 +1302,7 @@ namespace PubPromotionFunc
                                     prama = prama + item.sale_qnty;
                                 }
                             }
-                            if (sameBrand)
+                            if (sameBrand && !sameCls && !sameItem)
                             {
                                 if (express.Result.IsAmt)
                                 {
@@ -3098,14 +3097,14 @@ namespace PubPromotionFunc
             }
             foreach (string otem in dic.Keys)
             {
+                nIndex = 0;
                 foreach (t_rm_saleflow aitem in listSaleFlow)
                 {
                     if (aitem.item_no == otem)
                     {
-                        // This adds one per matching line, not the line's quantity. nIndex is
-                        // never reset between items, so the count carries over from one required
-                        // item to the next.
-                        nIndex = nIndex + 1;
+                        // This adds the line's quantity. nIndex is reset for each required item,
+                        // so each item is judged on its own quantity.
+                        nIndex += (int)aitem.sale_qnty;
                         if (nIndex >= dic[otem])
                         {
                             bFlag = true;
