@@ -261,12 +261,12 @@ namespace PubPromotionFunc.V2
             // SQLite's "now" is replaced by the training date so that date and weekday conditions
             // in the query are judged as of that day. Replacements are exact text matches, so
             // other spacing or case in the query is left as "now".
-            sqlStr = sqlStr.Replace("datetime('now','localtime')", RetailGlobal.StudyPos ? "datetime('" + RetailGlobal.StudyDate.ToString("yyyy-MM-dd HH:mm:ss") + "','localtime')" : "datetime('now','localtime')");
-            sqlStr = sqlStr.Replace("date('now','localtime')", RetailGlobal.StudyPos ? "date('" + RetailGlobal.StudyDate.ToString("yyyy-MM-dd HH:mm:ss") + "','localtime')" : "date('now','localtime')");
-            sqlStr = sqlStr.Replace("time('now','localtime')", RetailGlobal.StudyPos ? "time('" + RetailGlobal.StudyDate.ToString("yyyy-MM-dd HH:mm:ss") + "','localtime')" : "time('now','localtime')");
+            sqlStr = sqlStr.Replace("datetime('now','localtime')", RetailGlobal.StudyPos ? "datetime('" + RetailGlobal.StudyDate.ToString("yyyy-MM-dd HH:mm:ss") + "')" : "datetime('now','localtime')");
+            sqlStr = sqlStr.Replace("date('now','localtime')", RetailGlobal.StudyPos ? "date('" + RetailGlobal.StudyDate.ToString("yyyy-MM-dd HH:mm:ss") + "')" : "date('now','localtime')");
+            sqlStr = sqlStr.Replace("time('now','localtime')", RetailGlobal.StudyPos ? "time('" + RetailGlobal.StudyDate.ToString("yyyy-MM-dd HH:mm:ss") + "')" : "time('now','localtime')");
             // The training date is written with its time of day, so the weekday follows the chosen
             // date rather than the clock.
-            sqlStr = sqlStr.Replace("strftime('%w', 'now','localtime')", RetailGlobal.StudyPos ? "strftime('%w', '" + RetailGlobal.StudyDate.ToString("yyyy-MM-dd HH:mm:ss") + "','localtime')" : "strftime('%w', 'now','localtime')");
+            sqlStr = sqlStr.Replace("strftime('%w', 'now','localtime')", RetailGlobal.StudyPos ? "strftime('%w', '" + RetailGlobal.StudyDate.ToString("yyyy-MM-dd HH:mm:ss") + "')" : "strftime('%w', 'now','localtime')");
             return sqlStr;
         }
 
