@@ -61,9 +61,8 @@ namespace EVMETOR.eShop.DataTools
 
             btnDoBDownData.Enabled = false;
 
-            // Lets the worker thread read and set controls directly, e.g. cbBranch.SelectedValue
-            // and btnDoBDownData.Enabled.
-            CheckForIllegalCrossThreadCalls = false;
+            // The worker thread reads and sets controls, e.g. cbBranch.SelectedValue
+            // and btnDoBDownData.Enabled, through Invoke on the UI thread.
             Thread th = new Thread(DoBranchDownDataZipInfo);
             th.Start();
 
@@ -79,7 +78,7 @@ namespace EVMETOR.eShop.DataTools
         {
             try
             {
-                string selBranchNo = cbBranch.SelectedValue.ToString();
+                string selBranchNo = (string)Invoke(new Func<string>(() => cbBranch.SelectedValue.ToString()));
                 DoSingleBranchDownDataZipInfo(selBranchNo);
                 DoErrBranchDownDataZipInfo();
             }
@@ -92,9 +91,12 @@ namespace EVMETOR.eShop.DataTools
             }
             finally
             {
-                btnDoBDownData.Enabled = true;
-                SetCloseEnable(true);
-                base.CancelButton = _baseCancelButton;
+                Invoke(new Action(() =>
+                {
+                    btnDoBDownData.Enabled = true;
+                    SetCloseEnable(true);
+                    base.CancelButton = _baseCancelButton;
+                }));
             }
         }
         /// <summary>
@@ -154,7 +156,7 @@ namespace EVMETOR.eShop.DataTools
                 msgPrg("处理完成", 100);
                 // Logs the combo box text, which during retries is still the original selection
                 // rather than the retried store.
-                LogDal.SaveLog("手动预处理前台全部数据 处理门店：" + cbBranch.Text.ToString(), LogType.Equipment, "手动预处理前台全部数据", "A");
+                LogDal.SaveLog("手动预处理前台全部数据 处理门店：" + (string)Invoke(new Func<string>(() => cbBranch.Text.ToString())), LogType.Equipment, "手动预处理前台全部数据", "A");
             }
         }
         private delegate void MyThreadMessageProg(string message, decimal vale);
