@@ -89,9 +89,8 @@ namespace EVMETOR.eShop.DataTools
         {
             btnRestore.Enabled = false;
             btnRestore.Text = "正在还原...";
-            // The restore runs on a worker thread that reads and writes form controls, so the
-            // cross-thread check is turned off before the thread starts.
-            Control.CheckForIllegalCrossThreadCalls = false;
+            // The restore runs on a worker thread that reaches form controls through RunOnUi,
+            // so they are read and written on the UI thread.
             Thread td = new Thread(this.RestorDataBase);
             td.Start();
 
@@ -103,15 +102,24 @@ namespace EVMETOR.eShop.DataTools
 
         public void RestorDataBase()
         {
+            string restoreName = "";
             try
             {
                 //源文件
-                string sourceFile = txtRestoreFilePath.Text.Trim();
+                string filePathText = "";
+                string restoreNameText = "";
+                RunOnUi(delegate
+                {
+                    filePathText = txtRestoreFilePath.Text;
+                    restoreNameText = txtRestoreName.Text;
+                });
+                string sourceFile = filePathText.Trim();
+                restoreName = restoreNameText.Trim();
                 // File.Exists also returns false for an empty path.
                 if (!File.Exists(sourceFile) || string.IsNullOrEmpty(sourceFile))
                 {
                     MessageBox.Show("需选择有效源文件！", Datafunc.AppTitle);
-                    btnFileBrowse.Focus();
+                    RunOnUi(delegate { btnFileBrowse.Focus(); });
                     return;
                 }
                 // The text after the last dot is compared without regard to case. With no dot,
@@ -120,33 +128,33 @@ namespace EVMETOR.eShop.DataTools
                 if (sourceFile.Substring(sourceFile.LastIndexOf('.') + 1).ToUpper() != "BAK")
                 {
                     MessageBox.Show("需选择有效数据库源文件！", Datafunc.AppTitle);
-                    btnFileBrowse.Focus();
+                    RunOnUi(delegate { btnFileBrowse.Focus(); });
                     return;
                 }
-                if (string.IsNullOrEmpty(txtRestoreName.Text.Trim()))
+                if (string.IsNullOrEmpty(restoreName))
                 {
                     MessageBox.Show("还原目标数据库名称不能为空！", Datafunc.AppTitle);
-                    txtRestoreName.Focus();
+                    RunOnUi(delegate { txtRestoreName.Focus(); });
                     return;
                 }
                 //系统数据库
                 ArrayList SysDBList = new ArrayList() { "master", "model", "msdb", "tempdb" };
                 // Lowercased first, so "Master" or "TEMPDB" is also rejected.
-                if (SysDBList.Contains(txtRestoreName.Text.Trim().ToLower()))
+                if (SysDBList.Contains(restoreName.ToLower()))
                 {
                     MessageBox.Show("还原目标数据库不能为master、model、msdb、tempdb系统数据库！", Datafunc.AppTitle);
-                    txtRestoreName.Focus();
+                    RunOnUi(delegate { txtRestoreName.Focus(); });
                     return;
                 }
-                if (MessageBox.Show("还原为目标数据库" + txtRestoreName.Text + "为不可逆操作，目标数据库以往数据将全部被覆盖，请慎重操作，还原前请暂停目的数据库的所有操作，是否继续？", Datafunc.AppTitle, MessageBoxButtons.YesNo) ==
+                if (MessageBox.Show("还原为目标数据库" + restoreNameText + "为不可逆操作，目标数据库以往数据将全部被覆盖，请慎重操作，还原前请暂停目的数据库的所有操作，是否继续？", Datafunc.AppTitle, MessageBoxButtons.YesNo) ==
                     DialogResult.No)
                 {
                     return;
                 }
                 // Taken before the confirmation branches and used to decide whether to prompt
                 // about open connections.
-                int currCount = _bll.GetConnectInfo(txtRestoreName.Text.Trim()).Rows.Count;
-                if (txtRestoreName.Text.Trim().ToUpper() == _sysDBName.ToUpper())
+                int currCount = _bll.GetConnectInfo(restoreName).Rows.Count;
+                if (restoreName.ToUpper() == _sysDBName.ToUpper())
                 {
                     // Only more than one open connection prompts here, while other targets prompt
                     // on any connection.
@@ -155,8 +163,7 @@ namespace EVMETOR.eShop.DataTools
                         if (MessageBox.Show("存在未关闭的目标数据库连接，程序将自动关闭现有连接，是否继续？", "", MessageBoxButtons.YesNo) ==
                             DialogResult.No)
                         {
-                            btnRestore.Text = "立即还原";
-                            btnRestore.Enabled = true;
+                            RunOnUi(delegate { btnRestore.Text = "立即还原"; btnRestore.Enabled = true; });
                             return;
                         }
                     }
@@ -164,8 +171,8 @@ namespace EVMETOR.eShop.DataTools
                     // connection moves to master before connections are killed and the restore
                     // runs.
                     ConnectMasterDB();
-                    _bll.KillDBConnect(txtRestoreName.Text.Trim());
-                    _bll.RestoreDataBase(txtRestoreFilePath.Text.Trim(), txtRestoreName.Text.Trim(), _moveName);
+                    _bll.KillDBConnect(restoreName);
+                    _bll.RestoreDataBase(sourceFile, restoreName, _moveName);
 
                     ConnectDB();
                     System.Threading.Thread.Sleep(2000);
@@ -178,18 +185,17 @@ namespace EVMETOR.eShop.DataTools
                         if (MessageBox.Show("存在未关闭的目标数据库连接，程序将自动关闭现有连接，是否继续？", "", MessageBoxButtons.YesNo) ==
                           DialogResult.No)
                         {
-                            btnRestore.Text = "立即还原";
-                            btnRestore.Enabled = true;
+                            RunOnUi(delegate { btnRestore.Text = "立即还原"; btnRestore.Enabled = true; });
                             return;
                         }
                     }
-                    _bll.KillDBConnect(txtRestoreName.Text.Trim());
-                    _bll.RestoreDataBase(txtRestoreFilePath.Text.Trim(), txtRestoreName.Text.Trim(), _moveName);
+                    _bll.KillDBConnect(restoreName);
+                    _bll.RestoreDataBase(sourceFile, restoreName, _moveName);
                 }
 
 
                 MessageBox.Show("还原数据库成功！", Datafunc.AppTitle);
-                LogDal.SaveLog("还原数据库 源文件：" + txtRestoreFilePath.Text + " 目标数据库名称：" + txtRestoreName.Text.Trim(), LogType.CommLog, "还原数据库", "A", "", "");
+                LogDal.SaveLog("还原数据库 源文件：" + filePathText + " 目标数据库名称：" + restoreName, LogType.CommLog, "还原数据库", "A", "", "");
             }
             catch (Exception ex)
             {
@@ -201,15 +207,30 @@ namespace EVMETOR.eShop.DataTools
                 // Runs on every exit, including validation returns, declined prompts and failures,
                 // so the shared connection is pointed back at the configured database. On success
                 // this repeats the ConnectDB call made after the restore.
-                if (txtRestoreName.Text.Trim().ToUpper() == _sysDBName.ToUpper())
+                if (restoreName.ToUpper() == _sysDBName.ToUpper())
                 {
                     ConnectDB();
                 }
-                btnRestore.Enabled = true;
-                btnRestore.Text = "立即还原";
+                RunOnUi(delegate
+                {
+                    btnRestore.Enabled = true;
+                    btnRestore.Text = "立即还原";
 
-                SetCloseEnable(true);
-                this.CancelButton = _baseCancelButton;
+                    SetCloseEnable(true);
+                    this.CancelButton = _baseCancelButton;
+                });
+            }
+        }
+
+        private void RunOnUi(MethodInvoker action)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(action);
+            }
+            else
+            {
+                action();
             }
         }
         /// <summary>
