@@ -1009,7 +1009,7 @@ namespace EVMETOR.eShop.DataTools
                                                 isChk = true;
                                                 memo += " 类别编码格式或长度不规范; ";
                                             }
-                                            valn.AppendFormat("'{0}',", KeepQuotePairs(SIString.GetString(itemCls, 6)));
+                                            valn.AppendFormat("'{0}',", KeepQuotePairs(SIString.GetString(itemCls, 12)));
                                             break;
                                         }
                                     case "4":
