@@ -1896,6 +1896,7 @@ namespace EVMETOR.eShop.DataTools
                     System.Collections.IEnumerator rowEnumerator8 = sheetAt8.GetRowEnumerator();
                     StringBuilder stringBuilder15 = new StringBuilder();
                     int num24 = 0;
+                    System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> list8 = new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter>();
                     IRow row15 = sheetAt8.GetRow(0);
                     int lastRowNum8 = sheetAt8.LastRowNum;
                     int lastCellNum8 = (int)row15.LastCellNum;
@@ -1959,6 +1960,8 @@ namespace EVMETOR.eShop.DataTools
                                     stringBuilder15.AppendFormat(text34, new object[0]);
                                     stringBuilder15.Append(" values (");
                                     stringBuilder15.Append(stringBuilder17.ToString());
+                                    stringBuilder15.Append(" update t_rm_tend_vip_conver_master set approve_flag='1' where sheet_no=@sheet_no" + num26 + ";");
+                                    list8.Add(new System.Data.SqlClient.SqlParameter("@sheet_no" + num26, text36));
                                     stringBuilder15.Append(" end else ");
                                     stringBuilder15.Append(text33);
                                     stringBuilder15.Append(" values ('" + (num26 + 1) + "',");
@@ -1982,9 +1985,10 @@ namespace EVMETOR.eShop.DataTools
                         {
                             if (stringBuilder15.Length > 0)
                             {
-                                num24 += DBCommon.db.ExecuteSql(stringBuilder15.ToString());
+                                num24 += DBCommon.db.ExecuteSql(stringBuilder15.ToString(), list8.ToArray());
                                 DBCommon.db.ExecuteSql("update t_rm_tend_vip_conver_master set approve_flag='1' where sheet_no='" + text36 + "'");
                                 stringBuilder15.Length = 0;
+                                list8.Clear();
                             }
                         }
                         d15 += d16;
