@@ -478,7 +478,7 @@ namespace EVMETOR.eShop.DataTools
             {
                 sql = "select count(item_clsno) from t_bd_item_cls_error ";
             }
-            else if (dataType == "supcust")
+            else if (dataType == "supcust" || dataType == "fssupcust")
             {
                 sql = "select count(supcust_no) from t_bd_supcust_info_error where supcust_flag='S'";
             }
@@ -494,11 +494,11 @@ namespace EVMETOR.eShop.DataTools
                 // text. It is a subset of the "item" count.
                 sql = "select count(item_no) from t_bd_item_info_error where [memo] like '%自动替换掉%' ";
             }
-            else if (dataType == "customer")
+            else if (dataType == "customer" || dataType == "fscustomer")
             {
                 sql = "select count(supcust_no) from t_bd_supcust_info_error where supcust_flag='C'";
             }
-            else if (dataType == "vip")
+            else if (dataType == "vip" || dataType == "fsvip")
             {
                 sql = "select count(card_id) from t_rm_vip_info_error ";
             }
