@@ -362,6 +362,7 @@ namespace GalriNex {
                 } else {
                     this.BarCodeReturn(payinfo, _copyPay);
                 }
+                isBusy = false;
 
             } catch (Exception ex) {
                 GLog.WLog("btnok:" + ex.Message);
