@@ -387,7 +387,7 @@ namespace ZalreNo
                             }
                             else if (theEntry.IsFile)
                             {
-                                int ixIdx = theEntry.Name.IndexOf("\\");
+                                int ixIdx = theEntry.Name.LastIndexOfAny(new char[] { '/', '\\' });
                                 string resFileName = theEntry.Name;
                                 if (ixIdx >= 0)
                                 {
