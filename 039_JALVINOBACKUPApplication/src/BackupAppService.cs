@@ -155,7 +155,7 @@ WHERE savelist_flowno = @savelist_flowno AND value_type = '1' AND acc_num - ISNU
             SqlParameter[] parameters = new[]{
                 new SqlParameter("@savelist_flowno",request.savelist_flowno),
                 new SqlParameter("@card_id",request.card_id),
-                new SqlParameter("@memo",request.memo)
+                new SqlParameter("@memo",request.memo??(object)DBNull.Value)
             };
             string cs = GetConnectString(_client);
             if (!string.IsNullOrEmpty(cs)) {
@@ -532,31 +532,29 @@ begin
 end
 delete t_vip_certbags_set_detail where [certbags_id] = @certbags_id
 ";
-            // The bundle fields are passed as given, with no DBNull mapping. A null field, such as
-            // a null memo, leaves the parameter without a value and the command fails.
+            // The bundle fields are passed with null mapped to DBNull, so a null field, such as
+            // a null memo, is sent as NULL.
             SqlParameter[] parameters = new[]{
-                new SqlParameter("@certbags_id",request.certbags_id),
-                new SqlParameter("@certbags_name",request.certbags_name),
-                new SqlParameter("@memo",request.memo),
-                new SqlParameter("@certbags_price",request.certbags_price),
-                new SqlParameter("@status",request.status),
-                new SqlParameter("@oper_date",request.oper_date),
-                new SqlParameter("@oper_id",request.oper_id),
+                new SqlParameter("@certbags_id",(object)request.certbags_id??DBNull.Value),
+                new SqlParameter("@certbags_name",(object)request.certbags_name??DBNull.Value),
+                new SqlParameter("@memo",(object)request.memo??DBNull.Value),
+                new SqlParameter("@certbags_price",(object)request.certbags_price??DBNull.Value),
+                new SqlParameter("@status",(object)request.status??DBNull.Value),
+                new SqlParameter("@oper_date",(object)request.oper_date??DBNull.Value),
+                new SqlParameter("@oper_id",(object)request.oper_id??DBNull.Value),
             };
-            // The header and the detail rows are written on separate connections with no
-            // transaction. If a detail insert fails, the bundle is left with only some of its
-            // details.
+            // The header and the detail rows are written on one connection in one transaction. If
+            // a detail insert fails, the whole import is rolled back.
             string cs = GetConnectString(_client);
             if (!string.IsNullOrEmpty(cs)) {
-                using (var rep = new EvmetorDbContext(cs)) {
+                using (var rep = new EvmetorDbContext(cs))
+                using (var tran = rep.Database.BeginTransaction()) {
                     await rep.Database.ExecuteSqlCommandAsync(sql, parameters);
-                }
-            }
-            // request.certbags must not be null. Each value has the form "cert_code|cert_num", for
-            // example "C01|3", which gives cert_code "C01" and cert_num "3". A value without a '|'
-            // throws IndexOutOfRangeException after the header has already been written.
-            if (request.certbags.Count > 0) {
-                sql = @"
+                    // request.certbags must not be null. Each value has the form "cert_code|cert_num", for
+                    // example "C01|3", which gives cert_code "C01" and cert_num "3". A value without a '|'
+                    // throws IndexOutOfRangeException, and the header write is then rolled back.
+                    if (request.certbags.Count > 0) {
+                        sql = @"
 INSERT INTO [t_vip_certbags_set_detail]
            ([certbags_id]
            ,[cert_code]
@@ -566,17 +564,18 @@ INSERT INTO [t_vip_certbags_set_detail]
            ,@cert_code
            ,@cert_num)
 ";
-                foreach (var cert_vlaue in request.certbags) {
-                    var cert_code = cert_vlaue.Value.Split('|')[0];
-                    var cert_num = cert_vlaue.Value.Split('|')[1];
-                    SqlParameter[] parameters2 = new[]{
-                         new SqlParameter("@certbags_id",request.certbags_id),
-                         new SqlParameter("@cert_code",cert_code),
-                         new SqlParameter("@cert_num",cert_num)
-                    };
-                    using (var rep = new EvmetorDbContext(cs)) {
-                        await rep.Database.ExecuteSqlCommandAsync(sql, parameters2);
+                        foreach (var cert_vlaue in request.certbags) {
+                            var cert_code = cert_vlaue.Value.Split('|')[0];
+                            var cert_num = cert_vlaue.Value.Split('|')[1];
+                            SqlParameter[] parameters2 = new[]{
+                                 new SqlParameter("@certbags_id",request.certbags_id),
+                                 new SqlParameter("@cert_code",cert_code),
+                                 new SqlParameter("@cert_num",cert_num)
+                            };
+                            await rep.Database.ExecuteSqlCommandAsync(sql, parameters2);
+                        }
                     }
+                    tran.Commit();
                 }
             }
             return new CommonResponse();
@@ -794,7 +793,7 @@ WHERE s.send_flowno = @send_flowno and card_id=@card_id ";
                 new SqlParameter("@consume_count",request.tot_num),
                 new SqlParameter("@consume_amt",request.tot_money),
                 new SqlParameter("@sale_man",request.sale_man),
-                new SqlParameter("@memo",request.memo),
+                new SqlParameter("@memo",request.memo??(object)DBNull.Value),
                 new SqlParameter("@send_flowno",request.send_flowno??(object)DBNull.Value),
                 new SqlParameter("@card_id",request.card_id??(object)DBNull.Value),
                 new SqlParameter("@ref_flow_id",request.ref_flow_id??(object)DBNull.Value),
@@ -1020,12 +1019,12 @@ drop table #tmp
                 throw new ArgumentOutOfRangeException(string.Format("客户灾备库不能与客户正式库相同", item.sys_var_id));
             }
             bool ok = false;
-            // If the id is already registered, its row is deleted and nothing is inserted. In both
-            // branches, one affected row counts as success, so CreateClient runs in either case.
+            // If the id is already registered, its row is updated with the given backup name. In
+            // both branches, one affected row counts as success, so CreateClient runs in either case.
             string sql = @"
 if exists(select 1 from t_sys_system where sys_var_id=@sys_var_id)
 begin
-    delete t_sys_system where sys_var_id=@sys_var_id
+    update t_sys_system set sys_var_value=@sys_var_value,oper_date=@oper_date where sys_var_id=@sys_var_id
 end
 else
 begin
