@@ -183,7 +183,7 @@ namespace JalviNo.eShop.BusinessApp
             var tName = string.IsNullOrEmpty(tableName) ? typeof(T).Name : tableName;
             var sql = string.Format("insert into {0}({1}) select {1} from #t1 ", tName, columns.Replace("@", ""));
             // With no caller transaction a local one is opened; any exception rolls it back and is
-            // swallowed, so the caller gets no signal of failure.
+            // rethrown to the caller.
             if (trans == null)
             {
                 using (var conn = Connection)
@@ -200,6 +200,7 @@ namespace JalviNo.eShop.BusinessApp
                         catch (Exception ex)
                         {
                             trans.Rollback();
+                            throw;
                         }
                     }
                 }
@@ -274,6 +275,7 @@ namespace JalviNo.eShop.BusinessApp
                             catch (Exception ex)
                             {
                                 trans.Rollback();
+                                throw;
                             }
                         }
                     }
