@@ -269,10 +269,11 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                         {
                             temp_no = template.flow_id
                         }, trans);
-                        // Only page_id is set here; temp_no keeps whatever each column DTO already
-                        // carried.
+                        // Columns are stamped with the template's flow_id and page_id, matching the
+                        // rows deleted above.
                         gridColumns.ForEach(delegate(t_sys_print_column_setting e)
                         {
+                            e.temp_no = template.flow_id;
                             e.page_id = template.page_id;
                         });
                         SaveColumnSetting(trans, gridColumns);
@@ -1005,11 +1006,10 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                     }
                     catch (Exception)
                     {
-                        // If the update fails, it is rolled back and the original list is returned
-                        // with err unchanged and time stamps not refreshed, so the caller cannot
-                        // tell this from success by the return value.
+                        // If the update fails, it is rolled back and the error is passed to the
+                        // outer catch, which sets err and returns null.
                         trans.Rollback();
-                        return mstDTOs;
+                        throw;
                     }
                 }
 
@@ -1021,8 +1021,8 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             catch (Exception ex2)
             {
                 err = ex2.Message;
-                // Only failures outside the update transaction, such as opening the connection or
-                // reloading time stamps, return null with err set.
+                // Any failure, including the update, opening the connection or reloading time
+                // stamps, returns null with err set.
                 return null;
             }
         }
