@@ -44,9 +44,9 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             }
             IQueryable<t_bd_branch_info> brancht = bIQueryable;
 
-            // Only rows with a non-empty apply_branch_no are joined against, so a parent is found
-            // only when the parent row itself also has an apply_branch_no.
-            IQueryable<t_bd_branch_info> applyBranch = allBranch.ToList().Where(s => s.apply_branch_no != "" && s.apply_branch_no != null).AsQueryable();
+            // Every row is joined against, so a parent is found whether or not the parent row
+            // itself has an apply_branch_no.
+            IQueryable<t_bd_branch_info> applyBranch = allBranch.AsQueryable();
 
             // Left join: a branch with no matching parent row is kept, and its apply_branch fields
             // are left null.
@@ -75,8 +75,7 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
         /// <returns></returns>
         public List<BranchDTO> QueryBranches(BusinessContext context, int? pageIndex, int? pageSize, out int total)
         {
-            // total is set to 1 and never changed here, so callers get 1 whatever the number of
-            // rows.
+            // total starts at 1 and is set to the number of matching rows before paging.
             total = 1;
             // All rows are loaded once and every filter runs in memory with LINQ to Objects, so
             // each expression below sees the full list, including rows removed by earlier filters.
@@ -90,7 +89,7 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             }
             IQueryable<t_bd_branch_info> brancht = bIQueryable;
 
-            IEnumerable<t_bd_branch_info> applyBranch = allBranch.ToList().Where(s => s.apply_branch_no != "" && s.apply_branch_no != null);
+            IEnumerable<t_bd_branch_info> applyBranch = allBranch;
 
             var unionQuery = from t in brancht 
                              join left1 in applyBranch on t.apply_branch_no equals left1.branch_no into tmp1
@@ -104,6 +103,7 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                                  apply_branch_no = b == null ? null : b.branch_no,
                                  apply_branch_name = b == null ? null : b.branch_name,
                              };
+            total = unionQuery.Count();
             if (pageIndex.HasValue && pageSize.HasValue)
             {
                 // Pages are 1-based: page 2 of size 20 skips 20 and takes 20. A pageIndex of 0
@@ -171,8 +171,8 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             if (isAreaLogin && !String.IsNullOrEmpty(areaNo.Trim()))
             {
                 // Keeps only rows whose class number starts with the trimmed area number. A class
-                // number shorter than the area number makes Substring throw.
-                expressions.Add(e => e.branch_clsno.Substring(0, areaNo.Trim().Length) == areaNo.Trim());
+                // number shorter than the area number is excluded.
+                expressions.Add(e => e.branch_clsno.StartsWith(areaNo.Trim(), StringComparison.Ordinal));
                 // Excludes branches whose first four characters match a branch of trade type "1",
                 // or match a branch whose header is such a branch. For example, with "0101" at
                 // trade type "1" and "0102" headed by "0101", a row numbered "0101005" or
