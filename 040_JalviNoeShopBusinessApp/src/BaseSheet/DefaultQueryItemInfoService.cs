@@ -78,14 +78,28 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                         // This must run on the same connection and transaction before the select,
                         // because the query reads the #t1 temp table it fills.
                         queryCreator.CreatePageItemNoIntoTempTable(context, tran, stockNo);
+
+                        // The select references @branch_no, @stock_no and @useMainSupply, as in
+                        // GetItems.
+                        var dp = queryCreator.dp;
+                        var dpNames = dp.ParameterNames.ToList();
+                        if (!dpNames.Contains("branch_no"))
+                            dp.Add("branch_no", context.CurrentBranchNo);
+
+                        if (!dpNames.Contains("stock_no"))
+                            dp.Add("stock_no", stockNo);
+
+                        if (!dpNames.Contains("useMainSupply"))
+                            dp.Add("useMainSupply", _poSetSrv.UseMainSupply());
+
                         string sql = GetAllQueryableItems(context);
-                        resultlist = Connection.Query<TItemDTO>(sql, queryCreator.dp).ToList();
+                        resultlist = conn.Query<TItemDTO>(sql, dp, tran).ToList();
                         tran.Commit();
                     }
                     catch (Exception ex)
                     {
                         tran.Rollback();
-
+                        Logger.Error(ex);
                     }
 
                 }
@@ -166,12 +180,15 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                             dp.Add("useMainSupply", useMainSupply);
 
                         string sql = GetAllQueryableItems(context);
-                        returnitemlist = Connection.Query<TItemDTO>(sql, dp).ToList();
+                        returnitemlist = conn.Query<TItemDTO>(sql, dp, tran).ToList();
                         tran.Commit();
                     }
                     catch (Exception ex)
                     {
                         tran.Rollback();
+                        Logger.Error(ex);
+                        msg = ex.Message;
+                        return 0;
                     }
                 }
             }
@@ -273,7 +290,7 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                 ,item.build_date,item.valid_days ,item.not_sale_days,item.stock_type,item.measure_flag
                 ,isnull(ic.item_clsname,'') as item_clsname
                 ,isnull(ibr.item_brandname,'') as item_brandname
-                ,isnull(ibr.item_brand,'') as item_brand,
+                ,isnull(ibr.item_brand,'') as item_brand
                 ,isnull(barcode.item_barcode,'') as item_barcode
                 ,isnull(bp.supcust_no,'') as main_supcust
                 ,isnull(supcust.sup_name,'') as main_supcust_name
@@ -335,14 +352,14 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             left join t_bd_item_cls ic with(nolock) on ic.item_clsno = item.item_clsno
             left join t_bd_item_brand ibr with(nolock) on ibr.item_brand = item.item_brand
             --机构价格表1
-            left join  ( select * from t_pc_branch_price with(nolock) inner join #t1 on #t1.item_no=t_pc_branch_price.item_no and  branch_no=@branch_no  ) bp  on  and bp.item_no=item.item_no
+            left join  ( select t_pc_branch_price.* from t_pc_branch_price with(nolock) inner join #t1 on #t1.item_no=t_pc_branch_price.item_no and  branch_no=@branch_no  ) bp  on bp.item_no=item.item_no
             --机构库存表2
             left join (
-                select #t1.item_no,sum(stock_qty),avg(avg_cost)  
+                select #t1.item_no,sum(stock_qty) as stock_qty,avg(avg_cost) as avg_cost  
                 from #t1 inner join t_im_branch_stock b on #t1.item_no=b.item_no and  CHARINDEX(@stock_no, branch_no)=1 group by  #t1.item_no
             )bs on bs.item_no=item.item_no 
             --机构表3
-            left join  (select  branch_no,trade_type, from  t_bd_branch_info  with(nolock) ) b on b.branch_no= bs.branch_no
+            left join  (select  branch_no,trade_type from  t_bd_branch_info  with(nolock) ) b on b.branch_no= @branch_no
             --供应商表4
             left join ( select  supcust_no,sup_name,sale_way  from  t_bd_supcust_info with(nolock) where supcust_flag='S' )supcust  on supcust.supcust_no=bp.supcust_no 
             --  批次表5
