@@ -137,9 +137,9 @@ namespace JalviNo.eShop.BusinessApp
                         requ = _SheetAppServiceProvider.AfterSaveNew(trans, m, d, context);
                         if (!requ.success) return SetFail<TMasterDTO>(trans, requ);
 
-                        // Its result is ignored, so a failure while writing approval-flow rows
-                        // does not stop the commit.
-                        CreateAuditInfo(trans, m, d, context);
+                        // A failure while writing approval-flow rows rolls back the whole save.
+                        var auditRes = CreateAuditInfo(trans, m, d, context);
+                        if (!auditRes.success) return SetFail<TMasterDTO>(trans, auditRes);
                         trans.Commit();
                     }
                     catch (Exception ex)
