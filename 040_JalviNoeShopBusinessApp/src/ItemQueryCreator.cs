@@ -275,9 +275,6 @@ namespace JalviNo.eShop.BusinessApp
             Step1();
 
 
-            // sql_sort_str is read before the joins below set it, so the sort column is only
-            // included when a value was already left from an earlier call.
-            string includeSortCell = string.IsNullOrEmpty(sql_sort_str) ? "item_no" : string.Format("item_no,{0}", sql_sort_str);//会有逗号，后面join的时候要注意位置
             StringBuilder where_str = new StringBuilder();
             string innerjoin_str = InnerJoinItemInfo();
             if (!string.IsNullOrEmpty(innerjoin_str))
@@ -294,6 +291,10 @@ namespace JalviNo.eShop.BusinessApp
             {
                 where_str.Append(innerjoin_price_str);
             }
+            // sql_sort_str is read after the joins above have set it. A sort by item_no needs no
+            // second item_no column.
+            string itemNoCell = string.Format("{0}.item_no", TempItemTableName);
+            string includeSortCell = string.IsNullOrEmpty(sql_sort_str) || orderBy == "item_no" ? itemNoCell : string.Format("{0},{1}", itemNoCell, sql_sort_str.TrimStart(','));//会有逗号，后面join的时候要注意位置
             var sql = string.Format(" select {0} from {1} {2} ", includeSortCell, TempItemTableName, where_str.ToString());
             return sql;
         }
@@ -598,8 +599,7 @@ namespace JalviNo.eShop.BusinessApp
 
             if (b_usestock_sort)
             {
-                // The leading comma is prepended to "item_no," in GetAllDataSql, which produces a
-                // double comma.
+                // GetAllDataSql trims the leading comma before it adds the column after item_no.
                 sql_sort_str = string.Format(",bs.{0}", orderBy);
             }
 
