@@ -38,6 +38,11 @@ namespace JalviNo.eShop.BusinessApp.Core.BaseModel.Entity
             }
             return false;
         }
+
+        public override int GetHashCode()
+        {
+            return this.flow_id.GetHashCode();
+        }
     }
 
 
