@@ -343,9 +343,8 @@ namespace JALVINO.XN6.Application.Col.Bas
             SysSettingService sysSettingSrv = new SysSettingService();
 
             List<PriceGrantType> rightLst = operGrantService.GetPriceRights(operId);
-            // The early return under ViewAllPrice also skips the supplier check below. A
-            // full-price operator whose branch may see suppliers gets no supplier column from this
-            // method.
+            // The early return under ViewAllPrice runs the same supplier check as below before
+            // returning.
             if (rightLst.Contains(PriceGrantType.ViewAllPrice))
             {
                 cols.Add(price);
@@ -367,6 +366,11 @@ namespace JALVINO.XN6.Application.Col.Bas
                 cols.Add(base_price4);
                 cols.Add(base_price5);
                 #endregion
+
+                if (branch_no == "0000" || branchSrv.GetIsSupVisible(branch_no) == "1")
+                {
+                    cols.Add(main_supcust2);
+                }
 
                 return;
             }
