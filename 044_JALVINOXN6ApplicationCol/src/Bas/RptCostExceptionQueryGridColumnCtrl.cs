@@ -184,7 +184,10 @@ namespace JALVINO.XN6.Application.Col.Bas
                 cols.Add(cost_price);
                 cols.Add(stock_amt);
             }
-            // No branch checks SaleDiscountView, so sale_price is shown only under ViewAllPrice.
+            if (rightLst.Contains(PriceGrantType.SaleDiscountView))
+            {
+                cols.Add(sale_price);
+            }
             if (rightLst.Contains(PriceGrantType.VIPDiscountView))
             {
                 cols.Add(vip_price);
