@@ -13,11 +13,11 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
         /// </summary>
         public List<t_sys_grid_column_setting> Get()
         {
-            // The checkbox row's flag is BaseSelectBranchGridMany, not AuditCenter. Code that
-            // filters rows by flag treats it as belonging to that other grid.
+            // The checkbox row's flag is AuditCenter, like the other rows. Code that
+            // filters rows by flag treats it as belonging to this grid.
             List<t_sys_grid_column_setting> list = new List<t_sys_grid_column_setting>()
             {
-                new t_sys_grid_column_setting() { flag="BaseSelectBranchGridMany",field="cb",title="cb",width=60,align="left",halign="center",formatter="",editor="",sortable="",hidden="0",checkbox="1",isPrint="1",styler="",orderIndex=0,editable="",operId=""},
+                new t_sys_grid_column_setting() { flag="AuditCenter",field="cb",title="cb",width=60,align="left",halign="center",formatter="",editor="",sortable="",hidden="0",checkbox="1",isPrint="1",styler="",orderIndex=0,editable="",operId=""},
                 new t_sys_grid_column_setting() { flag="AuditCenter",field="sheet_no",title="单据号",width=150,align="left",halign="center",formatter="sheetNo",editor="",sortable="",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=0,editable="",operId=""},
                 new t_sys_grid_column_setting() { flag="AuditCenter",field="au_id",title="环节号",width=60,align="right",halign="center",formatter="",editor="",sortable="",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=7,editable="",operId=""},
                 new t_sys_grid_column_setting() { flag="AuditCenter",field="is_audited",title="是否审批",width=80,align="center",halign="center",formatter="auditStatus",editor="",sortable="",hidden="0",checkbox="",isPrint="1",styler="",orderIndex=8,editable="",operId=""},
