@@ -15,11 +15,11 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
     {
       var gridColumns = new List<t_sys_grid_column_setting>
       {
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "cert_code",title = "礼券类型编号",width=100,orderIndex=0},
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "cert_type",title = "券类型",width=100,orderIndex=1},
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "memo",title = "描述",width=100,orderIndex=2},
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "cert_qty",title = "数量",width=100,orderIndex=3},
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "cert_amt",title = "金额折扣",width=100,orderIndex=4}
+        new t_sys_grid_column_setting{flag = "BasePromotionCertGrid",field = "cert_code",title = "礼券类型编号",width=100,orderIndex=0},
+        new t_sys_grid_column_setting{flag = "BasePromotionCertGrid",field = "cert_type",title = "券类型",width=100,orderIndex=1},
+        new t_sys_grid_column_setting{flag = "BasePromotionCertGrid",field = "memo",title = "描述",width=100,orderIndex=2},
+        new t_sys_grid_column_setting{flag = "BasePromotionCertGrid",field = "cert_qty",title = "数量",width=100,orderIndex=3},
+        new t_sys_grid_column_setting{flag = "BasePromotionCertGrid",field = "cert_amt",title = "金额折扣",width=100,orderIndex=4}
       };
       return gridColumns;
     }
