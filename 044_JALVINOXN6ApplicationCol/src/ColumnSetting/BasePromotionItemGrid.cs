@@ -15,10 +15,10 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
     {
       var gridColumns = new List<t_sys_grid_column_setting>
       {
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "item_no",title = "货号",width=100,orderIndex=0},
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "item_subno",title = "自编码",width=100,orderIndex=1},
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "item_name",title = "品名",width=100,orderIndex=2},
-        new t_sys_grid_column_setting{flag = "BasePromotionExceptGoodGrid",field = "item_qty",title = "数量",width=100,orderIndex=3}
+        new t_sys_grid_column_setting{flag = "BasePromotionItemGrid",field = "item_no",title = "货号",width=100,orderIndex=0},
+        new t_sys_grid_column_setting{flag = "BasePromotionItemGrid",field = "item_subno",title = "自编码",width=100,orderIndex=1},
+        new t_sys_grid_column_setting{flag = "BasePromotionItemGrid",field = "item_name",title = "品名",width=100,orderIndex=2},
+        new t_sys_grid_column_setting{flag = "BasePromotionItemGrid",field = "item_qty",title = "数量",width=100,orderIndex=3}
       };
       return gridColumns;
     }
