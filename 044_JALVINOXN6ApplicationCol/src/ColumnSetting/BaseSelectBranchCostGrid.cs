@@ -14,7 +14,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
         {
             List<t_sys_grid_column_setting> result = new List<t_sys_grid_column_setting>() { 
             new t_sys_grid_column_setting(){ flag = "BaseSelectBranchCostGrid", field = "fee_code", title = "费用代码", width = 105, align = "left", halign = "center", hidden = "0" ,orderIndex=0},
-            new t_sys_grid_column_setting(){ flag = "BaseSelectBranchCostGrid", field = "dfgdfg", title = "费用名称", width = 103,align = "left", halign = "center",hidden = "0",orderIndex=1 }};
+            new t_sys_grid_column_setting(){ flag = "BaseSelectBranchCostGrid", field = "fee_name", title = "费用名称", width = 103,align = "left", halign = "center",hidden = "0",orderIndex=1 }};
             return result;
         }
     }
