@@ -51,6 +51,7 @@ namespace PubConsole
                     d3 = send.GiftMultiple;
                     d2 = send.ItemQty;
                     d4 = send.GiftQty;
+                    list2 = list;
                     // One "plan,row,range,qty,para|" entry per gift rule is appended to the first
                     // sale line. listSaleFlow must not be empty here.
                     if ((master.GiftList != null) && (master.GiftList.Count > 0))
