@@ -608,7 +608,7 @@ namespace PubConsole
                                         // The chooser is shown modally. An empty Item_No means
                                         // nothing was picked, so the cell goes back to the value
                                         // it had before the edit.
-                                        FrmItemChoose frm = new FrmItemChoose(itemNos, "PS", InterfaceFlag.Prom, FrmProm.StockQtyBranch);
+                                        FrmItemChoose frm = new FrmItemChoose(itemNos, "PS", InterfaceFlag.Prom, FrmProm != null ? FrmProm.StockQtyBranch : "");
                                         frm.ShowDialog();
                                         itemNo = frm.Item_No;
 
