@@ -777,7 +777,7 @@ namespace PubConsole
                                     result = branch_no;
                                     resultName = _comBll.GetBranchName(branch_no);
                                 }
-                                else if (result.IndexOf(branch_no) < 0)
+                                else if (("|" + result + "|").IndexOf("|" + branch_no + "|") < 0)
                                 {
                                     result = result + "|" + branch_no;
                                     // Once there is more than one branch, the display name becomes
