@@ -1264,7 +1264,7 @@ namespace PubConsole
                                 continue;
                             }
 
-                            if (sf.item_no.ToUpper().StartsWith(rmPlanIR.Buy_Item.ToUpper()))
+                            if (sf.item_no.ToUpper().Equals(rmPlanIR.Buy_Item.ToUpper()))
                             {
                                 resultPrice = sf.source_price * rmPlanIR.Result_Price;                                  
                                 if (rmPlanIR.Multiple_Flag.Equals("1"))
@@ -1301,7 +1301,7 @@ namespace PubConsole
                                 continue;
                             }
 
-                            if (sf.item_no.ToUpper().StartsWith(rmPlanIR.Buy_Item.ToUpper()))
+                            if (sf.item_no.ToUpper().Equals(rmPlanIR.Buy_Item.ToUpper()))
                             {
                                 if (sf.sale_qnty <= inQty)
                                 {
