@@ -74,6 +74,21 @@ namespace PubConsole.Tests
         }
 
         [Fact]
+        public void FR_OriginalPriceWithOnlyDiscountedLinesDoesNotApply()
+        {
+            // Original-price plan; the one line is already discounted, so no line is in its range.
+            var plan = Pos.Plan("FR", "A", "ALL", 50m, 10m);
+            plan.pub_flag = false;
+            plan.orgi_compute = true;
+            plan.SaleAmt = 80m;
+            var line = Pos.Line(1, "A", 100m, 1);
+            line.IsPrefer = true;
+            PromotionHelper.SetResultToSaleflow(line, 80m, "", 2);
+            Assert.False(new PromoteForFR().ExecResultFR(new List<t_rm_saleflow> { line }, plan));
+            Assert.Equal(80m, line.sale_price);
+        }
+
+        [Fact]
         public void PT_DearerPlanWithSmallQuotaKeepsCheaperPrice()
         {
             var cheap = Pos.Plan("PT", "I", "A", 0, 5m, "P1");
