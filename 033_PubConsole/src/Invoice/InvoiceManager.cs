@@ -596,7 +596,7 @@ namespace PubConsole.Invoice {
                         param.GrantString = "111";
                     }
                     if (param.GrantString.Length < 3) {
-                        param.GrantString = SISString.Right(param.GrantString + "111", 3);
+                        param.GrantString = (param.GrantString + "111").Substring(0, 3);
                     }
                     if (param.yPos.Length > 0) {
                         ctx.SInvoiceParm.yPos = SISString.TryInt(param.yPos);
