@@ -168,6 +168,18 @@ namespace PubConsole.Tests
         }
 
         [Fact]
+        public void InvoiceQuery_ShortGrantStringKeepsTheDeniedRight()
+        {
+            // "0" (query not granted) is padded to "011", not cut to "111".
+            Invoice("");
+            Assert.Equal("1", (string)J(new InvoiceManager().InvoiceQuery(JsonConvert.SerializeObject(new RptQueryClass() { GrantString = "0" })))["ErrorCode"]);
+            FrmRpts frm = Application.OpenForms.OfType<FrmRpts>().Single();
+            bool canQuery = ((Button)typeof(FrmRpts).GetField("btnQuery", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).Enabled;
+            frm.Close();
+            Assert.False(canQuery);
+        }
+
+        [Fact]
         public void InvoiceScanCode_ChecksOrderBeforeTheService()
         {
             var im = new InvoiceManager();
