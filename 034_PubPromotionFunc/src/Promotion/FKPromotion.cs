@@ -107,6 +107,8 @@ namespace PubPromotionFunc.Promotion
                     {
                         itemNo = SIString.TryStr(listSaleflowtemp[i].item_no);
                         saleQty = SIString.TryDec(listSaleflowtemp[i].sale_qnty, 1);
+                        if (saleQty == 0)
+                            continue;
                         //根据选中的商品信息查询到商品的详细信息，并且生成一条销售流水记录返回
                         t_rm_saleflow saleflow = RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, itemNo, saleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
                         // Unresolvable items are removed from the list, and i is stepped back so
@@ -208,7 +210,7 @@ namespace PubPromotionFunc.Promotion
                         //保存促销标志
                         PubAssistanceFunc.SetResultToSaleflowForTot(planModel, saleflow, 0);
 
-                        allfee = dprice + allfee;
+                        allfee = saleflow.sale_money + allfee;
                         listSaleFlow.Add(saleflow);
 
                         bSaleFile = true;
