@@ -80,5 +80,27 @@ namespace PubPromotion.Tests
             Assert.True(FRPromotion.ExecResultOfTOTForFR(list, All(list), null, null, null, T.Plan("FR1", "FR", "A", "T1=50", "R1=10")));
             Assert.Equal(50m, Money(list));
         }
+
+        [Fact]
+        public void FR_SettleBySourceTakesTheOffOnceFromEachLinesBase()
+        {
+            T.Exec("insert into t_sys_system values ('pos_amt_on_source','1'),('pos_settle_on_source','1')");
+            try
+            {
+                var a = T.Line(1, "1001", 100); var b = T.Line(2, "2002", 50); b.sale_price = 40; b.sale_money = 40;
+                var list = T.Lines(a, b);
+                var plan = T.Plan("FR2", "FR", "I", "ITEM1=1001", "T1=60", "R1=10");
+                Assert.True(FRPromotion.ExecResultOfTOTForFR(list, All(list), null, null, PubGetModel.GetItemModel(list, "1001", true, false), plan));
+                Assert.Equal(130m, Money(list)); // 100 - 10, and the other line keeps its 40
+                var c = T.Line(1, "1001", 100); c.sale_price = 80; c.sale_money = 80;
+                var one = T.Lines(c);
+                Assert.True(FRPromotion.ExecResultOfTOTForFR(one, PubGetModel.GetALLModel(one, true, true), null, null, null, T.Plan("FR3", "FR", "A", "T1=60", "R1=10")));
+                Assert.Equal(90m, c.sale_money); // settled from the source amount 100
+            }
+            finally
+            {
+                T.Exec("delete from t_sys_system where sys_var_id in ('pos_amt_on_source','pos_settle_on_source')");
+            }
+        }
     }
 }
