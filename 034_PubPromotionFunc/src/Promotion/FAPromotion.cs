@@ -523,15 +523,7 @@ namespace PubPromotionFunc.Promotion
                 }
                 // orginAmt sums every line that reaches this point, matching or not. It is the
                 // whole total that the last discounted line is balanced against.
-                if (RetailGlobal.IsPromotionBySource && RetailGlobal.IsPromotionSettleBySource)
-                {
-                    if (planModel.rule_no.Equals("FA") || planModel.rule_no.Equals("FS") ||planModel.rule_no.Equals("FR"))
-                        orginAmt += item.source_money;
-                    else
-                        orginAmt += item.sale_money;
-                }
-                else
-                    orginAmt += item.sale_money;
+                orginAmt += item.sale_money;
 
                 if (totalSalAmt != 0 && PubAssistanceFunc.CheckPromotionItem(planModel, item))
                 {
@@ -568,7 +560,10 @@ namespace PubPromotionFunc.Promotion
                             // decimals. The string must have at least two characters.
                             calcAmt = Math.Round(fa * (item.sale_qnty / totalSalAmt), Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                         }
+                        // A promoted line counts in orginAmt with the amount its share is taken from.
+                        orginAmt -= item.sale_money;
                         PubAssistanceFunc.SetResultToSaleflowForTot(planModel, item, calcAmt);
+                        orginAmt += item.sale_money + calcAmt;
                     }
                 }
             }
