@@ -82,7 +82,7 @@ namespace PubPromotion.Tests
         }
 
         [Fact]
-        public void FR_SettleBySourceTakesTheOffOnceFromEachLinesBase()
+        public void FR_FA_SettleBySourceTakesTheOffOnceFromEachLinesBase()
         {
             T.Exec("insert into t_sys_system values ('pos_amt_on_source','1'),('pos_settle_on_source','1')");
             try
@@ -96,6 +96,10 @@ namespace PubPromotion.Tests
                 var one = T.Lines(c);
                 Assert.True(FRPromotion.ExecResultOfTOTForFR(one, PubGetModel.GetALLModel(one, true, true), null, null, null, T.Plan("FR3", "FR", "A", "T1=60", "R1=10")));
                 Assert.Equal(90m, c.sale_money); // settled from the source amount 100
+                var d = T.Line(1, "1001", 100); var e = T.Line(2, "2002", 50); e.sale_price = 40; e.sale_money = 40;
+                var fa = T.Lines(d, e);
+                Assert.True(FAPromotion.ExecResultOfTOTForFA(fa, All(fa), null, null, PubGetModel.GetItemModel(fa, "1001", true, false), T.Plan("FA2", "FA", "I", "ITEM1=1001", "T1=1", "R1=10")));
+                Assert.Equal(130m, Money(fa));
             }
             finally
             {
