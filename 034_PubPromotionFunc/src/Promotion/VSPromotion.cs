@@ -299,9 +299,8 @@ namespace PubPromotionFunc.Promotion
                         {
                             if (a.sheet_no ==sp.sheet_no && a.item_no == sp.item_no)
                             {
-                                // TimeSpan.Days truncates toward zero, so any sale within 24 hours
-                                // either side of now counts as today, not just the calendar day.
-                                if (a.saleDate.Subtract(Convert.ToDateTime(DateTime.Now)).Days == 0)
+                                // Only sales on today's calendar date count.
+                                if (a.saleDate.Date.Subtract(DateTime.Now.Date).Days == 0)
                                 {
                                     return a.item_no == saleflow.item_no;
                                 }
