@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using EVMETOR.MODEL;
 using PubPromotionFunc;
 using PubPromotionFunc.Promotion;
@@ -20,6 +21,18 @@ namespace PubPromotion.Tests
             Assert.Equal(14m, a.sale_money);
             Assert.Equal(10m, b.sale_price);
             Assert.Equal("PS1", a.CurPlan.PlanModel.plan_no);
+        }
+
+        [Fact]
+        public void PS_LineAfterTheOneCrossingTheCapIsRepriced()
+        {
+            var plan = T.Plan("PS2", "PS", "I", "ITEM1=1001", "R1=7", "T2=2"); plan.rule_result = "R1";
+            var a = T.Line(1, "1001", 10, 3); var b = T.Line(2, "1001", 10);
+            b.sale_price = 7; b.sale_money = 7; b.CurPlan = new t_rm_plan_master_extend { PlanModel = plan, has_spe_price = 7 }; b.ListPlan.Add(b.CurPlan);
+            var list = T.Lines(a, b);
+            PSPromotion.ExecResultOfAddForPS(list, null, null, null, null, null, a, plan, list);
+            Assert.Equal(2m, list.Where(x => x.sale_price == 7).Sum(x => x.sale_qnty)); // the cap, not 3
+            Assert.Equal(10m, b.sale_price);
         }
 
         [Fact]
