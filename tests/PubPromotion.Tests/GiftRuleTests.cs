@@ -76,6 +76,17 @@ namespace PubPromotion.Tests
         }
 
         [Fact]
+        public void FG_MarkingStopsWhenTheAllowanceIsUsedUp()
+        {
+            Func<t_rm_plan_master, GroupModel, List<t_rm_saleflow>, int, List<t_rm_saleflow>> pick = (p, g, l, k) => new List<t_rm_saleflow> { new t_rm_saleflow { item_no = "9001", sale_qnty = 1 } };
+            T.SavePlan("FG8", "FG", "A", "", "T1=4", "R1=1", "BARCODE1=9001");
+            var list = T.Lines(T.Line(1, "1001", 10, 10), T.Line(2, "1002", 10, 3));
+            Assert.True(FGPromotion.ExecResultOfTOTForFG(list, All(list), null, null, null, T.Plan("FG8", "FG", "A", "T1=4", "R1=1", "BARCODE1=9001"), pick, null));
+            Assert.Equal(4m, list.Where(x => x.sell_way != 'C' && x.CurPlan != null && x.CurPlan.PlanModel.plan_no == "FG8").Sum(x => x.sale_qnty));
+            Assert.Equal(13m, list.Where(x => x.sell_way != 'C').Sum(x => x.sale_qnty));
+        }
+
+        [Fact]
         public void FI_SelectedGridRowsArePaidAtTheReducedPrice()
         {
             T.SavePlan("FI9", "FI", "A", "", "T1=5", "BARCODE1=9001");
