@@ -36,6 +36,16 @@ namespace PubPromotion.Tests
         }
 
         [Fact]
+        public void DE_FractionalLineThatCannotBeDiscountedStaysInTheSale()
+        {
+            var a = T.Line(1, "1001", 10, 0.5m); var b = T.Line(2, "2002", 10, 0.5m); b.allowDiscount = "0";
+            var list = T.Lines(a, b);
+            DEPromotion.ExecResultOfAddForDE(list, null, null, null, null, null, a, T.Plan("DE1", "DE", "A", "R1=0.5"));
+            Assert.Single(list, x => x.item_no == "2002");
+            Assert.Equal(2, list.Count);
+        }
+
+        [Fact]
         public void DD_ClassDiscountTakesSourcePriceTimesRate()
         {
             var a = T.Line(1, "1001", 10, cls: "0101"); var b = T.Line(2, "2002", 20, cls: "0201");
