@@ -44,16 +44,16 @@ namespace fendeVel.EPricePrint
                 // final Kg branch is never reached.
                 if (chkCZPrice.Checked && dr["unit_no"].ToString().Trim() != "500g")
                 {
-                    // The null test looks at the DataRow value, but a database null is DBNull, not
-                    // null. A DBNull or non-numeric price makes decimal.Parse throw.
-                    dgr.Cells["零售价"].Value = dr["sale_price"] == null ? "" : (decimal.Parse(dr["sale_price"].ToString().Trim()) / 2).ToString("#0.00");
-                    dgr.Cells["批发价"].Value = dr["base_price"] == null ? "" : (decimal.Parse(dr["base_price"].ToString().Trim()) / 2).ToString("#0.00");
-                    dgr.Cells["会员价"].Value = dr["vip_price"] == null ? "" : (decimal.Parse(dr["vip_price"].ToString().Trim()) / 2).ToString("#0.00");
-                    dgr.Cells["会员价2"].Value = dr["vip_price2"] == null ? "" : (decimal.Parse(dr["vip_price2"].ToString().Trim()) / 2).ToString("#0.00");
-                    dgr.Cells["会员价3"].Value = dr["vip_price3"] == null ? "" : (decimal.Parse(dr["vip_price3"].ToString().Trim()) / 2).ToString("#0.00");
-                    dgr.Cells["会员价4"].Value = dr["vip_price4"] == null ? "" : (decimal.Parse(dr["vip_price4"].ToString().Trim()) / 2).ToString("#0.00");
-                    dgr.Cells["会员价5"].Value = dr["vip_price5"] == null ? "" : (decimal.Parse(dr["vip_price5"].ToString().Trim()) / 2).ToString("#0.00");
-                    dgr.Cells["特价"].Value = dr["spec_price"] == null ? "" : (decimal.Parse(dr["spec_price"].ToString().Trim()) / 2).ToString("#0.00");
+                    // A null or DBNull price is shown empty. A non-numeric price makes decimal.Parse
+                    // throw.
+                    dgr.Cells["零售价"].Value = dr["sale_price"] == null || Convert.IsDBNull(dr["sale_price"]) ? "" : (decimal.Parse(dr["sale_price"].ToString().Trim()) / 2).ToString("#0.00");
+                    dgr.Cells["批发价"].Value = dr["base_price"] == null || Convert.IsDBNull(dr["base_price"]) ? "" : (decimal.Parse(dr["base_price"].ToString().Trim()) / 2).ToString("#0.00");
+                    dgr.Cells["会员价"].Value = dr["vip_price"] == null || Convert.IsDBNull(dr["vip_price"]) ? "" : (decimal.Parse(dr["vip_price"].ToString().Trim()) / 2).ToString("#0.00");
+                    dgr.Cells["会员价2"].Value = dr["vip_price2"] == null || Convert.IsDBNull(dr["vip_price2"]) ? "" : (decimal.Parse(dr["vip_price2"].ToString().Trim()) / 2).ToString("#0.00");
+                    dgr.Cells["会员价3"].Value = dr["vip_price3"] == null || Convert.IsDBNull(dr["vip_price3"]) ? "" : (decimal.Parse(dr["vip_price3"].ToString().Trim()) / 2).ToString("#0.00");
+                    dgr.Cells["会员价4"].Value = dr["vip_price4"] == null || Convert.IsDBNull(dr["vip_price4"]) ? "" : (decimal.Parse(dr["vip_price4"].ToString().Trim()) / 2).ToString("#0.00");
+                    dgr.Cells["会员价5"].Value = dr["vip_price5"] == null || Convert.IsDBNull(dr["vip_price5"]) ? "" : (decimal.Parse(dr["vip_price5"].ToString().Trim()) / 2).ToString("#0.00");
+                    dgr.Cells["特价"].Value = dr["spec_price"] == null || Convert.IsDBNull(dr["spec_price"]) ? "" : (decimal.Parse(dr["spec_price"].ToString().Trim()) / 2).ToString("#0.00");
                     dgr.Cells["单位"].Value = "500g";
                 }
                 else if (chkCZPrice.Checked && dr["unit_no"].ToString().Trim() == "500g")
