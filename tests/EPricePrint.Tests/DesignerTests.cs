@@ -229,6 +229,24 @@ namespace EPricePrint.Tests
         }
 
         [Fact]
+        public void LayoutListedByAbsolutePathAsInitListWritesItShowsByName()
+        {
+            File.WriteAllLines(appBase + "printDesign\\price1.list", new[] { shelf });
+            Assert.Equal(shelf, store.GetRepeaterNameListByType(PrintType.价签)["shelf"]);
+        }
+
+        [Fact]
+        public void DesignerOpenedWithAnUnlistedSchemeStartsFromABlankPage()
+        {
+            using (frmPrintDesignV2 designer = new frmPrintDesignV2(PrintType.价签, "gone"))
+            {
+                designer.Show();
+                Application.DoEvents();
+                Assert.Equal(1, ((NumericUpDown)Get(designer, "numPrintCols")).Value);
+            }
+        }
+
+        [Fact]
         public void MillimetresBecomePixelsAt96Dpi()
         {
             Assert.Equal(96f, ShareConver.mmTopx(25.4f, 96f));
