@@ -246,5 +246,20 @@ namespace AliV2CR.Tests
         {
             Assert.Equal(way, ZalreNoUtil.MobilePayWay(authCode));
         }
+
+        [Fact]
+        public void UnZip_PutsAFileFromASubfolderStraightIntoTheTarget()
+        {
+            string zip = Path.Combine(Dir, "unzip_test.zip"), target = Path.Combine(Dir, "unzip_test");
+            if (Directory.Exists(target)) Directory.Delete(target, true);
+            using (var zs = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(zip)))
+            {
+                zs.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("cfg/pay.ini"));
+                byte[] text = Encoding.ASCII.GetBytes("[pay]");
+                zs.Write(text, 0, text.Length);
+            }
+            SICommonFun.UnZip(zip, target);
+            Assert.Equal("[pay]", File.ReadAllText(Path.Combine(target, "pay.ini")));
+        }
     }
 }
