@@ -70,6 +70,7 @@ namespace Dzfp.Services
         public System.EventHandler ErrorHandle { get; set; }
         public int LoopCount { get; set; }
         private int CurrentTimes { get; set; }
+        private String retrySerialNo = null;
         /// <summary>
         /// Builds and uploads one invoice, retrying by recursion after each failure until
         /// CurrentTimes equals LoopCount; CurrentTimes starts at 1 per instance.
@@ -148,7 +149,8 @@ namespace Dzfp.Services
                 request.invoiceTotalPriceTax = kp_zje.ToString("0.00");//价税合计
                 request.invoiceTotalTax = kp_zse.ToString("0.00");//总税额
                 request.invoiceTotalPrice = (kp_zje - kp_zse).ToString("0.00");//总金额
-                request.serialNo = ZendazoUtils.GetFlowNo(piaodata.BranchNo, DateTime.Now).sheetno;
+                request.serialNo = retrySerialNo ?? ZendazoUtils.GetFlowNo(piaodata.BranchNo, DateTime.Now).sheetno;
+                retrySerialNo = null;
                 request.sellerTaxNo = KaiPiaoContext.Conf.TaxCode;
                 request.buyerName = KaiPiaoContext.Conf.Company;
                 // Overrides the terminal code set earlier with the configured prefix prepended.
@@ -206,9 +208,10 @@ namespace Dzfp.Services
                 else
                 {
                     // Waits one second, then recurses with the same sale; each level rebuilds the
-                    // request and draws a new serial number.
+                    // request but keeps the serial number once one was drawn.
                     Thread.Sleep(1000);
                     CurrentTimes = CurrentTimes + 1;
+                    retrySerialNo = request.serialNo;
                     return KaiPiao(piaodata);
 
                 }
