@@ -369,7 +369,7 @@ namespace Dzfp.Services
                     var szInfo = KaiPiaoContext.SzPz.FirstOrDefault(f => f.szbm + detail.goodsLineNo.PadLeft(4, '0') == detail.goodsCode);
                     if (szInfo != null)
                     {
-                        var info2 = info.Details.FirstOrDefault(f => f.ItemNo.EmptyTrim() == szInfo.itemno.EmptyTrim());
+                        var info2 = info.Details.ElementAtOrDefault(int.Parse(detail.goodsLineNo) - 1);
                         if (info2 != null)
                         {
                             cache.itemno = info2.ItemNo.EmptyTrim();
