@@ -21,6 +21,8 @@ public class AccountTests
         res = Kiosk.Run(AccountOperation.GetAccountData);
         Assert.Equal("对账起始时间错误！", res.Item2);
         Assert.Null(GlobalParam.Account);
+        // With no account cached, the submit still answers.
+        Assert.False(Kiosk.Run(cb => AccountOperation.SubmitOrder(true, cb)).Item1);
 
         GlobalParam.Account = new List<AccountData>() { new AccountData() { pay_way = "SAV", pay_way_amt = 10m, pay_way_num = 1, pay_amt = 10m, pay_num = 1 } };
         res = Kiosk.Run(cb => AccountOperation.SubmitOrder(true, cb));

@@ -104,5 +104,6 @@ public class DtpPayTests
         // Bad settings are refused before anything is sent.
         GlobalParam.CurrentPayParam = new DTPPayParam() { PayWay = "DTP", DTPPayIP = "127.0.0.1:1", DTPPayUser = "u1" };
         Assert.False(PayOperation.CheckDTPPay((c, i) => { }, (DTPPayParam)GlobalParam.CurrentPayParam, GlobalParam.CurrentPayData, GlobalParam.CurrentFlowNoInfo));
+        Assert.Equal(Tuple.Create(2, "支付参数异常"), Kiosk.Pay(cb => PayOperation.DTP_Pay((c, img) => { }, Point.Empty, Size.Empty, cb)));
     }
 }
