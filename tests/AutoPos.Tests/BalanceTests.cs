@@ -39,6 +39,15 @@ public class BalanceTests
             File.WriteAllText(file, "garbage");
             for (int i = 0; i < 200 && balance.GetData().Status != BalanceStatus.Error; i++) Thread.Sleep(50);
             Assert.Equal(BalanceStatus.Error, balance.GetData().Status);
+
+            // polling goes on after a stop and a new start
+            auto.Stop();
+            auto.Start();
+            Thread.Sleep(500);
+            File.WriteAllText(file, "2.000,0");
+            BalanceResult again = null;
+            for (int i = 0; i < 200 && (again == null || again.Weight != 2m); i++, Thread.Sleep(50)) again = auto.Result;
+            Assert.Equal(2m, again?.Weight);
         }
         finally
         {
