@@ -75,6 +75,23 @@ namespace AutoPosPlugins.Tests
         }
 
         [Fact]
+        public void Demo_DeletingTheSelectedLastRow_SelectsTheNewLastRow()
+        {
+            AutoPosInitParam p = new AutoPosInitParam() { ProductVersion = "Evmetor", BranchNo = "0001", StoreNo = "0001", PosId = "01", LoginUser = "1001", LoginPass = "1" };
+            Assert.Equal(InitResult.SUCCESS, _init.InitBaseData(p).Status);
+            Assert.True(_init.Login(_pos).Status);
+            FlowNoInfo flow = _sale.GetFlowNo(_pos, null).Data;
+            SaleData sd = new SaleData() { ItemInfoList = new List<ItemInfo>() };
+            sd = _sale.GetItemInfo(_pos, flow, sd, null, "6920523300552", 1, 0).Data;
+            sd = _sale.GetItemInfo(_pos, flow, sd, null, "6901028075831", 1, 0).Data;
+            Assert.Equal(1, sd.SelectedRowIndex);
+            sd = _sale.DeleteItemInfo(_pos, flow, sd, null, sd.ItemInfoList[1]).Data;
+            Assert.Single(sd.ItemInfoList);
+            Assert.Equal(0, sd.SelectedRowIndex);
+            _sale.CancelOrder(_pos, flow);
+        }
+
+        [Fact]
         public void StoreDatabase_IsReachedThroughTheSettings()
         {
             AutoPosInitParam p = new AutoPosInitParam() { ProductVersion = "MelroLiaPro", DbServer = "127.0.0.1", DbPort = "1", DbName = "db", DbUser = "sa", DbPass = "pw", BranchNo = "0001", PosId = "01" };
