@@ -128,6 +128,40 @@ namespace SmallLibs.Tests
             }
         }
 
+        // Answers the second post (the one that issues the invoice) with a reply the client cannot read.
+        private class LostReplyHangTianServer : HangTianServer
+        {
+            private int posts;
+            public LostReplyHangTianServer(RSAParameters key) : base(0, "app", key) { }
+            protected override JObject Handle(System.Collections.Specialized.NameValueCollection query, string raw, JObject body, ref int status)
+            {
+                JObject answer = base.Handle(query, raw, body, ref status);
+                return ++posts == 2 ? new JObject() : answer;
+            }
+        }
+
+        [Fact]
+        public void HangTian_RetryAfterALostReply_KeepsTheOrder_AndLinesSharingATaxCodeKeepTheirItems()
+        {
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024))
+            using (LostReplyHangTianServer server = new LostReplyHangTianServer(rsa.ExportParameters(false)))
+            {
+                string pkcs8 = Convert.ToBase64String(PrivateKeyInfoFactory.CreatePrivateKeyInfo(DotNetUtilities.GetRsaKeyPair(rsa).Private).GetEncoded());
+                KaiPiaoContext.Conf = new DzfpConf { EType = 2, ETickUrl = server.Url, AreaCode = "BJ", TaxPrefixed = "91", AppSecret = pkcs8, AppSaltKey = "app", LoopCount = 2 };
+                KaiPiaoContext.SzPz.Add(new SzPzInfo { itemno = "1002", szbm = "3070201020000000000", szmc = "培训服务", sl = 6 });
+                KaiPiaoInfo sale = Sale();
+                sale.Details.Add(new Piao { ItemNo = "1002", ItemName = "数学课", Amount = 53 });
+                KaiPiaoResult result = Issue(new HangTian(), sale);
+
+                Assert.Equal("200", result.Code);
+                Assert.Equal("00000001", result.HangTian.fphm);   // the retry gets the invoice already issued
+                Assert.Equal(3, server.Requests.Count);
+                Assert.Equal(new[] { "1001", "1002" }, result.KpResult.details.Select(d => d.itemno));
+                Assert.Equal(new[] { 106.0, 53.0 }, result.KpResult.details.Select(d => d.hsje));
+                WaitCache(result.FlowNo);
+            }
+        }
+
         [Fact]
         public void GetFlowNo_CountsPerDay_AndRestartsOnANewDay()
         {
