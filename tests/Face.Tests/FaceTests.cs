@@ -183,6 +183,29 @@ namespace Face.Tests
         }
 
         [Fact]
+        public void Face_pay_WX_after_an_Alipay_pay_sends_the_WeChat_app_id()
+        {
+            FaceManagerEx2.Init();
+            FacePayGvar.AppId = "wx-app";
+            FacePayGvar.MchId = "wx-mch";
+            FacePayGvar.Parentid = "p";
+            FacePayGvar.Merchatid = "m";
+            try
+            {
+                FaceManagerEx2.FacePayActionALI(new FacePayParam { appId = "ali-app", store_id = "001", flow_no = "100", total_fee = "1.00", evmetor_posid = "01" });
+                File.WriteAllText("standin_face.txt", "openid-1\n");
+                FaceDataReturnWX pay = FaceManagerEx2.FacePayActionWX(new FacePayParam { store_id = "001", flow_no = "101", total_fee = "100" });
+                Assert.True(pay.status, pay.msg);
+                Assert.Equal("wx-app", pay.AppId);
+                Assert.Equal("wx-mch", pay.Mch_id);
+            }
+            finally
+            {
+                FacePayGvar.AppId = FacePayGvar.MchId = FacePayGvar.Parentid = FacePayGvar.Merchatid = "";
+            }
+        }
+
+        [Fact]
         public void Dragonfly_device_initializes_reads_the_face_and_shows_the_pay_result()
         {
             var device = FaceManagerDragonflyBluetooth.GetInstance();
@@ -192,6 +215,8 @@ namespace Face.Tests
             var face = Call(cb => device.FaceIdentityPay(cb, "12.50"));
             Assert.True(face.Item1, face.Item2);
             Assert.Contains("\"alipayUid\": \"2088000000000001\"", face.Item2);
+            // the next payment's result, within 1.5 s of the first, reaches its caller too
+            Assert.True(Call(cb => device.FaceIdentityPay(cb, "3.00")).Item1);
 
             Assert.Equal((true, ""), Call(cb => device.ShowPayResult(cb, new PayResultRequestParam { payStatus = 1 })));
             Assert.Equal((true, "STANDIN-SN1"), Call(cb => device.GetDeviceMetaInfo(new DragonflyGetDeviceMetaInfoRequestParam { deviceSn = "SN1" }, cb)));
