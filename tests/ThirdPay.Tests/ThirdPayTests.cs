@@ -68,6 +68,13 @@ namespace ThirdPay.Tests
             Assert.Contains("<OperDate>2024-01-02 03:04:05</OperDate>", xml);
         }
 
+        [Fact]
+        public void ReplyXmlKeepsEscapedTextOfTheRequest()
+        {
+            Param p = RetailGlobal.ParseInput("<xml><TransType>11</TransType><Memo>A &amp; B &lt;1&gt;</Memo></xml>");
+            Assert.Equal("A & B <1>", RetailGlobal.ParseInput(RetailGlobal.ParseOutput(p)).Memo);
+        }
+
         [Theory]
         [InlineData("<xml><TransType>Bogus</TransType></xml>", "传入参数不正确:交易类型不正确！")]
         [InlineData("<xml><TransType>99</TransType></xml>", "交易类型不正确！")]
@@ -135,6 +142,39 @@ namespace ThirdPay.Tests
                 r = Request("<xml><TransType>12</TransType><Amount>12.34</Amount></xml>");
                 Assert.Equal(0, r.Response);
                 Assert.Equal("交易失败，当前接口不支持退款操作", r.MessageText);
+            }
+        }
+
+        [Fact]
+        public void Payment01ReadsAReplyThatComesInTwoParts()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var server = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    byte[] m = new byte[CardServer.MessageLength];
+                    for (int read = 0; read < m.Length; ) read += stream.Read(m, read, m.Length - read);
+                    byte[] reply = System.Text.Encoding.ASCII.GetBytes(System.Text.Encoding.ASCII.GetString(m, 0, 72) + "6200000000001234" + "01" + "00");
+                    stream.Write(reply, 0, 40);
+                    stream.Flush();
+                    System.Threading.Thread.Sleep(300);
+                    stream.Write(reply, 40, reply.Length - 40);
+                }
+            });
+            try
+            {
+                Ini("01", "127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port.ToString());
+                Param r = new Payment01().Request(RetailGlobal.ParseInput(PayXml));
+                Assert.Equal(1, r.Response);
+                Assert.Equal("6200000000001234", r.CardNo);
+            }
+            finally
+            {
+                server.Wait(5000);
+                listener.Stop();
             }
         }
 
