@@ -99,7 +99,7 @@ namespace Installers.Tests
         }
 
         [Fact]
-        public void Licence_config_keeps_one_entry_per_database_and_app()
+        public void Licence_config_keeps_one_entry_per_database()
         {
             string dir = Env.NewDir("lic");
             SILicenseConfigHelper lic = new SILicenseConfigHelper(dir);
@@ -108,10 +108,10 @@ namespace Installers.Tests
             lic.ConfigXmlProductSetting("db1", "eShop");
             lic.ConfigXmlProductSetting("db1", "eShop");
             lic.ConfigXmlProductSetting("db1", "SR9");
-            Assert.Equal(2, File.ReadAllText(Path.Combine(dir, "LicenseService.exe.xml")).Split(new[] { "<App " }, StringSplitOptions.None).Length - 1);
-            Assert.Equal("eShop", lic.GetXmlProductDictionary()["db1"]);
-            lic.ConfigXmlRemoveProduct("DB1");
+            Assert.Equal(1, File.ReadAllText(Path.Combine(dir, "LicenseService.exe.xml")).Split(new[] { "<App " }, StringSplitOptions.None).Length - 1);
             Assert.Equal("SR9", lic.GetXmlProductDictionary()["db1"]);
+            lic.ConfigXmlRemoveProduct("DB1");
+            Assert.Empty(lic.GetXmlProductDictionary());
         }
     }
 }
