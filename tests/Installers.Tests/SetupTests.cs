@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Xml;
 using Microsoft.Web.Administration;
+using Microsoft.Win32;
 using Setup;
 using Xunit;
 
@@ -112,6 +114,50 @@ namespace Installers.Tests
             Assert.Equal("SR9", lic.GetXmlProductDictionary()["db1"]);
             lic.ConfigXmlRemoveProduct("DB1");
             Assert.Empty(lic.GetXmlProductDictionary());
+        }
+
+        [Fact]
+        public void Sql_server_check_reports_the_highest_installed_version()
+        {
+            const string sql = @"SOFTWARE\Microsoft\Microsoft SQL Server";
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(sql))
+            {
+                key.SetValue("InstalledInstances", new[] { "NEW", "OLD" }, RegistryValueKind.MultiString);
+                key.CreateSubKey(@"Instance Names\SQL").SetValue("NEW", "MSSQL10_50.NEW");
+                key.CreateSubKey(@"Instance Names\SQL").SetValue("OLD", "MSSQL.1");
+                key.CreateSubKey(@"MSSQL10_50.NEW\Setup").SetValue("Version", "10.50.1600.1");
+                key.CreateSubKey(@"MSSQL10_50.NEW\Setup").SetValue("Edition", "Standard Edition");
+                key.CreateSubKey(@"MSSQL.1\Setup").SetValue("Version", "9.00.5000.00");
+                key.CreateSubKey(@"MSSQL.1\Setup").SetValue("Edition", "Standard Edition");
+            }
+            try
+            {
+                string msg = "";
+                Assert.Equal("Microsoft SQL Server 2008 Standard Edition", SICheckHelper.GetSqlServerVersion(ref msg));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(sql);
+            }
+        }
+
+        [Fact]
+        public void A_cmd_line_with_much_output_runs_to_its_end()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH"), log = Path.Combine(Env.NewDir("cmd"), "cmd.log");
+            Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + path);
+            Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", log);
+            try
+            {
+                // each unknown command answers two error lines: about 150 KB in all, more than a pipe holds
+                Assert.True(Task.Run(() => SIRunEXE.RunCmd(string.Join("&", Enumerable.Repeat("nosuchcommand", 1500)))).Wait(60000));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", null);
+            }
+            Assert.Equal(1500, File.ReadAllLines(log).Length);
         }
     }
 }
