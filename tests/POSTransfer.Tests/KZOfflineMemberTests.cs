@@ -130,5 +130,14 @@ namespace POSTransfer.Tests
             Assert.Equal("error", (string)result["result"]);
             Assert.Equal("服务出错", (string)result["reason"]);
         }
+
+        [Fact]
+        public void AMemberWithoutPhonePassesTheChecks()
+        {
+            Dictionary<string, object> member = Member("K001");
+            member.Remove("f_phone");
+            JObject result = Add("http://127.0.0.1:1", member);
+            Assert.Equal("服务出错", (string)result["reason"]);   // checked, then stopped at the unreachable back office
+        }
     }
 }

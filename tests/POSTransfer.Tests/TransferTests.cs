@@ -127,5 +127,13 @@ namespace POSTransfer.Tests
             Assert.True(RetailGlobal.Bll.CheckSqliteState(TempItemDb));
             Assert.Equal(23L, Scalar(TempItemDb, "select count(*) from sqlite_master where type='table'"));
         }
+
+        [Fact]
+        public void OpeningAgainWhileOpenReopensTheLocalDatabases()
+        {
+            DownLoadBLL bll = OpenFresh();
+            Assert.False(bll.dbOpen("127.0.0.1", "1", "hbposev9", "hbv7", "x", "test"));
+            bll.dbClose();
+        }
     }
 }
