@@ -115,6 +115,23 @@ namespace POSUpdate.Tests
         }
 
         [Fact]
+        public void AnEmptyServerVersion_StartsThePos()
+        {
+            string pos = Path.Combine(dir, "pos");
+            Directory.CreateDirectory(pos);
+            File.Copy(Path.Combine(Bin, "POS.net.exe"), Path.Combine(pos, "POS.net.exe"));
+            File.Copy(Path.Combine(Bin, "Application.xml"), Path.Combine(pos, "Application.xml"));
+            File.WriteAllText(Path.Combine(dir, "srv", "version.txt"), "");
+
+            var form = new FrmMain("", "");
+            UseServer();
+            typeof(FrmMain).GetField("_startParth", Any).SetValue(form, pos);
+            Call(form, "FrmMain_Load", null, EventArgs.Empty);
+            for (int i = 0; i < 100 && !File.Exists(Path.Combine(pos, "POS.net.started")); i++) Thread.Sleep(100);
+            Assert.True(File.Exists(Path.Combine(pos, "POS.net.started")));
+        }
+
+        [Fact]
         public void ForcedUpdate_DownloadsTheDifferingFiles_UnpacksThemIntoThePosFolder_AndRestartsThePos()
         {
             string pos = Path.Combine(dir, "pos");
