@@ -110,8 +110,13 @@ namespace JalviNo.eShop.BusinessApp
                             return this.SetFail<TMasterDTO>(trans, r3);
                         }
                         // Audit info is written in the same transaction, after AfterSaveNew
-                        // succeeds. Only new saves create it here; SaveUpdateInner does not.
-                        this.CreateAuditInfo(trans, m, d, context);
+                        // succeeds. Only new saves create it here; SaveUpdateInner does not. A
+                        // failure while writing it rolls back the whole save.
+                        ResponseDto r4 = this.CreateAuditInfo(trans, m, d, context);
+                        if (!r4.success)
+                        {
+                            return this.SetFail<TMasterDTO>(trans, r4);
+                        }
                         trans.Commit();
                     }
                     catch (Exception ex)
