@@ -238,9 +238,9 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             {
                 if (isAreaLogin && !String.IsNullOrEmpty(areaNo.Trim()))
                 {
-                    // The area prefix filter applies only when paramType is "OOOrder". Substring
-                    // throws when branch_clsno is shorter than the area number.
-                    expressions.Add(e => e.branch_clsno.Substring(0, areaNo.Trim().Length) == areaNo.Trim());
+                    // The area prefix filter applies only when paramType is "OOOrder". A
+                    // branch_clsno shorter than the area number is excluded.
+                    expressions.Add(e => e.branch_clsno.StartsWith(areaNo.Trim(), StringComparison.Ordinal));
                 }
             }
             if (!string.IsNullOrEmpty(filterTradeType))
