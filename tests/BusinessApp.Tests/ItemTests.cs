@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using JalviNo.eShop.BusinessApp.BaseSheet;
 using JalviNo.eShop.BusinessApp.DCM.PR;
 using JalviNo.eShop.BusinessApp.Service.DCM;
@@ -61,6 +62,22 @@ namespace BusinessApp.Tests
             Assert.Equal(1.5m, item.real_qty);
             Assert.Equal(12.5m, item.sub_amt);
             Assert.True(db.Ran("queryText=12345"));
+        }
+
+        [Fact]
+        public void An_item_page_sorted_by_name_lists_the_items_of_the_branch()
+        {
+            var db = Store("1");
+            var ctx = Env.Context();
+            ctx.Page.orderby = "item_name";
+            ctx.Page.isAsc = true;
+
+            Assert.Equal("pork", new PRAppService().QueryItemInfoService.LoadSelectItems(ctx, "000101").Single().item_name);
+            Assert.True(db.Ran("select #item.item_no,i.item_name from #item  inner join t_bd_item_info i"));
+            Assert.True(db.Ran(")org  order by item_name asc"));
+            var args = db.Log.Single(l => l.Contains("inner join #t1 on #t1.item_no=item.item_no")).Split('|')[1].Trim().Split(',');
+            Assert.Contains("branch_no=0001", args);
+            Assert.Contains("stock_no=000101", args);
         }
 
         [Fact]

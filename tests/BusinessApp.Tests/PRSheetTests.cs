@@ -49,6 +49,21 @@ namespace BusinessApp.Tests
             Assert.False(db.Ran("insert into"));
         }
 
+        [Fact]
+        public void A_new_sheet_whose_approval_flow_rows_cannot_be_written_is_not_saved()
+        {
+            var db = Env.Start(rows: (sql, p) =>
+                sql.StartsWith("select real_cnt from t_au_project_master") ? FakeDb.Table(new { real_cnt = 2 })
+                : sql.StartsWith("insert into t_au_sheet_auditflow") ? throw new InvalidOperationException("auditflow write failed")
+                : null);
+            var r = new PRAppService().SheetAppService.SaveSheet(SheetRequest());
+
+            Assert.False(r.success);
+            Assert.Equal("auditflow write failed", r.message);
+            Assert.Contains("ROLLBACK", db.Log);
+            Assert.DoesNotContain("COMMIT", db.Log);
+        }
+
         private static JalviNo.eShop.BusinessApp.ServiceBase.BusinessContext ApproveRequest()
         {
             var ctx = Env.Context();

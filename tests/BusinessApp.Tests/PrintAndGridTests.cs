@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using JalviNo.eShop.BusinessApp.Core.BaseModel;
 using JalviNo.eShop.BusinessApp.DCM.PR;
+using JalviNo.eShop.BusinessApp.Service.DCM;
 using JalviNo.eShop.FrameWorkLib.Components;
 using JALVINO.XN6.Application.Col;
+using JALVINO.XN6.Entity.DCM;
 using Xunit;
 
 namespace BusinessApp.Tests
@@ -41,6 +44,32 @@ namespace BusinessApp.Tests
             Assert.True(db.Ran("insert into #t1(temp_no,page_id,field"));
             Assert.True(db.Ran("page_id=PRSheet"));
             Assert.Contains("COMMIT", db.Log);
+        }
+
+        [Fact]
+        public void Saving_an_existing_template_files_its_columns_under_that_template()
+        {
+            var db = Env.Start();
+            string msg = "";
+            var temp = new PrintTemplateDTO { flow_id = 5, page_id = "PRSheet", temp_name = "A4", oper_id = "1001" };
+            var cols = new List<PrintGridColumnDTO> { new PrintGridColumnDTO { temp_no = -1, field = "item_no", title = "货号", width = 100, orderIndex = 1 } };
+
+            Assert.NotNull(new PRAppService().PrintSheetService.SavePrintTemplate(temp, cols, "1001", ref msg));
+            Assert.True(db.Ran("DELETE FROM t_sys_print_column_setting WHERE temp_no=@temp_no | temp_no=5"));
+            Assert.Contains(db.Log, l => l.StartsWith("insert into #t1(temp_no,page_id,field") && l.Contains("temp_no=5,"));
+            Assert.DoesNotContain(db.Log, l => l.Contains("temp_no=-1"));
+        }
+
+        [Fact]
+        public void A_failed_print_count_update_is_reported()
+        {
+            Env.Start(rows: (sql, p) => sql.StartsWith("update t_jh_packagereceive_master SET")
+                ? throw new InvalidOperationException("print_num update failed") : null);
+            string err = "";
+            var sheets = new List<PRMasterDto> { new PRMasterDto { sheet_no = "PR000125010100001", print_num = 1 } };
+
+            Assert.Null(new PRAppService().PrintSheetService.BatchPrintIncPrintNum<PRMasterDto, t_jh_packagereceive_master>(Env.Context(), sheets, ref err));
+            Assert.Equal("print_num update failed", err);
         }
 
         [Fact]
