@@ -43,6 +43,20 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Supplier_and_sale_price_columns_reach_the_operators_entitled_to_them()
+        {
+            TestDb.Reset();
+            TestDb.Operator("2002", "0002", "11111");
+            TestDb.Operator("2004", "0001", "00100");
+            TestDb.Exec("insert into t_bd_branch_info(branch_no, isSupVisible) values('0002','1')");
+
+            var branchItems = new GridCommonAppService().LoadDefaultGridColumns("RptBranchItemQuery", "", "2002");
+            Assert.Contains(branchItems, c => c.field == "main_supcust" && c.title == "主供应商");
+            Assert.Contains("sale_price", Fields("RptCostExceptionQuery", "2004"));
+            Assert.DoesNotContain("cost_price", Fields("RptCostExceptionQuery", "2004"));
+        }
+
+        [Fact]
         public void Batch_columns_go_when_item_batch_is_off()
         {
             TestDb.Reset();
