@@ -211,9 +211,8 @@ namespace PubPromotionFunc.Commen
         /// <returns>小数点两位</returns>
         public static decimal Round(decimal decValue)
         {
-            // Math.Round on decimal uses banker's rounding by default: 2.345 becomes 2.34, 2.355
-            // becomes 2.36.
-            return Math.Round(decValue, 2);
+            // Midpoints round away from zero: 2.345 becomes 2.35 and 2.355 becomes 2.36.
+            return Math.Round(decValue, 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
