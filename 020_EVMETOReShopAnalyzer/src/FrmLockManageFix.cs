@@ -184,7 +184,6 @@ namespace EVMETOR.eShop.Analyzer
         private void btnStartFix_Click(object sender, EventArgs e)
         {
             btnStartFix.Enabled = false;
-            CheckForIllegalCrossThreadCalls = false; //防止跨线程引起的报错，即.net 线程安全机制   
             // The fix sleeps for at least 28 s (8+8+6+6), plus 3 s when the agent is stopped, so
             // it runs off the UI thread.
             Thread t = new Thread(new ThreadStart(FixLock));
@@ -390,9 +389,12 @@ namespace EVMETOR.eShop.Analyzer
             }
             finally
             {
-                btnStartFix.Enabled = true;
-                SetCloseEnable(true);
-                this.CancelButton = _baseCancelButton;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    btnStartFix.Enabled = true;
+                    SetCloseEnable(true);
+                    this.CancelButton = _baseCancelButton;
+                });
             }
         }
 
