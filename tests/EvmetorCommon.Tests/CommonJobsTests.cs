@@ -83,6 +83,40 @@ namespace EvmetorCommon.Tests
         }
 
         [Fact]
+        public void UnZip_CreatesTheFolderOfAFileThatHasNoFolderEntry()
+        {
+            string dir = Env.NewDir("zipnodir");
+            string zip = Path.Combine(dir, "in.zip");
+            using (ZipOutputStream zs = new ZipOutputStream(File.Create(zip)))
+            {
+                zs.PutNextEntry(new ZipEntry("bin/a.txt"));
+                zs.Write(new byte[] { 65 }, 0, 1);
+                zs.CloseEntry();
+            }
+            UnZipClass.UnZip(zip, Path.Combine(dir, "out"));
+
+            Assert.Equal("A", File.ReadAllText(Path.Combine(dir, "out", "bin", "a.txt")));
+        }
+
+        [Fact]
+        public void GetSaleSheetNo_CountsOnPastTheInt16RangeOnTheSameDay()
+        {
+            GivenDb db = new GivenDb();
+            DataTable flow = new DataTable();
+            flow.Columns.Add("oper_date");
+            flow.Columns.Add("flow_no", typeof(int));
+            flow.Rows.Add(DateTime.Now.ToString("yyyy-MM-dd"), 40000);
+            db.Tables["t_rm_sale_flowno"] = flow;
+            DBCommon.db = db;
+            try
+            {
+                Assert.Equal("PT01" + DateTime.Now.ToString("yyMMdd") + "40001", DBCommon.GetSaleSheetNo("01"));
+            }
+            finally { DBCommon.db = new DbHelper(); }
+            Assert.Contains("flow_no = 40001", db.Executed.Single());
+        }
+
+        [Fact]
         public void TraceHelper_WritesTheDailyTraceLogThroughTheListener()
         {
             SimpleTraceListener listener = new SimpleTraceListener("evmetor-test");
