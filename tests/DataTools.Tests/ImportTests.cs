@@ -181,5 +181,34 @@ namespace DataTools.Tests
             Assert.Contains("'01','基本色'", batch);
             Assert.Contains("('3','00','其他')", batch);
         }
+
+        [Fact]
+        public void ImportData_StoredValueBatchApprovesTheSheetOfEveryRow()
+        {
+            GivenDb db = new GivenDb();
+            DBCommon.db = db;
+            string file = Ui.Xls(Ui.NewDir("stored"), "stored", "V001|001|项目|2|10", "V002|002|项目|3|10");
+            using (FrmImportData form = new FrmImportData())
+            {
+                Ui.Choose(form, "Stored", file);
+                Ui.RunClosingDialogs(() => Ui.Call(form, "ImportData"), form);
+            }
+            string batch = db.Executed.Single(s => s.Contains("insert into t_rm_tend_vip_conver_master("));
+            Assert.Equal(2, batch.Split(new[] { "set approve_flag='1' where sheet_no=" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void FSImportData_KeepsTheWholeEightCharacterCategoryOfAnItem()
+        {
+            GivenDb db = new GivenDb();
+            DBCommon.db = db;
+            string file = Ui.Xls(Ui.NewDir("fsitem"), "item", "1001|100101|T恤|01020304|S001|PP|99");
+            using (FrmFSImportData form = new FrmFSImportData())
+            {
+                Ui.Choose(form, "Item", file);
+                Ui.RunClosingDialogs(() => Ui.Call(form, "ImportData"), form);
+            }
+            Assert.Contains(db.Executed, s => s.Contains("'T恤','01020304',"));
+        }
     }
 }
