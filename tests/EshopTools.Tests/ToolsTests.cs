@@ -138,6 +138,22 @@ namespace EshopTools.Tests
         }
 
         [Fact]
+        public void CleanupTimer_PurgesOnceWhenItTicksTwiceInTheCleanMinute()
+        {
+            if (DateTime.Now.Second > 50) Thread.Sleep(10000);
+            Ui.Config("[DBSet]\nVersion=eWeight5\nSite=eShop\nAutoCleanData=1\nSaveRecordDay=30\nCleanTime=" + DateTime.Now.ToString("HH:mm") + "\n");
+            GivenDb db = new GivenDb();
+            DBCommon.db = db;
+            using (FrmMain main = new FrmMain())
+            {
+                Ui.Call(main, "timer1_Tick", null, EventArgs.Empty);
+                Ui.Call(main, "timer1_Tick", null, EventArgs.Empty);
+                Thread.Sleep(2000);
+                Assert.Equal(2, db.Executed.Count(s => s.Contains("pr_del_hisdata")));
+            }
+        }
+
+        [Fact]
         public void LogViewer_QueriesThePickedTypeOverTheDaysAndListsTheRows()
         {
             GivenDb db = new GivenDb();
