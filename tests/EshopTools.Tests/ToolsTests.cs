@@ -119,6 +119,24 @@ namespace EshopTools.Tests
         }
 
         [Fact]
+        public void YCSet_EndingAnEditOnTheDeleteDaysRowWithoutAParameterShowsNoError()
+        {
+            DBCommon.db = new GivenDb();
+            using (FrmYCSet frm = new FrmYCSet())
+            {
+                frm.Show();
+                DataGridView grid = Ui.Get<DataGridView>(frm, "dgvQtSet");
+                int row = ((List<YCGNModel>)grid.DataSource).FindIndex(m => m.FuncKey == "pos_delete_day");
+                ((List<YCGNModel>)grid.DataSource)[row].Params = null;
+                grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+
+                List<string> opened = Ui.RunClosingDialogs(() => Ui.Call(frm, "dgvQtSet_CellEndEdit", grid, new DataGridViewCellEventArgs(0, row)), frm);
+
+                Assert.Empty(opened);
+            }
+        }
+
+        [Fact]
         public void CleanupTimer_PurgesHistoryOnlyAtTheCleanTimeWhenAutoCleanIsOn()
         {
             Ui.Config("[DBSet]\nVersion=eWeight5\nSite=eShop\nAutoCleanData=1\nSaveRecordDay=30\nCleanTime=" + DateTime.Now.AddHours(1).ToString("HH:mm") + "\n");
