@@ -21,7 +21,7 @@ public class VoiceTests
 
     static bool WaitFor(Func<bool> cond)
     {
-        for (int i = 0; i < 100 && !cond(); i++) Thread.Sleep(50);
+        for (int i = 0; i < 400 && !cond(); i++) Thread.Sleep(50); // log lines are written by thread-pool tasks, late when a full test run loads the machine
         return cond();
     }
 

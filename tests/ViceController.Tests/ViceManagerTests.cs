@@ -141,6 +141,8 @@ namespace ViceController.Tests
 
             Assert.True(vice.ShowViceFrom());
             Logged("show_vice=");
+            // The display logs the command before it marks itself shown; the log may also hold an earlier test's show_vice.
+            for (int i = 0; i < 50 && vice.ViceFromStatus != 0; i++) Thread.Sleep(100);
             Assert.True(vice.SendLockNo(no + "b"));
             Logged("type=1", "lock_no=" + no + "b");
             Assert.Equal(0, vice.ViceFromStatus);
