@@ -81,13 +81,8 @@ namespace fendeVel.EPricePrint.PrintDriver
         /// <param name="r">填充颜色R通道值</param>
         /// <param name="g">填充颜色G通道值</param>
         /// <param name="b">填充颜色B通道值</param>
-        public static bool FillColorRgb(int x, int y, long width, long height, int r, int g, int b)
-        {
-            return FillColorRgbNative(x, y, (int)width, (int)height, r, g, b);
-        }
-
         [DllImport("Label2Bitmap.dll", EntryPoint = "FillColorRgb")]
-        private static extern bool FillColorRgbNative(int x, int y, int width, int height, int r, int g, int b);
+        public static extern bool FillColorRgb(int x, int y, int width, int height, int r, int g, int b);
 
         /*删除实例*/
         /// <summary>
@@ -157,13 +152,8 @@ namespace fendeVel.EPricePrint.PrintDriver
         /// <param name="outFileName">bmp文件名</param>
         /// <param name="dpi">分辨率(dpi)，打印机dpi的值</param>
         /// <returns>&lt;0失败 0正常执行了</returns>
-        public static long ClockwiseRoTate90(string srcFileName, string outFileName, int dpi)
-        {
-            return ClockwiseRoTate90Native(srcFileName, outFileName, dpi);
-        }
-
         [DllImport("Label2Bitmap.dll", EntryPoint = "ClockwiseRoTate90")]
-        private static extern int ClockwiseRoTate90Native(string srcFileName, string outFileName, int dpi);
+        public static extern int ClockwiseRoTate90(string srcFileName, string outFileName, int dpi);
 
         /*逆时针旋转90*/
         /// <summary>
@@ -173,13 +163,8 @@ namespace fendeVel.EPricePrint.PrintDriver
         /// <param name="outFileName">bmp文件名</param>
         /// <param name="dpi">分辨率(dpi)，打印机dpi的值</param>
         /// <returns>&lt;0失败 0正常执行了</returns>
-        public static long ContraRotate90(string srcFileName, string outFileName, int dpi)
-        {
-            return ContraRotate90Native(srcFileName, outFileName, dpi);
-        }
-
         [DllImport("Label2Bitmap.dll", EntryPoint = "ContraRotate90")]
-        private static extern int ContraRotate90Native(string srcFileName, string outFileName, int dpi);
+        public static extern int ContraRotate90(string srcFileName, string outFileName, int dpi);
 
         /* BMP转换为PCX
         ** Parameters: 
