@@ -259,9 +259,10 @@ namespace EVMETOR.eShop.Tools
 
             if (isAuto == "1")
             {
-                if (strTime == cleanTime && lastCleanTime != DateTime.Now.ToString("yyyy-MM-dd HH:mm"))
+                string cleanStamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                if (strTime == cleanTime && lastCleanTime != cleanStamp)
                 {
-                    lastCleanTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                    lastCleanTime = cleanStamp;
                     // A background thread keeps the database cleanup off the UI thread and does
                     // not keep the process alive after Application.Exit.
                     Thread thread = new Thread(CleanData);
