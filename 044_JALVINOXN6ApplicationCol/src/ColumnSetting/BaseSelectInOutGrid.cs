@@ -25,7 +25,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
 			
 				new  t_sys_grid_column_setting{ flag = "BaseSelectInOutGrid" , field = "fee_code" , title = "代码" , width = 105 , align = "left" , halign = "center" , formatter = "" , editor = "" , sortable = "" , hidden = "0" , checkbox = "" , isPrint = "1" , styler = "" , orderIndex = 0 , editable = "" ,operId = ""  
 				},
-				new  t_sys_grid_column_setting{ flag = "BaseSelectInOutGrid" , field = "dfgdfg" , title = "名称" , width = 103 , align = "left" , halign = "center" , formatter = "" , editor = "" , sortable = "" , hidden = "0" , checkbox = "" , isPrint = "1" , styler = "" , orderIndex = 1 , editable = "" ,operId = ""  
+				new  t_sys_grid_column_setting{ flag = "BaseSelectInOutGrid" , field = "fee_name" , title = "名称" , width = 103 , align = "left" , halign = "center" , formatter = "" , editor = "" , sortable = "" , hidden = "0" , checkbox = "" , isPrint = "1" , styler = "" , orderIndex = 1 , editable = "" ,operId = ""  
 				}
 			};
             return _list_colunsetting;
