@@ -217,7 +217,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
                     operId=""
                 },
                 new  t_sys_grid_column_setting()
-                {flag ="BranchSetting",
+                {flag ="BranchSettingOut",
                     field="build_date",
                     title="建档时间",
                     width=130,
