@@ -245,14 +245,14 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
                     isPrint = "1",
                     styler = "",
                     orderIndex = 25,
-                    editable = "",
+                    editable = "1",
                     operId = ""
                 }
             };
             // Sortable is empty for every column, so this grid offers no sorting by default. The
             // two quantity columns use the "qty" formatter, are right aligned, and each has its
             // own number editor. valid_date uses the "outOfDate" formatter. memo has the
-            // edMemoText editor but leaves editable empty, unlike the other edited columns.
+            // edMemoText editor and is editable, like the other edited columns.
             return list;
         }
     }
