@@ -143,7 +143,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
                     align="left",
                     halign="center",
                     formatter="",
-                    editor="edBasepriceType",
+                    editor="edBase_weight",
                     sortable="1",
                     hidden="0",
                     checkbox = "0",
