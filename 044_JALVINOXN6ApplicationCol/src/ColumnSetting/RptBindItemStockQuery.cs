@@ -13,12 +13,11 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
         /// </summary>
         public List<t_sys_grid_column_setting> Get()
         {
-            // The branch_no row has flag "RptAItemStockQuery", and every other row has
-            // "RptBindItemStockQuery". A filter on one flag therefore returns only part of the
-            // set.
+            // Every row has flag "RptBindItemStockQuery". A filter on that flag therefore
+            // returns the whole set.
             List<t_sys_grid_column_setting> list = new List<t_sys_grid_column_setting>
             {
-                new t_sys_grid_column_setting(){flag="RptAItemStockQuery",field="branch_no",title="分店编码",width=110,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=0,editable="",operId="",},
+                new t_sys_grid_column_setting(){flag="RptBindItemStockQuery",field="branch_no",title="分店编码",width=110,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=0,editable="",operId="",},
                 new t_sys_grid_column_setting(){flag="RptBindItemStockQuery",field="branch_name",title="分店名称",width=110,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=1,editable="",operId="",},
                 new t_sys_grid_column_setting(){flag="RptBindItemStockQuery",field="comb_item_no",title="捆绑商品货号",width=110,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=2,editable="",operId="",},
                 new t_sys_grid_column_setting(){flag="RptBindItemStockQuery",field="comb_item_name",title="捆绑商品品名",width=130,align="left",halign="center",formatter="",editor="",sortable="0",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=3,editable="",operId="",},
