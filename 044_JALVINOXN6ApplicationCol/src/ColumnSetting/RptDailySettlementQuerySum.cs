@@ -22,7 +22,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
             // settlement columns keep orderIndex 7 and 8, the same as in the category layout.
             var columnList = new List<t_sys_grid_column_setting>
             {
-                new t_sys_grid_column_setting { flag = gridFlag, field = "branch_name", title = "分店名称", width = 80, align = "left", halign = "center", formatter = "", editor = "", sortable = "1", hidden = "0", checkbox = "0", isPrint = "1", styler = "", orderIndex = 0, editable = "", operId = "" },
+                new t_sys_grid_column_setting { flag = gridFlag, field = "branch_no", title = "分店编码", width = 80, align = "left", halign = "center", formatter = "", editor = "", sortable = "1", hidden = "0", checkbox = "0", isPrint = "1", styler = "", orderIndex = 0, editable = "", operId = "" },
                 new t_sys_grid_column_setting { flag = gridFlag, field = "branch_name", title = "分店名称", width = 80, align = "left", halign = "center", formatter = "", editor = "", sortable = "1", hidden = "0", checkbox = "0", isPrint = "1", styler = "", orderIndex = 1, editable = "", operId = "" },
                 new t_sys_grid_column_setting { flag = gridFlag, field = "item_no", title = "货号", width = 120, align = "left", halign = "center", formatter = "", editor = "", sortable = "0", hidden = "0", checkbox = "0", isPrint = "1", styler = "", orderIndex = 2, editable = "", operId = "" },
                 new t_sys_grid_column_setting { flag = gridFlag, field = "item_subno", title = "自编码", width = 103, align = "left", halign = "center", formatter = "", editor = "span", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 3, editable = "", operId = "" },
