@@ -35,7 +35,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
                 new t_sys_grid_column_setting { flag="RptDeliveryProfitItem", field = "mo_costrate", title = "调出毛利率", width = 90, align = "right", halign = "center", formatter = "percent", editor = "", sortable = "1", hidden = "0", checkbox = "0",isPrint="1", styler = "", orderIndex = 13, editable = "", operId = "" },
                 new t_sys_grid_column_setting { flag="RptDeliveryProfitItem", field = "mi_qty", title = "调入数量", width = 90, align = "right", halign = "center", formatter = "qty", editor = "", sortable = "1", hidden = "0", checkbox = "0",isPrint="1", styler = "", orderIndex = 14, editable = "", operId = "" },
                 new t_sys_grid_column_setting { flag="RptDeliveryProfitItem", field = "main_supcust", title = "主供应商编码", width = 80, align = "left", halign = "center", formatter = "", editor = "", sortable = "1", hidden = "0", checkbox = "0",isPrint="1", styler = "", orderIndex = 16, editable = "", operId = "" },
-                new t_sys_grid_column_setting { flag="RptDeliveryProfitItemRptReplenishTrace", field = "sup_name", title = "主供应商名称", width = 120, align = "left", halign = "center", formatter = "", editor = "", sortable = "1", hidden = "0", checkbox = "0",isPrint="1", styler = "", orderIndex = 17, editable = "", operId = "" }
+                new t_sys_grid_column_setting { flag="RptDeliveryProfitItem", field = "sup_name", title = "主供应商名称", width = 120, align = "left", halign = "center", formatter = "", editor = "", sortable = "1", hidden = "0", checkbox = "0",isPrint="1", styler = "", orderIndex = 17, editable = "", operId = "" }
             };
             // The list always holds fifteen entries.
             return lstColumn;
