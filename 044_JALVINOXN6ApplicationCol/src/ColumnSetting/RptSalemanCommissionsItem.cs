@@ -35,7 +35,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
                 new t_sys_grid_column_setting(){flag="RptSalemanCommissionsItem",field="rate",title="提成率",width=90,align="right",halign="center",formatter="rate",editor="",sortable="1",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=12,editable ="",operId=""},
                 new t_sys_grid_column_setting(){flag="RptSalemanCommissionsItem",field="dpfm_type",title="提成方式",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=13,editable ="",operId=""},
                 new t_sys_grid_column_setting(){flag="RptSalemanCommissionsItem",field="item_brand",title="品牌编码",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=14,editable ="",operId=""},
-                new t_sys_grid_column_setting(){flag="RptSalemanCommissionsBrand",field="item_brandname",title="品牌名称",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=15,editable ="",operId=""},
+                new t_sys_grid_column_setting(){flag="RptSalemanCommissionsItem",field="item_brandname",title="品牌名称",width=80,align="left",halign="center",formatter="",editor="",sortable="1",hidden="0",checkbox="0",isPrint="1",styler="",orderIndex=15,editable ="",operId=""},
             };
             // The list is built per call, so no state is shared between callers.
             return ret;
