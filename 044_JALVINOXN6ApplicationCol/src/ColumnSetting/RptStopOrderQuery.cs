@@ -37,7 +37,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
                 ,new t_sys_grid_column_setting(){flag = "RptStopOrderQuery",field = "oper_date",title = "制单日期",width = 80,align = "left",halign = "center",formatter = "date",editor = "",sortable = "1",hidden = "0",checkbox = "",isPrint = "1",styler = "",orderIndex = 12,editable = "",operId = "", }
                 ,new t_sys_grid_column_setting(){flag = "RptStopOrderQuery",field = "confirm_manname",title = "审核人",width = 80,align = "left",halign = "center",formatter = "",editor = "",sortable = "0",hidden = "0",checkbox = "0",isPrint = "1",styler = "",orderIndex = 13,editable = "",operId = "", }
                 ,new t_sys_grid_column_setting(){flag = "RptStopOrderQuery",field = "work_date",title = "审核日期",width = 80,align = "left",halign = "center",formatter = "date",editor = "",sortable = "0",hidden = "0",checkbox = "0",isPrint = "1",styler = "",orderIndex = 14,editable = "",operId = "", }
-                ,new t_sys_grid_column_setting(){flag = "RptStopOrderQuery",field = "memo",title = "备注",width = 80,align = "left",halign = "center",formatter = "date",editor = "",sortable = "1",hidden = "0",checkbox = "",isPrint = "1",styler = "",orderIndex = 15,editable = "",operId = "", }
+                ,new t_sys_grid_column_setting(){flag = "RptStopOrderQuery",field = "memo",title = "备注",width = 80,align = "left",halign = "center",formatter = "",editor = "",sortable = "1",hidden = "0",checkbox = "",isPrint = "1",styler = "",orderIndex = 15,editable = "",operId = "", }
             };
 
             return lstRtn;
