@@ -142,7 +142,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
                     width = 100,
                     align = "right",
                     halign = "center",
-                    formatter ="int",
+                    formatter ="",
                     editor = "",
                     sortable = "",
                     hidden = "0",
