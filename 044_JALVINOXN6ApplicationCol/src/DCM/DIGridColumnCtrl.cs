@@ -278,9 +278,8 @@ namespace JALVINO.XN6.Application.Col.DCM
             {
                 cols.Add(colOrgQty);
             }
-            // An operator with both cost and sale price rights gets price, tax, sub amount and
-            // untaxed amount added twice, because the cost and sale checks run one after the
-            // other.
+            // The three checks exclude each other, so an operator holding several of these rights
+            // gets each column once, from the first check that matches.
             if (priceRightList.Contains(PriceGrantType.costPriceRight))
             {
                 cols.Add(colPrice);
@@ -295,7 +294,7 @@ namespace JALVINO.XN6.Application.Col.DCM
             }
             // Sale price rights give the purchase price and amounts, but not the retail price or
             // retail total.
-            if (priceRightList.Contains(PriceGrantType.salePriceRight))
+            else if (priceRightList.Contains(PriceGrantType.salePriceRight))
             {
                 cols.Add(colPrice);
                 cols.Add(colTaxAmt);
@@ -306,7 +305,7 @@ namespace JALVINO.XN6.Application.Col.DCM
             }
             // With no price rights, only the retail price and retail total are shown, not the
             // purchase price or amounts.
-            if (priceRightList.Contains(PriceGrantType.noneRight))
+            else if (priceRightList.Contains(PriceGrantType.noneRight))
             {
                 cols.Add(colSalePrice);
                 cols.Add(colSaleTotal);
