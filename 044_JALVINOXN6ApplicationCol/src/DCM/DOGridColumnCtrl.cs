@@ -354,9 +354,8 @@ namespace JALVINO.XN6.Application.Col.DCM
                 cols.Add(Original_qty);
             }
   
-            // The three rights checks below are independent. An operator holding several rights
-            // gets the same column object added more than once. For example, PUR_PRICE together
-            // with DIS_PRICE adds price, tax_amt, sub_amt and not_tax_amt twice each.
+            // PUR_PRICE already adds every price column, so the DIS_PRICE and SALE_PRICE checks
+            // apply only without it and each column object is added at most once.
             var pricetype = grantService.GetPriceRights(operId);
             if (pricetype.Contains(PriceGrantType.PUR_PRICE))
             {
@@ -368,14 +367,14 @@ namespace JALVINO.XN6.Application.Col.DCM
                 cols.Add(notaxamt);
                 cols.Add(Dsale_price);                
             }
-            if (pricetype.Contains(PriceGrantType.DIS_PRICE))
+            if (!pricetype.Contains(PriceGrantType.PUR_PRICE) && pricetype.Contains(PriceGrantType.DIS_PRICE))
             {
                 cols.Add(price);
                 cols.Add(taxamt);
                 cols.Add(subamt);
                 cols.Add(notaxamt);
             }
-            if (pricetype.Contains(PriceGrantType.SALE_PRICE))
+            if (!pricetype.Contains(PriceGrantType.PUR_PRICE) && pricetype.Contains(PriceGrantType.SALE_PRICE))
             {
                 cols.Add(salePrice);
                 cols.Add(saleTotal);
