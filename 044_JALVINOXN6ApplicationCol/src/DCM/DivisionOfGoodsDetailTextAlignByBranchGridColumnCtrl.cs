@@ -259,8 +259,8 @@ namespace JALVINO.XN6.Application.Col.DCM
         protected string GetSPSqlString()
         {
             // Parameters are bound by name, so the list from GetParams must supply every name used
-            // here, including @d_branch_no, @isCommit and @isCondition which it adds only when the
-            // condition is given.
+            // here, including @d_branch_no, @isCommit and @isCondition which get default values when
+            // the condition is not given.
             string strSql = @" Exec pr_create_divisionofgoods @d_branch_no,@branch_no,@beginDate,@endDate,@isValid,@item_no,@item_clsno,@isCommit,@isBT,@isCondition  ";
             return strSql;
         }
@@ -309,6 +309,8 @@ namespace JALVINO.XN6.Application.Col.DCM
 
             if (conditions.ContainsKey("d_branch_no") && !string.IsNullOrEmpty(conditions["d_branch_no"].ToObject<string>().Trim()))
                 paraList.Add(new SqlParameter("@d_branch_no", conditions["d_branch_no"].ToObject<string>().Trim()));
+            else
+                paraList.Add(new SqlParameter("@d_branch_no", ""));
 
             if (conditions.ContainsKey("item_no") && !string.IsNullOrEmpty(conditions["item_no"].ToObject<string>().Trim()))
                 paraList.Add(new SqlParameter("@item_no", conditions["item_no"].ToObject<string>().Trim()));
@@ -342,6 +344,8 @@ namespace JALVINO.XN6.Application.Col.DCM
             {
                 paraList.Add(new SqlParameter("@isCommit", conditions["isCommit"].ToObject<string>().Trim()));
             }
+            else
+                paraList.Add(new SqlParameter("@isCommit", "0"));
 
             // This call always asks for the delivery variant.
             paraList.Add(new SqlParameter("@isBT", "1"));
@@ -350,6 +354,8 @@ namespace JALVINO.XN6.Application.Col.DCM
             {
                 paraList.Add(new SqlParameter("@isCondition", conditions["isCondition"].ToObject<bool>() ? "1" : "0"));
             }
+            else
+                paraList.Add(new SqlParameter("@isCondition", "0"));
 
             return paraList;
         }
