@@ -415,9 +415,9 @@ namespace JALVINO.XN6.Application.Col.DCM
             // Strict comparison: any value other than "1", including null, leaves the column out.
             if (on_the_way_qty == "1") cols.Add(on_the_way_col);
             var priceRights = operGrant.GetPriceRights(operId);
-            // The three right checks are independent ifs, not else-if. An operator holding both
-            // ContainAmt and ContainAmtNoTax gets pr_col, tax_amt_col and sub_amt_col added twice,
-            // and ContainAmt plus ContainSaleAmt adds the sale columns twice.
+            // The three right checks are independent ifs, not else-if. The ContainAmtNoTax and
+            // ContainSaleAmt checks are skipped when ContainAmt has already added their columns,
+            // so no column is added twice.
             if (priceRights.Contains(PriceGrantType.ContainAmt))
             {
                 cols.Add(pr_col);
@@ -426,13 +426,13 @@ namespace JALVINO.XN6.Application.Col.DCM
                 cols.Add(sale_price_col);
                 cols.Add(sale_total_col);
             }
-            if (priceRights.Contains(PriceGrantType.ContainAmtNoTax))
+            if (!priceRights.Contains(PriceGrantType.ContainAmt) && priceRights.Contains(PriceGrantType.ContainAmtNoTax))
             {
                 cols.Add(pr_col);
                 cols.Add(tax_amt_col);
                 cols.Add(sub_amt_col);
             }
-            if (priceRights.Contains(PriceGrantType.ContainSaleAmt))
+            if (!priceRights.Contains(PriceGrantType.ContainAmt) && priceRights.Contains(PriceGrantType.ContainSaleAmt))
             {
                 cols.Add(sale_price_col);
                 cols.Add(sale_total_col);
