@@ -5,14 +5,14 @@ using System.Collections.Generic;
 namespace JALVINO.XN6.Application.Col.DCM
 {
     /// <summary>
-    /// Column control for "ZIGrid". Unlike the other controls here it does not call the base
-    /// DealColumnsWithOperRights, and it adds the price column for every operator, with no
-    /// price-right check.
+    /// Column control for "ZIGrid". Like the other controls here it calls the base
+    /// DealColumnsWithOperRights first; it adds the price column with no price-right check.
     /// </summary>
     public class ZIGridColumnCtrl : BaseGridColumnCtrl
     {
         public override void DealColumnsWithOperRights(string operId, List<t_sys_grid_column_setting> cols)
         {
+            base.DealColumnsWithOperRights(operId, cols);
             var sysSettingSrv = new Domain.Admin.Implement.SysSettingService();
             var item_multi_unit = sysSettingSrv.GetSystemValByVarId("item_multi_unit", "0", false);
             // Default price column has no editor, so it is shown but not edited inline even though
