@@ -23,7 +23,7 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
 ,sum="0"}
 ,new PrintGridColumnDTO{temp_no=-1,field="approved",title="审核状态",hidden=false,width=120,orderIndex=1,align="center",halign="center",formatter="approved"
 ,sum="0"}
-,new PrintGridColumnDTO{temp_no=-1,field="branch_no",title="区域编码",hidden=false,width=150,orderIndex=2,align="center",halign="center",formatter="amount"
+,new PrintGridColumnDTO{temp_no=-1,field="branch_no",title="区域编码",hidden=false,width=150,orderIndex=2,align="center",halign="center",formatter=""
 ,sum="0"}
 ,new PrintGridColumnDTO{temp_no=-1,field="branch_name",title="区域名称",hidden=false,width=200,orderIndex=3,align="center",halign="center",formatter=""
 ,sum="0"}
