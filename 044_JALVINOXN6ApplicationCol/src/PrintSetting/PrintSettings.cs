@@ -96,8 +96,8 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
         public List<PrintGridColumnDTO> Get()
         {
             
-            // The orderIndex values in this list do not run in list sequence. Check whichever one
-            // the printing side sorts by before inserting a column.
+            // The orderIndex values in this list run in list sequence. Keep them in step with the
+            // list when inserting a column.
             var lstGrids = new List<PrintGridColumnDTO>()
             {new PrintGridColumnDTO{temp_no = -1, field = "card_id", title = "会员ID", hidden = false, width = 100, orderIndex = 0, align = "left", halign = "center", formatter = "", sum = "0" }
             ,new PrintGridColumnDTO{temp_no = -1, field = "vip_name", title = "会员名称", hidden = false, width = 120, orderIndex = 1, align = "left", halign = "center", formatter = "", sum = "0" }
@@ -106,16 +106,16 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
             ,new PrintGridColumnDTO{temp_no = -1, field = "orderno", title = "销售单号", hidden = false, width = 150, orderIndex = 4, align = "left", halign = "center", formatter = "", sum = "0" }
             ,new PrintGridColumnDTO{temp_no = -1, field = "order_date", title = "销售日期", hidden = false, width = 140, orderIndex = 5, align = "left", halign = "center", formatter = "date", sum = "0" }
             ,new PrintGridColumnDTO{temp_no = -1, field = "branch_no", title = "销售门店编号", hidden = false, width = 100, orderIndex = 6, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "branch_name", title = "销售门店", hidden = false, width = 100, orderIndex = 0, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "sale_sale_man", title = "销售营业员编码", hidden = false, width = 100, orderIndex = 2, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "sale_sale_man_name", title = "销售营业员", hidden = false, width = 120, orderIndex = 3, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "item_no", title = "货号", hidden = false, width = 150, orderIndex = 2, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "item_name", title = "品名", hidden = false, width = 180, orderIndex = 3, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "score", title = "星级评价", hidden = false, width = 120, orderIndex = 2, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "adultscontent", title = "评价内容", hidden = false, width = 150, orderIndex = 3, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "oper_date", title = "评价日期", hidden = false, width = 140, orderIndex = 4, align = "left", halign = "center", formatter = "date", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "oper_man", title = "评价人", hidden = false, width = 100, orderIndex = 5, align = "left", halign = "center", formatter = "", sum = "0" }
-            ,new PrintGridColumnDTO{temp_no = -1, field = "opertel", title = "手机", hidden = false, width = 120, orderIndex = 6, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "branch_name", title = "销售门店", hidden = false, width = 100, orderIndex = 7, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "sale_sale_man", title = "销售营业员编码", hidden = false, width = 100, orderIndex = 8, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "sale_sale_man_name", title = "销售营业员", hidden = false, width = 120, orderIndex = 9, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "item_no", title = "货号", hidden = false, width = 150, orderIndex = 10, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "item_name", title = "品名", hidden = false, width = 180, orderIndex = 11, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "score", title = "星级评价", hidden = false, width = 120, orderIndex = 12, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "adultscontent", title = "评价内容", hidden = false, width = 150, orderIndex = 13, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "oper_date", title = "评价日期", hidden = false, width = 140, orderIndex = 14, align = "left", halign = "center", formatter = "date", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "oper_man", title = "评价人", hidden = false, width = 100, orderIndex = 15, align = "left", halign = "center", formatter = "", sum = "0" }
+            ,new PrintGridColumnDTO{temp_no = -1, field = "opertel", title = "手机", hidden = false, width = 120, orderIndex = 16, align = "left", halign = "center", formatter = "", sum = "0" }
             };
             // The same field name can appear in several reports with a different heading, for
             // example oper_date as a rating date here and a card issue date elsewhere. Change a
