@@ -56,7 +56,7 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
                     orderIndex = 2,
                     align = "left",
                     halign = "center",
-                    formatter = "amount",
+                    formatter = "",
                     sum = "0"}, 
 				new PrintGridColumnDTO (){
                     temp_no = new decimal(-1),
