@@ -24,10 +24,10 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
                new PrintGridColumnDTO(){ temp_no = -1, field = "item_name_new", title = "现换商品名称", hidden = false, width = 140, orderIndex = 5, align = "left", halign = "center", formatter ="", sum = "0" },
                new PrintGridColumnDTO(){ temp_no = -1, field = "unit_price_new", title = "现换商品单价", hidden = false, width = 80, orderIndex = 5, align = "left", halign = "center", formatter ="", sum = "0" },
                new PrintGridColumnDTO(){ temp_no = -1, field = "item_no_old", title = "原订商品货号", hidden = false, width = 100, orderIndex = 5, align = "left", halign = "center", formatter ="", sum = "0" },
-               new PrintGridColumnDTO(){ temp_no = -1, field = "item_name_old", title = "原订商品名称", hidden = false, width = 140, orderIndex = 6, align = "right", halign = "center", formatter ="qty", sum = "0" },
+               new PrintGridColumnDTO(){ temp_no = -1, field = "item_name_old", title = "原订商品名称", hidden = false, width = 140, orderIndex = 6, align = "right", halign = "center", formatter ="", sum = "0" },
                new PrintGridColumnDTO(){ temp_no = -1, field = "unit_price_old", title = "原订商品单价", hidden = false, width = 80, orderIndex = 7, align = "right", halign = "center", formatter ="amount", sum = "0" },
-               new PrintGridColumnDTO(){ temp_no = -1, field = "sale_id", title = "营业员", hidden = false, width = 75, orderIndex = 8, align = "right", halign = "center", formatter ="amount", sum = "0" },
-               new PrintGridColumnDTO(){ temp_no = -1, field = "oper_id", title = "操作员", hidden = false, width = 75, orderIndex = 9, align = "right", halign = "center", formatter ="amount", sum = "0" },
+               new PrintGridColumnDTO(){ temp_no = -1, field = "sale_id", title = "营业员", hidden = false, width = 75, orderIndex = 8, align = "right", halign = "center", formatter ="", sum = "0" },
+               new PrintGridColumnDTO(){ temp_no = -1, field = "oper_id", title = "操作员", hidden = false, width = 75, orderIndex = 9, align = "right", halign = "center", formatter ="", sum = "0" },
                new PrintGridColumnDTO(){ temp_no = -1, field = "branch_no", title = "门店", hidden = false, width = 100, orderIndex = 10, align = "right", halign = "center", formatter ="", sum = "0" },
                new PrintGridColumnDTO(){ temp_no = -1, field = "oper_date", title = "换奶时间", hidden = false, width = 140, orderIndex = 10, align = "right", halign = "center", formatter ="", sum = "0" }
             };
