@@ -76,7 +76,7 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
              orderIndex=4,
             align = "left",
             halign = "center",
-             formatter = "date",
+             formatter = "",
             sum="0"
                },
                 new PrintGridColumnDTO(){
