@@ -22,7 +22,7 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
                 new PrintGridColumnDTO { temp_no = -1M, field = "server_id", title = "项目类型", hidden = false, width = new int?(120), orderIndex = new int?(2), align = "left", halign = "center", formatter = "", sum = "0" },
                 new PrintGridColumnDTO { temp_no = -1M, field = "server_name", title = "服务项目", hidden = false, width = new int?(120), orderIndex = new int?(3), align = "left", halign = "center", formatter = "", sum = "0" },
                 new PrintGridColumnDTO { temp_no = -1M, field = "tot_num", title = "消费次数", hidden = false, width = new int?(80), orderIndex = new int?(4), align = "right", halign = "center", formatter = "", sum = "0" },
-                new PrintGridColumnDTO { temp_no = -1M, field = "real_money", title = "消费次数", hidden = false, width = new int?(120), orderIndex = new int?(5), align = "right", halign = "center", formatter = "amount", sum = "0" }
+                new PrintGridColumnDTO { temp_no = -1M, field = "real_money", title = "消费金额", hidden = false, width = new int?(120), orderIndex = new int?(5), align = "right", halign = "center", formatter = "amount", sum = "0" }
              };
             // Returned in construction order.
             return list2;
