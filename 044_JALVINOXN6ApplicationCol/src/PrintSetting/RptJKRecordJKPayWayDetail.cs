@@ -27,7 +27,7 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
                 new PrintGridColumnDTO { temp_no = -1M, field = "sell_date", title = "销售日期", hidden = false, width = new int?(100), orderIndex = new int?(5), align = "center", halign = "center", formatter = "date", sum = "0" },
                 new PrintGridColumnDTO { temp_no = -1M, field = "payin_date", title = "缴款日期", hidden = false, width = new int?(100), orderIndex = new int?(6), align = "center", halign = "center", formatter = "date", sum = "0" },
                 new PrintGridColumnDTO { temp_no = -1M, field = "payin_amount", title = "缴款金额", hidden = false, width = new int?(90), orderIndex = new int?(7), align = "right", halign = "center", formatter = "amount", sum = "0" },
-                new PrintGridColumnDTO { temp_no = -1M, field = "pay_name", title = "缴款方式", hidden = false, width = new int?(90), orderIndex = new int?(8), align = "right", halign = "center", formatter = "amount", sum = "0" },
+                new PrintGridColumnDTO { temp_no = -1M, field = "pay_name", title = "缴款方式", hidden = false, width = new int?(90), orderIndex = new int?(8), align = "right", halign = "center", formatter = "", sum = "0" },
                 new PrintGridColumnDTO { temp_no = -1M, field = "memo", title = "缴款备注", hidden = false, width = new int?(200), orderIndex = new int?(9), align = "left", halign = "center", formatter = "", sum = "0" }
              };
             // Returned in construction order, which matches orderIndex.
