@@ -65,10 +65,10 @@ new PrintGridColumnDTO { temp_no=-1,field = "oper_id",title = "收银员编号",
 new PrintGridColumnDTO { temp_no=-1,field = "oper_name",title = "收银员名称",hidden = false,width=80,orderIndex=14,    
                 align="left",halign="center",formatter="",sum="0"}
 ,
-new PrintGridColumnDTO { temp_no=-1,field = "branch_clsno",title = "营业员编号",hidden = false,width=80,orderIndex=16,    
+new PrintGridColumnDTO { temp_no=-1,field = "branch_clsno",title = "区域编码",hidden = false,width=80,orderIndex=16,    
                 align="left",halign="center",formatter="",sum="0"}
 ,
-new PrintGridColumnDTO { temp_no=-1,field = "branch_clsname",title = "营业员名称",hidden = false,width=80,orderIndex=17,    
+new PrintGridColumnDTO { temp_no=-1,field = "branch_clsname",title = "区域名称",hidden = false,width=80,orderIndex=17,    
                 align="left",halign="center",formatter="",sum="0"}
 ,
 new PrintGridColumnDTO { temp_no=-1,field = "memo",title = "备注",hidden = false,width=80,orderIndex=18,    
