@@ -51,7 +51,6 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
                 new PrintGridColumnDTO(){temp_no = -1,@field="sale_spay_szf", title="星联Pay_支付宝", width = 90 ,align="right", halign ="center", formatter ="amount", hidden = false, orderIndex=24 ,sum="0"},
                 new PrintGridColumnDTO(){temp_no = -1,@field="sale_spay_sup", title="星联Pay_云闪付", width = 90 ,align="right", halign ="center", formatter ="amount", hidden = false, orderIndex=25 ,sum="0"},
 				new PrintGridColumnDTO(){temp_no = -1,@field="trade_cash_RMB", title="收支现金", width = 90 ,align="right", halign ="center", formatter ="amount", hidden = false, orderIndex=26 ,sum="0"},
-				new PrintGridColumnDTO(){temp_no = -1,@field="trade_cash_RMB", title="收支现金", width = 90 ,align="right", halign ="center", formatter ="amount", hidden = false, orderIndex=26 ,sum="0"},
 				new PrintGridColumnDTO(){temp_no = -1,@field="sale_cash_djf", title="订金付款", width = 90 ,align="right", halign ="center", formatter ="amount", hidden = false, orderIndex=27 ,sum="0"},
 				new PrintGridColumnDTO(){temp_no = -1,@field="sum_pay_RMB", title="合计", width = 90 ,align="right", halign ="center", formatter ="amount", hidden = false, orderIndex=28 ,sum="0"},
 				new PrintGridColumnDTO(){temp_no = -1,@field="sum_pay_RMB_CONVERT", title="合计[折合人民币]", width = 90 ,align="right", halign ="center", formatter ="amount", hidden = false, orderIndex=29 ,sum="0"},
