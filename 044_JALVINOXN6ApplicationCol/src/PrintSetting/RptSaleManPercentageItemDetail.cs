@@ -40,7 +40,7 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
 	      new PrintGridColumnDTO(){temp_no=-1,field="item_clsno",title="类别编码",width=80,hidden=false,orderIndex=7,formatter="",align="left",halign="center",sum="0"},
 	      new PrintGridColumnDTO(){temp_no=-1,field="item_clsname",title="类别名称",width=80,hidden=false,orderIndex=8,formatter="",align="left",halign="center",sum="0"},
 	      new PrintGridColumnDTO(){temp_no=-1,field="item_brand",title="品牌编码",width=80,hidden=false,orderIndex=9,formatter="",align="left",halign="center",sum="0"},
-	      new PrintGridColumnDTO(){temp_no=-1,field="sitem_brandname",title="品牌名称",width=80,hidden=false,orderIndex=10,formatter="",align="left",halign="center",sum="0"},
+	      new PrintGridColumnDTO(){temp_no=-1,field="item_brandname",title="品牌名称",width=80,hidden=false,orderIndex=10,formatter="",align="left",halign="center",sum="0"},
 	      new PrintGridColumnDTO(){temp_no=-1,field="sale_qty",title="销售数量",width=90,hidden=false,orderIndex=11,formatter="qty",align="right",halign="center",sum="0"},
 	      new PrintGridColumnDTO(){temp_no=-1,field="send_qty",title="赠送数量",width=90,hidden=false,orderIndex=12,formatter="qty",align="right",halign="center",sum="0"},
 	      new PrintGridColumnDTO(){temp_no=-1,field="return_qty",title="退货数量",width=90,hidden=false,orderIndex=13,formatter="qty",align="right",halign="center",sum="0"},
