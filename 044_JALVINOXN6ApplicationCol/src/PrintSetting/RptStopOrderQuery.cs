@@ -16,8 +16,8 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
             // The orderIndex values run 0 to 15 with no gaps. The sheet_no column uses the
             // "sheetNo" formatter and is the widest at 140. sheet_amt is the only right aligned,
             // amount formatted column. valid_date, oper_date and work_date use the "date"
-            // formatter. The memo entry also carries "date", so changing it changes how the memo
-            // text is rendered. Every entry has sum "0" and is visible.
+            // formatter. The memo entry has no formatter, so its text prints as stored.
+            // Every entry has sum "0" and is visible.
             List<PrintGridColumnDTO> result = new List<PrintGridColumnDTO>() {
                 new PrintGridColumnDTO { temp_no = -1, field = "sheet_no", title = "订单号", hidden = false, width = 140, orderIndex = 0, align = "left", halign = "center", formatter = "sheetNo" ,sum="0"}
 
@@ -49,7 +49,7 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
 
             , new PrintGridColumnDTO { temp_no = -1, field = "work_date", title = "审核日期", hidden = false, width = 80, orderIndex = 14, align = "left", halign = "center", formatter = "date" ,sum="0"}
 
-            , new PrintGridColumnDTO { temp_no = -1, field = "memo", title = "备注", hidden = false, width = 80, orderIndex = 15, align = "left", halign = "center", formatter = "date"  ,sum="0"}
+            , new PrintGridColumnDTO { temp_no = -1, field = "memo", title = "备注", hidden = false, width = 80, orderIndex = 15, align = "left", halign = "center", formatter = ""  ,sum="0"}
 
 
             };
