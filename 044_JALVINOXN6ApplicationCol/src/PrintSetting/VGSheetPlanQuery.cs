@@ -25,7 +25,7 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
        		new PrintGridColumnDTO(){temp_no=-1,field="end_date",title="有效结束日期",hidden=false,width=90,orderIndex=3,align="center",halign="center",formatter="date",sum="0"},
        		new PrintGridColumnDTO(){temp_no=-1,field="pay_area",title="单笔储值消费区间",hidden=false,width=140,orderIndex=4,align="center",halign="center",formatter="",sum="0"},
        		new PrintGridColumnDTO(){temp_no=-1,field="pay_nums",title="方案累积消费次数",hidden=false,width=120,orderIndex=5,align="right",halign="center",formatter="",sum="0"},
-       		new PrintGridColumnDTO(){temp_no=-1,field="card_id",title="会员ID",hidden=false,width=90,orderIndex=6,align="left",halign="center",formatter="date",sum="0"},
+       		new PrintGridColumnDTO(){temp_no=-1,field="card_id",title="会员ID",hidden=false,width=90,orderIndex=6,align="left",halign="center",formatter="",sum="0"},
        		new PrintGridColumnDTO(){temp_no=-1,field="card_no",title="会员卡号",hidden=false,width=90,orderIndex=7,align="left",halign="center",formatter="",sum="0"},
        		new PrintGridColumnDTO(){temp_no=-1,field="vip_name",title="姓名",hidden=false,width=100,orderIndex=8,align="left",halign="center",formatter="",sum="0"},
        		new PrintGridColumnDTO(){temp_no=-1,field="consume_count",title="当前累积消费次数",hidden=false,width=120,orderIndex=9,align="right",halign="center",formatter="",sum="0"},
