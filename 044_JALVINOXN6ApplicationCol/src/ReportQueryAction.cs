@@ -95,7 +95,7 @@ namespace JALVINO.XN6.Application.Col
                 string sort = conditions["sort"] != null ? conditions["sort"].ToObject<string>() : null;
                 // Only an exact "desc" sorts descending; any other order value, or none, sorts
                 // ascending.
-                string order = conditions["order"] != null ? conditions["order"].ToObject<string>() : null;
+                string order = conditions.ContainsKey("order") && conditions["order"] != null ? conditions["order"].ToObject<string>() : null;
                 bool asc = true;
 
                 // 设置排序
