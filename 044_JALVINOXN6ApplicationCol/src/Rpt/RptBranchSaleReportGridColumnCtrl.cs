@@ -107,11 +107,12 @@ namespace JALVINO.XN6.Application.Col.Rpt
             {
                 cols.Add(colpsAmt);
             }
-            // Without the cost right the profit-rate column is never added, not even on this path.
+            // The cost right brings cost, profit, profit rate and net margin.
             if (rights.Contains(PriceGrantType.能看成本))
             {
                 cols.Add(colAvgCostAmt);
                 cols.Add(colAvgProfitAmt);
+                cols.Add(colProfitAmt);
                 cols.Add(colnetmarginAmt);
             }
             else
