@@ -47,10 +47,11 @@ namespace JALVINO.XN6.Application.Col.Rtm
                 cols.Add(sale);
                 cols.Add(notaxsale);
             }
-            // This is checked on its own and is not tied to the branch above. It adds cost, profit
-            // rate and cost without tax. avg_profit_amt is added only in the BCost branch.
+            // This is checked on its own and is not tied to the branch above. It adds profit, cost,
+            // profit rate and cost without tax.
             if (lstPrice.Contains(PriceGrantType.BcostBprice))
             {
+                cols.Add(profit);
                 cols.Add(cost);
                 cols.Add(profitrate);
                 cols.Add(notaxcost);
