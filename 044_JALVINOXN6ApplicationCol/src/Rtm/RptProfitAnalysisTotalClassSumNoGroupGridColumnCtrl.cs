@@ -197,8 +197,8 @@ namespace JALVINO.XN6.Application.Col.Rtm
                 }
             }
             // This check is separate from the chain above. An operator with both ALL and LIRUN
-            // gets cost and profit added twice, as the same two objects.
-            if (priceRightsList.Contains(PriceGrantType.LIRUN))
+            // already has cost and profit from the ALL set, so they are not added again.
+            if (priceRightsList.Contains(PriceGrantType.LIRUN) && !priceRightsList.Contains(PriceGrantType.ALL))
             {
                 cols.Add(costAmt);
                 cols.Add(profitAmt);
