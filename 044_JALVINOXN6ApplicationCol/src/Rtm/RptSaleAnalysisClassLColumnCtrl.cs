@@ -192,11 +192,13 @@ namespace JALVINO.XN6.Application.Col.Rtm
                     colRate.sortable = "1";
                     break;
             }
-            if (isHasProfit)
+            //金额权限不足
+            OperGrantService service = new OperGrantService();
+            List<PriceGrantType> priceGrant = service.GetPriceRights(operId);
+            if (isHasProfit && (priceGrant.Contains(PriceGrantType.AllOpen) || priceGrant.Contains(PriceGrantType.AmtRightOpen)))
             {
                 // Profit is added only for the mid and small class grids, never for the big class
-                // grid. It is added before the amount rights check, so profit shows even when the
-                // operator has no price rights.
+                // grid. It is added only when the operator has amount rights.
                 switch (flag)
                 {
                     case GridFlag.RptSaleAnalysisMidClass:
@@ -207,9 +209,6 @@ namespace JALVINO.XN6.Application.Col.Rtm
                         break;
                 }
             }
-            //金额权限不足
-            OperGrantService service = new OperGrantService();
-            List<PriceGrantType> priceGrant = service.GetPriceRights(operId);
             // AllOpen takes priority over AmtRightOpen so the columns are not added twice. Unlike
             // the other class grids, there is no amt_rate column here.
             if (priceGrant.Contains(PriceGrantType.AllOpen)) //全显示
