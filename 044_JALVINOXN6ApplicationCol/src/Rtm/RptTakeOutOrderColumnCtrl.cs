@@ -159,7 +159,7 @@ namespace JALVINO.XN6.Application.Col.Rtm
             }
 
             //成本权限
-            if (flags.Contains(PriceGrantType.Amt) == true)
+            if (flags.Contains(PriceGrantType.Cost) == true)
             {
                 cols.Add(col_in_price);
                 cols.Add(col_in_price_1);
