@@ -36,15 +36,14 @@ namespace JALVINO.XN6.Application.Col.Wsm
             t_sys_grid_column_setting item_valid_outp_no_col = new t_sys_grid_column_setting() { flag = "MMGrid", field = "cost_price", title = "成本价", width = 86, align = "right", halign = "center", formatter = "amount", editor = "edNumberFormatSpan", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 33, operId = "" };
             t_sys_grid_column_setting valid_amt_col = new t_sys_grid_column_setting() { flag = "MMGrid", field = "cost_amt", title = "成本金额", width = 86, align = "right", halign = "center", formatter = "amount", editor = "edNumberFormatSpan", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 34, operId = "" };
 
-            // The cost amount column is added for every operator, before and regardless of any
-            // price right.
-            cols.Add(valid_amt_col);
+            // The cost amount column is added only under SpecRights or OnlyCost.
             //声明可显示的权限种类
             List<PriceGrantType> priceRights = operservice.GetPriceRights(operId);
             // SpecRights adds every price column once and returns early, which keeps the later
             // checks from adding duplicates.
             if (priceRights.Contains(PriceGrantType.SpecRights))
             {
+                cols.Add(valid_amt_col);
                 cols.Add(item_orgi_price_col);
                 cols.Add(item_orgi_amt_col);
                 cols.Add(item_valid_price_col);
@@ -81,6 +80,7 @@ namespace JALVINO.XN6.Application.Col.Wsm
             {
                 // Cost price is shown under SpecRights or OnlyCost.
                 cols.Add(cost_price_col);
+                cols.Add(valid_amt_col);
             }
         }
     }
