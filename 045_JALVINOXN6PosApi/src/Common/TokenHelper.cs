@@ -79,6 +79,10 @@ namespace JALVINO.XN6.PosApi.Common
             {
                 msg = "Token has invalid signature";
             }
+            catch (Exception)
+            {
+                msg = "Token is invalid";
+            }
             return flag;
         }
 
