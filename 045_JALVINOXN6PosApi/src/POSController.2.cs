@@ -209,10 +209,19 @@ namespace JALVINO.XN6.PosApi
                 var order = new { BillNo = online_billno, StoreCode = isoffline_branchNo, BusinessType = businessType, FuncName = funcName, CancelReason = reason };
 
                 var o = CreatePostHttpResponse(url, JsonConvert.SerializeObject(order));
+                if (o == null)
+                {
+                    result.success = false;
+                    return result;
+                }
 
-                Stream stream = o.GetResponseStream();
-                StreamReader sr = new StreamReader(stream, Encoding.UTF8);
-                string retResult = sr.ReadToEnd();
+                string retResult;
+                using (o)
+                using (Stream stream = o.GetResponseStream())
+                using (StreamReader sr = new StreamReader(stream, Encoding.UTF8))
+                {
+                    retResult = sr.ReadToEnd();
+                }
 
                 ReturnMsg retResultObj = JsonConvert.DeserializeObject<ReturnMsg>(retResult);
                 if (retResultObj != null)
@@ -282,10 +291,19 @@ namespace JALVINO.XN6.PosApi
                 var order = new { BillNo = online_billno, StoreCode = isoffline_branchNo, BusinessType = businessType, FuncName = funcName, CancelReason = reason };
 
                 var o = CreatePostHttpResponse(url, JsonConvert.SerializeObject(order));
+                if (o == null)
+                {
+                    result.success = false;
+                    return result;
+                }
 
-                Stream stream = o.GetResponseStream();
-                StreamReader sr = new StreamReader(stream, Encoding.UTF8);
-                string retResult = sr.ReadToEnd();
+                string retResult;
+                using (o)
+                using (Stream stream = o.GetResponseStream())
+                using (StreamReader sr = new StreamReader(stream, Encoding.UTF8))
+                {
+                    retResult = sr.ReadToEnd();
+                }
 
                 retResultObj = JsonConvert.DeserializeObject<RetReturnMsg>(retResult);
                 if (retResultObj != null)
