@@ -7,6 +7,7 @@ using System.Web.Http;
 using System.Web;
 using System.Data;
 using System.Globalization;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using JalviNo.eShop.FrameWorkLib.Components;
 using JalviNo.eShop.FrameWorkLib.Logging;
@@ -232,6 +233,7 @@ namespace JALVINO.XN6.PosApi
                 	
                     byte[] bytes = Convert.FromBase64String(str);
                     var  formatter  = new BinaryFormatter(); 
+                    formatter.Binder = new DataTypeBinder();
                     using (Stream stream= new MemoryStream(bytes))    
                     {
                        object obj = formatter.Deserialize(stream);
@@ -243,6 +245,32 @@ namespace JALVINO.XN6.PosApi
             catch (Exception)
             {
                 return default(T);
+            }
+        }
+
+        /// <summary>
+        /// 仅允许DataTable/DataSet及其数据值所需的类型
+        /// </summary>
+        private sealed class DataTypeBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                Type t = type;
+                while (t != null && t.IsArray)
+                {
+                    t = t.GetElementType();
+                }
+                if (t != null && (t.Assembly == typeof(DataSet).Assembly || t.IsPrimitive || t.IsEnum
+                    || t == typeof(object) || t == typeof(string) || t == typeof(DateTime) || t == typeof(decimal)
+                    || t == typeof(Guid) || t == typeof(TimeSpan) || t == typeof(Version) || t == typeof(DateTimeOffset) || t == typeof(DBNull)
+                    || t == typeof(System.Collections.ArrayList) || t == typeof(System.Collections.Hashtable)
+                    || t == typeof(System.Collections.BitArray)
+                    || (t.Assembly == typeof(object).Assembly && t.FullName == "System.UnitySerializationHolder")))
+                {
+                    return type;
+                }
+                throw new SerializationException("Type not allowed: " + typeName);
             }
         }
     }
