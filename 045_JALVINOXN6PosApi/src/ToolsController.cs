@@ -367,7 +367,7 @@ namespace JALVINO.XN6.PosApi
                 {
                     foreach (var item in DOine.Value)
                     {
-                        string strfiletitle = item.Key;
+                        string strfiletitle = Path.GetFileName(item.Key);
                         WriteDataTableIntoFile(item.Value, importToolPath + "\\" + strfiletitle + ".txt");
                     }
                 }
