@@ -49,6 +49,7 @@ namespace JALVINO.XN6.PosApi
                 }
                 //解压
                 PressionZip(dirSql, "sql.zip");
+                UpdateElectronicScaleSqlVersion(sqlversion);
                 return true;
             }
             return false;
@@ -180,7 +181,6 @@ namespace JALVINO.XN6.PosApi
                     appVer = AppVer;
                     signmd5 = ZipMd5;
                     autoUpdate = AutoUpdate;
-                    UpdateElectronicScaleSqlVersion(AppVer);
                     return true;
                 }
                 else
@@ -400,7 +400,7 @@ namespace JALVINO.XN6.PosApi
             }
             QuerySql();
             string[] files = System.IO.Directory.GetFiles(downPath);
-            string[] lstr = Directory.GetFiles(tempName);
+            string[] lstr = Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExtractTemp"));
             if (lstr != null && lstr.Length > 0)
             {
                 foreach (string f in lstr)
