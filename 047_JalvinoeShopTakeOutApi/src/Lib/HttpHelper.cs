@@ -149,7 +149,7 @@ namespace Jalvino.eShop.TakeOutApi.Lib
                 writer = request.GetRequestStreamAsync().GetAwaiter().GetResult();
                 writer.Write(param, 0, param.Length);
                 writer.Close();
-                request.Timeout = timeOut * 1000;
+                request.Timeout = timeOut;
                 request.Headers.Set("Pragma", "no-cache");
                 response = (HttpWebResponse)request.GetResponse();
                 stream = response.GetResponseStream();
@@ -280,12 +280,13 @@ namespace Jalvino.eShop.TakeOutApi.Lib
             request.ContentType = "application/json";
             request.Timeout = timeOut*1000;
             request.Headers.Set("Pragma", "no-cache");
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            Stream stream = response.GetResponseStream();
-            StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-
-            string strResult = reader.ReadToEnd();
-            return strResult;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+            {
+                string strResult = reader.ReadToEnd();
+                return strResult;
+            }
 
         }
 
