@@ -39,10 +39,11 @@ namespace EVMETOR.SR9.Setup
             get
             {
                 // Registry.GetValue returns the default "0" when the value is missing, and null
-                // when the key is missing. Only the text "1" counts as installed.
+                // when the key is missing. A missing key falls back to the IIS version key; otherwise
+                // only the text "1" counts as installed.
                 var iisState =Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Setup\Oc Manager\Subcomponents", "iis_inetmgr", "0");
                 if (iisState == null) {
-                    return false;
+                    return Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Services\W3SVC\Parameters", "MajorVersion", null) != null;
                 }
                 if (iisState.ToString().Equals("1"))
                 {
@@ -144,12 +145,12 @@ namespace EVMETOR.SR9.Setup
             try
             {
                 int webid;
-                // The service is stopped before the lookup. Only the success path restarts it, so
-                // the "not found" and error results leave w3svc stopped.
+                // The service is stopped before the lookup, and every result path restarts it.
                 StopIIS();//删除站点前先停止服务
                 bool isWebIsExist = IsWebsiteExist(WebSiteName);
                 if (isWebIsExist == false)
                 {
+                    StartIIS();
                     return "error:该站点不存在.";
                 }
                 else
@@ -179,12 +180,14 @@ namespace EVMETOR.SR9.Setup
                     }
                     catch (Exception)
                     {
+                        StartIIS();
                         return "error:该站点不存在.";
                     }
                 }
             }
             catch (Exception ex)
             {
+                StartIIS();
                 return "error:删除站点失败." + ex.Message;
             }
         }
@@ -376,7 +379,7 @@ namespace EVMETOR.SR9.Setup
                 //设置虚拟目录AspNet版本
                 string objPath = Environment.GetEnvironmentVariable("windir") + @"\Microsoft.NET\Framework\v2.0.50727\aspnet_regiis.exe";
                 System.Diagnostics.ProcessStartInfo objStartupInfo = new System.Diagnostics.ProcessStartInfo(objPath);
-                string ri = "W3SVC/1/ROOT";
+                string ri = VDir.Path.Substring(VDir.Path.IndexOf("/W3SVC", StringComparison.OrdinalIgnoreCase) + 1);
                 // aspnet_regiis "-s" registers script maps at the given metabase path and its
                 // children.
                 objStartupInfo.Arguments = " -s " + ri;
