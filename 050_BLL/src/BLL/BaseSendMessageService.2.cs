@@ -796,9 +796,9 @@ namespace BLL
                                     // The note text is stored as content with status "2", which
                                     // marks the message as recorded and not sent.
                                     bllDataOfSqlServer.Updatemess_t_vip_message(msflowid, "开只发送消费短信，本条不发送", "2", "2", "");
-                                    // return leaves the whole method, so rows after this one are
-                                    // not handled in this call.
-                                    return;
+                                    // continue skips the send for this row only, and the rows
+                                    // after it are still handled in this call.
+                                    continue;
                                 }
                             }
 
