@@ -65,9 +65,11 @@ namespace BLL
                             }
                             //VIP信息
                             List<SendVipMessing> gmList = new List<SendVipMessing>();
+                            string giftTemplate = sendContent;
                             foreach (DataRow dr in dt.Rows)
                             {
                                 SendVipMessing model = new SendVipMessing();
+                                sendContent = giftTemplate;
                                 model.card_id = dr["card_id"].ToString();    //卡id
                                 model.mobile = dr["mobile"].ToString();
                                 model.gift_kind = dr["gift_kind"].ToString();   //是否为线下支付优惠券
@@ -119,6 +121,7 @@ namespace BLL
                                 {
                                     sendContent = sendContent.Replace("#gift_memo", dr["memo"].ToString());
                                 }
+                                model.content = sendContent;
 
                                 // Rows for the same card merge into one entry. The first row's
                                 // mobile and name are the ones kept.
@@ -137,10 +140,10 @@ namespace BLL
                             }
                             foreach (SendVipMessing item in gmList)
                             {
-                                item.content = sendContent;
-                                item.content = bllDataOfSqlServer.SetParamtes(sendContent, item.mobile, "", item.card_id, 0, "", "");
+                                item.content = item.content ?? sendContent;
+                                item.content = bllDataOfSqlServer.SetParamtes(item.content, item.mobile, "", item.card_id, 0, "", "");
                                 // The count is filled in per member, after SetParamtes, because
-                                // the template text is shared by every member in the list.
+                                // it is only known once all rows of the card are merged.
                                 item.content = item.content.Replace("#giftcert_num", item.giftCount.ToString());  //最后进行发送数量变量的替换
 
                                 string result = string.Empty; //执行结果提示
@@ -718,7 +721,7 @@ namespace BLL
                 string result = string.Empty; //执行结果提示
 
                 //线上线下全发
-                if (!Model.GlobalVar.OnlySendWx || Model.GlobalVar.SendType != "2" || !bllDataOfSqlServer.IsOpenID(cardId))
+                if (Model.GlobalVar.SendType != "1" && (!Model.GlobalVar.OnlySendWx || Model.GlobalVar.SendType != "2" || !bllDataOfSqlServer.IsOpenID(cardId)))
                 {
                     //在线下正常调用短信接口发送，线上把短信插入到t_rm_vipupgrade_record表中
                     if (sendMessage.SendMessageByJxt(messageContent, mobbile, out result))  //成功
