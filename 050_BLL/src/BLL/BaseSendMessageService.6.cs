@@ -76,11 +76,12 @@ namespace BLL
                                     bool flag8 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
                                     if (flag8)
                                     {
-                                        // acc_num must parse as a decimal on every path that
-                                        // records the bonus. A DBNull value becomes an empty
+                                        // acc_num must parse as a decimal on the other paths that
+                                        // record the bonus. A DBNull value becomes an empty
                                         // string, Convert.ToDecimal then throws, and the outer
-                                        // catch ends the batch.
-                                        this.bllDataOfSqlServer.InsertVipBonusPoints(text3, Convert.ToDecimal(text7), text4, dateTime, text5, "2", text6);
+                                        // catch ends the batch. Here an empty acc_num is
+                                        // recorded as zero.
+                                        this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "2", text6);
                                         this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                         // userEnd is added only to the logged text. The message
                                         // sent through SendMessageByJxt is text6 without it.
@@ -623,6 +624,7 @@ namespace BLL
                                                             if (flag16)
                                                             {
                                                                 this.bllDataOfSqlServer.Updatemess_t_vip_message(text4, text7, "1", "", "");
+                                                                this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_stored_package", text4, "计次套餐充值", "0");
                                                                 this.bllDataOfSqlServer.InsertLog((text7 + userEnd).ToString(), text, "计次套餐充值自动发送", jiciPackageSave.Rows[i]["vip_name"].ToString(), jiciPackageSave.Rows[i]["card_id"].ToString());
                                                             }
                                                             else
@@ -630,7 +632,6 @@ namespace BLL
                                                                 ErrorLog.WriteErrorLog("发送【计次套餐充值】短信给运营商时报错：" + text8);
                                                             }
                                                         }
-                                                        this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_stored_package", text4, "计次套餐充值", "0");
                                                     }
                                                 }
                                             }
