@@ -592,8 +592,8 @@ namespace BLL
         //会员买单营销赠送
         public void vip_MarkingGivemoney(string saveStartSendTiem,string saveEndSendTiem, string sendContent,int allsalehh,string userEnd)
         {
-            // The outer catch swallows any exception without logging. A failed parse ends the
-            // remaining rows silently.
+            // The outer catch logs any exception. A failed parse ends the
+            // remaining rows.
             try
             {
                 //会员买单营销送积分，储值信息
@@ -792,7 +792,9 @@ namespace BLL
               
             }
             catch (Exception ex)
-            {  }
+            {
+                ErrorLog.WriteErrorLog("发送【营销送积分/储值】短信给运营商时报错：" + ex.ToString());
+            }
         }
 
         //会员礼券发放天数提醒
