@@ -239,7 +239,7 @@ namespace BLL
                                         if (bllDataOfSqlServer.IsOpenID(card_id))
                                         {
                                             //只发送微信
-                                            bllDataOfSqlServer.UpdateMess_t_vip_message(flow_id, "1", sendmessage);
+                                            bllDataOfSqlServer.UpdateMess_t_vip_message(flow_id, "2", sendmessage);
                                         }
                                         else
                                         {
