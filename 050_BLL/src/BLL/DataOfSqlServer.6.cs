@@ -42,13 +42,17 @@ namespace BLL
         {
             //寄存详细数据处理
             string sqljccharReplace = string.Empty;
+            if (str.Contains("#jc_detail") && str.Contains("#qh_detail"))
+            {
+                string jcPart = GetJcqhReplaceStr(str.Replace("#qh_detail", "\u0001"), flowNo, card_id, card_no).Replace("\u0001", "#qh_detail");
+                return GetJcqhReplaceStr(jcPart, flowNo, card_id, card_no);
+            }
 
             #region
             string sql = string.Empty;
             DataTable dt = new DataTable();
-            // When both placeholders appear in the text, the pick-up query below replaces this
-            // one, so only rows with sell_way 'B' are listed. Both placeholders then get that same
-            // text.
+            // Text with both placeholders is handled above, one placeholder per call, so only
+            // one of these queries runs here.
             if (str.Contains("#jc_detail"))
             {
                 sql = string.Format(@"select a.item_no,b.item_name,a.limit_qty as jc_qty from t_rm_tend_luggage_info a left join t_bd_item_info b on a.item_no=b.item_no 
