@@ -260,10 +260,11 @@ namespace BLL
             msql.Add(new SqlTranParm
             {
                 strSql = "Insert into mess_t_vip_message(mess_type,send_flag,oper_date,"
-                + "branch_no,card_id,oper_type,flow_no, send_flag_wx,mess)values(@mess_type,'1',@oper_date,@branch_no,"
+                + "branch_no,card_id,oper_type,flow_no, send_flag_wx,mess)values(@mess_type,@send_flag,@oper_date,@branch_no,"
                 + "@card_id,@mess_type,@flow_no,@send_flag_wx,@mess)",
                 Parm = new SqlParameter[] {
                     new SqlParameter("@mess_type", (jcFlag ? "H" : "Q"))
+                    ,new SqlParameter("@send_flag", ToSqlTextValue(send_flag))
                     ,new SqlParameter("@oper_date", ToSqlTextValue(operdate))
                     ,new SqlParameter("@branch_no", ToSqlTextValue(branch_no))
                     ,new SqlParameter("@card_id", ToSqlTextValue(cardId))
