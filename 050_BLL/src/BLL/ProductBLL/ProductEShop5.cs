@@ -84,12 +84,15 @@ namespace BLL.ProductBLL
                         try
                         {
                             System.Net.WebRequest webRequest = System.Net.WebRequest.Create(URL);
-                            System.Net.WebResponse webResponse = webRequest.GetResponse();
-                            System.IO.Stream stream = webResponse.GetResponseStream();
-                            System.IO.StreamReader reader = new System.IO.StreamReader(stream);
-                            // The gateway reply is split on '/', and only the first segment is
-                            // inspected to decide success.
-                            string[] rstr = reader.ReadToEnd().Split('/');
+                            string[] rstr;
+                            using (System.Net.WebResponse webResponse = webRequest.GetResponse())
+                            using (System.IO.Stream stream = webResponse.GetResponseStream())
+                            using (System.IO.StreamReader reader = new System.IO.StreamReader(stream))
+                            {
+                                // The gateway reply is split on '/', and only the first segment is
+                                // inspected to decide success.
+                                rstr = reader.ReadToEnd().Split('/');
+                            }
                             int code = 0;
                             bool bFlag;
                             //返回值不同，单独区分处理
