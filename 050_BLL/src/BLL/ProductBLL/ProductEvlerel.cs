@@ -128,6 +128,14 @@ namespace BLL.ProductBLL
                                 {
                                     destination = "http://service.winic.org:8009/sys_port/gateway/?id=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userId, System.Text.Encoding.GetEncoding("gb2312")) + "&pwd=" + System.Web.HttpUtility.UrlEncode(password, System.Text.Encoding.GetEncoding("gb2312")) + "&to=" + System.Web.HttpUtility.UrlEncode(destmobile, System.Text.Encoding.GetEncoding("gb2312")) + "&content=" + System.Web.HttpUtility.UrlEncode(content + MessageAgentModel.userEnd, System.Text.Encoding.GetEncoding("gb2312")) + "&time=";
                                 }
+                                else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                                {
+                                    destination = "http://GATEWAY.IEMS.NET.CN/GsmsHttp?username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + destmobile + "&content=" + System.Web.HttpUtility.UrlEncode(content + MessageAgentModel.userEnd, System.Text.Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                                }
+                                else if (MessageAgentModel.messageSend.Equals("快易通"))
+                                {
+                                    destination = "http://sdk2.zucp.net:8060/z_mdsmssend.aspx?";
+                                }
                                 else
                                 {
                                     destination = "";
@@ -139,9 +147,9 @@ namespace BLL.ProductBLL
                                     // row, with no history row written, so the guard above does
                                     // not block a later attempt.
                                     req = (HttpWebRequest)WebRequest.Create(destination);
-                                    // The 5000 ms timeout covers obtaining the request stream. The
-                                    // gateway's reply is never read here, so success means only
-                                    // that the body was written.
+                                    // The 5000 ms timeout covers obtaining the request stream and the
+                                    // response. The gateway's reply body is never read here, so success
+                                    // means only that the gateway answered.
                                     req.Timeout = 5000;
                                     req.Method = "POST";
                                     req.ContentType = "application/x-www-form-urlencoded";
@@ -152,6 +160,7 @@ namespace BLL.ProductBLL
                                     Stream strem = req.GetRequestStream();
                                     strem.Write(bytess, 0, bytess.Length);
                                     strem.Close();
+                                    req.GetResponse().Close();
 
                                     //生成新的记录                             
                                     DataBll.InsertNewVipScore(cardNo, "D", Convert.ToInt32(splitres[1]));
@@ -271,6 +280,7 @@ namespace BLL.ProductBLL
 
                             strem.Close();
 
+                            req.GetResponse().Close();
                             // Status updates run only after the body has been written. A failed
                             // post leaves the row for the next query to pick up again.
                             if (isvipsale)
@@ -382,6 +392,7 @@ namespace BLL.ProductBLL
                                 Stream strem = req.GetRequestStream();
                                 strem.Write(bytess, 0, bytess.Length);
                                 strem.Close();
+                                req.GetResponse().Close();
                                 //生成新的记录
                                 DataBll.InsertNewVipScore(cardNo, "J", Convert.ToInt32(splitres[1]));
                                 //添加默认日志   
@@ -495,6 +506,7 @@ namespace BLL.ProductBLL
                                     Stream strem = req.GetRequestStream();
                                     strem.Write(bytess, 0, bytess.Length);
                                     strem.Close();
+                                    req.GetResponse().Close();
                                     // The year is written as a string, to match the form used in
                                     // the check above. "7" is passed as stored.
                                     DataBll.InsertNewVipBirthday(cardNo, DateTime.Now.Year.ToString(), "7");
@@ -593,6 +605,7 @@ namespace BLL.ProductBLL
                             Stream strem = req.GetRequestStream();
                             strem.Write(bytess, 0, bytess.Length);
                             strem.Close();
+                            req.GetResponse().Close();
                             // InsertCardIdScore is tagged "5" for payments, and the top-up job
                             // tags it "4". UpdateStatus2 then marks the flow row so it is not
                             // selected again.
@@ -688,6 +701,7 @@ namespace BLL.ProductBLL
                             Stream strem = req.GetRequestStream();
                             strem.Write(bytess, 0, bytess.Length);
                             strem.Close();
+                            req.GetResponse().Close();
                             // The tag "4" marks top-ups, keeping them apart from the payment rows
                             // tagged "5".
                             DataBll.InsertCardIdScore(cardNo, "4");
@@ -783,6 +797,7 @@ namespace BLL.ProductBLL
                             Stream strem = req.GetRequestStream();
                             strem.Write(bytess, 0, bytess.Length);
                             strem.Close();
+                            req.GetResponse().Close();
                             // UpdateStatus1 marks the flow row after a successful post, and that
                             // is what stops a repeat on the next tick.
                             DataBll.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), content);
@@ -882,6 +897,7 @@ namespace BLL.ProductBLL
                             Stream strem = req.GetRequestStream();
                             strem.Write(bytess, 0, bytess.Length);
                             strem.Close();
+                            req.GetResponse().Close();
                             DataBll.UpdateStatus1(dt.Rows[i]["card_id"].ToString(), dt.Rows[i]["flow_id"].ToString(), content);
                             //添加默认日志                               
                             DataBll.InsertLog((content + MessageAgentModel.userEnd).ToString(), destmobile, "积分兑换自动发送", dt.Rows[i]["vip_name"].ToString());
