@@ -301,11 +301,11 @@ namespace BLL.ProductBLL
                         string consum_branch_name = SIGfunc.TryStr(singleList.Rows[i]["consum_branch_name"].ToString());
                         System.Nullable<DateTime> expire_date = SIGfunc.TryDateTime(singleList.Rows[i]["expire_date"].ToString());
                         string branch_no = singleList.Rows[i]["branch_no"].ToString();
-                        sendContent = sendContent.Replace("#branch_name", consum_branch_name);
-                        sendContent = sendContent.Replace(MessageLabel.StoredExpireTime.Field, expire_date.HasValue ? expire_date.Value.ToString("yyyy-MM-dd HH:mm:ss") : "");
-                        sendContent = sendContent.Replace(MessageLabel.StoredName.Field, SIGfunc.TryStr(singleList.Rows[i]["server_name"].ToString()));
-                        sendContent = sendContent.Replace(MessageLabel.StoredSheetNo.Field, card_no);
-                        string strResult = DataBll.SetParamtes(sendContent, mobile, card_no, vip_no, 0, "", "");
+                        string rowContent = sendContent.Replace("#branch_name", consum_branch_name);
+                        rowContent = rowContent.Replace(MessageLabel.StoredExpireTime.Field, expire_date.HasValue ? expire_date.Value.ToString("yyyy-MM-dd HH:mm:ss") : "");
+                        rowContent = rowContent.Replace(MessageLabel.StoredName.Field, SIGfunc.TryStr(singleList.Rows[i]["server_name"].ToString()));
+                        rowContent = rowContent.Replace(MessageLabel.StoredSheetNo.Field, card_no);
+                        string strResult = DataBll.SetParamtes(rowContent, mobile, card_no, vip_no, 0, "", "");
                         if (!string.IsNullOrEmpty(strResult))
                         {
                             #region 发送会员计次消费X次以上短信
@@ -1587,9 +1587,9 @@ namespace BLL.ProductBLL
             if (string.IsNullOrEmpty(param)) return;
             string[] arr = SIGfunc.ResolveSysValue(param);
             if (arr == null || arr.Length < 1) return;
-            // When the warning is enabled, the day count in the second part must be positive. The
+            // The warning must be enabled, and the day count in the second part must be positive. The
             // third part holds the message template and must not be empty.
-            if (arr[0] == "1" && SIGfunc.TryInt(arr[1]) <= 0) return;
+            if (arr[0] != "1" || SIGfunc.TryInt(arr[1]) <= 0) return;
             if (arr.Length < 3 || string.IsNullOrEmpty(arr[2])) return;
 
             List<Model.StoredExpireWarn> list = bllVipStored.FindStoredExpireWarnDay(SIGfunc.TryInt(arr[1]));
