@@ -427,6 +427,7 @@ namespace BLL
             }
             catch (Exception ex)
             {
+                ErrorLog.WriteErrorLog("启动短信发送服务报错：" + ex.ToString());
                 Write(ex.Message);
             }
         }
