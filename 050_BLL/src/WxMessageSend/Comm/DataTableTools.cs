@@ -168,10 +168,10 @@ namespace WxMessageSend.Comm
             {
                 return dt;
             }
-            // A blank filter returns the table unsorted, even when sort is given.
+            // A blank filter only applies the sort, if one is given.
             if (String.IsNullOrWhiteSpace(expression))
             {
-                return dt;
+                return DataTableTools.OrderBy(dt, sort);
             }
 
             DataTable newDt = dt.Clone();//复制表结构
