@@ -271,10 +271,9 @@ namespace WxMessageSend
                     this.SetCurGroup(grounp);
                     this._currentGoupNode.AppendChild(xmlEle);
                 }
-                // Each call writes the whole file at once. The return value covers only the
-                // in-memory edit; the result of SaveConfig is not checked.
-                this.SaveConfig();
-                status = true;
+                // Each call writes the whole file at once. The return value reports whether
+                // that write succeeded.
+                status = this.SaveConfig();
                 return status;
             }
             catch
