@@ -56,6 +56,21 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Every_default_column_carries_its_grid_flag_and_a_distinct_trimmed_field()
+        {
+            foreach (var grid in new[] { "BranchSettingOut", "PreMarketEffectVipSaleMan", "RptBindItemStockQuery",
+                "RptDailySettlementQuerySum", "RptDeliveryProfitItem", "RptNewSaleFlowCustHide", "RptOperRecord",
+                "RptPDSheetAnalysisSupplier", "RptSaleDailyCasher", "RptSalemanCommissionsItem",
+                "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportVipTypeAmtVipType" })
+            {
+                var cols = ColsDefaultSetting.Clone(grid);
+                Assert.All(cols, c => Assert.Equal(grid, c.flag));
+                Assert.Equal(cols.Count, cols.Select(c => c.field.Trim()).Distinct().Count());
+                Assert.All(cols, c => Assert.Equal(c.field.Trim(), c.field));
+            }
+        }
+
+        [Fact]
         public void Print_layouts_come_from_the_PrintSetting_class_of_the_grid()
         {
             foreach (var grid in new[] { "RptSaleSumBranch", "RptJointSale", " RptPDSheetAnalysisDiff " })
