@@ -21,8 +21,7 @@ namespace JALVINO.XN6.Application.Col.DCM
 
             //价格权限
             OperGrantService grantService = new OperGrantService();
-            // This column is editable. Showing it to seeMedInPrice holders also exposes the
-            // editor.
+            // Price column. Only the full price right leaves it editable.
             t_sys_grid_column_setting _price = new t_sys_grid_column_setting() { flag = "TIGrid", field = "price", title = "配送价", width = 75, align = "right", halign = "center", formatter = "price", editor = "edPriceNumber", editable = "1", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 9, operId = "" };
             t_sys_grid_column_setting _sub_amt = new t_sys_grid_column_setting() { flag = "TIGrid", field = "sub_amt", title = "金额", width = 86, align = "right", halign = "center", formatter = "amount", editor = "edNumberFormatSpan", sortable = "", hidden = "0", checkbox = "", isPrint = "1", styler = "", orderIndex = 10, operId = "" };
 
@@ -37,6 +36,8 @@ namespace JALVINO.XN6.Application.Col.DCM
             }
             else if (grantTypes.Contains(PriceGrantType.seeMedInPrice))//仅允许查看调出价
             {
+                _price.editable = "0";
+                _price.editor = "";
                 cols.Add(_price);
                 cols.Add(_sub_amt);
             }
