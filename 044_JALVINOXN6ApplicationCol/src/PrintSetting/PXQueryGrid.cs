@@ -14,12 +14,11 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
         public List<PrintGridColumnDTO> Get()
         {
             // approved goes through the "approved" formatter and the two date columns through
-            // "date". branch_no carries the "amount" formatter even though it is a code field, so
-            // changing formatters here alters how that code is printed.
+            // "date".
             List<PrintGridColumnDTO> prints = new List<PrintGridColumnDTO>() { 
                 new PrintGridColumnDTO{temp_no=-1,field="sheet_no",title="单号",hidden=false,width=100, orderIndex=0,align="center",halign="center",formatter="",sum="0"},
                 new PrintGridColumnDTO{temp_no=-1,field="approved",title="审核状态",hidden=false,width=120, orderIndex=1,align="center",halign="center",formatter="approved",sum="0"},
-                new PrintGridColumnDTO{temp_no=-1,field="branch_no",title="区域编码",hidden=false,width=150, orderIndex=2,align="center",halign="center",formatter="amount",sum="0"},
+                new PrintGridColumnDTO{temp_no=-1,field="branch_no",title="区域编码",hidden=false,width=150, orderIndex=2,align="center",halign="center",formatter="",sum="0"},
                 new PrintGridColumnDTO{temp_no=-1,field="branch_name",title="区域名称",hidden=false,width=200, orderIndex=3,align="center",halign="center",formatter="",sum="0"},
                 new PrintGridColumnDTO{temp_no=-1,field="oper_name",title="操作员名",hidden=false,width=100, orderIndex=4,align="center",halign="center",formatter="",sum="0"},
                 new PrintGridColumnDTO{temp_no=-1,field="oper_date",title="操作日期",hidden=false,width=120, orderIndex=5,align="center",halign="center",formatter="date",sum="0"},
