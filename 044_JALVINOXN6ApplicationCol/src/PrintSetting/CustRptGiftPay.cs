@@ -49,9 +49,9 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
 			new PrintGridColumnDTO()
                 {temp_no=-1,field="voucher_no",title="退货原单号",hidden=false,width=150,orderIndex=14,align="left",halign="center",formatter="",sum="0"},
 			new PrintGridColumnDTO()
-                {temp_no=-1,field="branch_clsno",title="营业员编号",hidden=false,width=80,orderIndex=15,align="left",halign="center",formatter="",sum="0"},
+                {temp_no=-1,field="branch_clsno",title="区域编号",hidden=false,width=80,orderIndex=15,align="left",halign="center",formatter="",sum="0"},
 			new PrintGridColumnDTO()
-                {temp_no=-1,field="branch_clsname",title="营业员名称",hidden=false,width=80,orderIndex=16,align="left",halign="center",formatter="",sum="0"},
+                {temp_no=-1,field="branch_clsname",title="区域名称",hidden=false,width=80,orderIndex=16,align="left",halign="center",formatter="",sum="0"},
 			new PrintGridColumnDTO()
                 {temp_no=-1,field="memo",title="备注",hidden=false,width=80,orderIndex=17,align="left",halign="center",formatter="",sum="0"},
 			new PrintGridColumnDTO()
