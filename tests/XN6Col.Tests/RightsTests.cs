@@ -57,6 +57,26 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Transfer_grids_add_each_price_column_once_and_lock_it_for_view_only_rights()
+        {
+            TestDb.Reset();
+            TestDb.Operator("1001", "0000", "11111");
+            TestDb.Operator("2002", "0001", "10000");
+            foreach (var grid in new[] { "DIGrid", "DOGrid" })
+            {
+                var fields = Fields(grid, "1001");
+                Assert.Contains("sale_price", fields);
+                Assert.Equal(fields.Distinct().ToList(), fields);
+            }
+            foreach (var grid in new[] { "TOGrid", "TIGrid" })
+            {
+                var price = new GridCommonAppService().LoadDefaultGridColumns(grid, "", "2002").Single(c => c.field == "price");
+                Assert.False(price.editable);
+                Assert.Equal("", price.editor);
+            }
+        }
+
+        [Fact]
         public void Batch_columns_go_when_item_batch_is_off()
         {
             TestDb.Reset();
