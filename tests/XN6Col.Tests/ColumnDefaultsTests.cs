@@ -87,6 +87,14 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Print_columns_carry_the_fields_and_headings_of_their_report()
+        {
+            Assert.Single(PrintDefaultTemplates.CloneDefaultReportColumns("RptSaleDailyDateCasher"), c => c.field == "trade_cash_RMB");
+            Assert.Contains(PrintDefaultTemplates.CloneDefaultReportColumns("RptSaleManPercentageItemDetail"), c => c.field == "item_brandname");
+            Assert.Equal("消费金额", PrintDefaultTemplates.CloneDefaultReportColumns("RptJCQueryBranchConsumSum").Single(c => c.field == "real_money").title);
+        }
+
+        [Fact]
         public void Print_templates_come_from_their_registration()
         {
             ObjectContainer.Register(typeof(IPrintTemplate), typeof(RegisteredTemplate), "XN6TestSheet");
