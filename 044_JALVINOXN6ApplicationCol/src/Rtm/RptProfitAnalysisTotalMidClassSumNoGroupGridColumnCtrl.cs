@@ -194,9 +194,9 @@ namespace JALVINO.XN6.Application.Col.Rtm
                     cols.Add(taxAmt);
                 }
             }
-            // This check is separate from the chain above. With both ALL and LIRUN, cost and
-            // profit are appended twice, as the same two objects.
-            if (priceRightsList.Contains(PriceGrantType.LIRUN))
+            // This check is separate from the chain above. An operator with both ALL and LIRUN
+            // already has cost and profit from the ALL set, so they are not added again.
+            if (priceRightsList.Contains(PriceGrantType.LIRUN) && !priceRightsList.Contains(PriceGrantType.ALL))
             {
                 cols.Add(costAmt);
                 cols.Add(profitAmt);

@@ -217,10 +217,8 @@ namespace JALVINO.XN6.Application.Col.Rtm
             }
             // Cost-side columns depend on LIRUN alone. An operator with LIRUN but neither ALL nor
             // JINE sees cost and profit but no sales amount.
-            if (priceRightsList.Contains(PriceGrantType.LIRUN))
+            if (priceRightsList.Contains(PriceGrantType.LIRUN) && !priceRightsList.Contains(PriceGrantType.ALL))
             {
-                // An operator with both ALL and LIRUN gets these five columns appended a second
-                // time, as the same objects.
                 cols.Add(costAmt);
                 cols.Add(profitAmt);
                 cols.Add(notTaxCost);
