@@ -77,6 +77,25 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Profit_columns_follow_the_rights_and_come_once()
+        {
+            TestDb.Reset();
+            TestDb.Setting("sale_class_profit", "1");
+            TestDb.Operator("2001", "0001", "00000");
+            TestDb.Operator("2005", "0001", "01000");
+
+            Assert.DoesNotContain("avg_profit_amt", Fields("RptSaleAnalysisMidClass", "2001"));
+            Assert.Contains("avg_profit_amt", Fields("RptSaleAnalysisMidClass", "1001"));
+            Assert.Contains("profit_rate", Fields("RptBranchSaleReport", "2005"));
+            foreach (var grid in new[] { "RptProfitAnalysisTotalClassSumNoGroup", "RptProfitAnalysisTotalMidClassSumNoGroup", "RptProfitAnalysisWItem" })
+            {
+                var fields = Fields(grid, "1001");
+                Assert.Contains("avg_cost_amt", fields);
+                Assert.Equal(fields.Distinct().Count(), fields.Count);
+            }
+        }
+
+        [Fact]
         public void Batch_columns_go_when_item_batch_is_off()
         {
             TestDb.Reset();
