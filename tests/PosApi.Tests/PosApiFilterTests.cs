@@ -109,6 +109,19 @@ namespace PosApi.Tests
         }
 
         [Fact]
+        public void SqlUpgradeCleansTheFolderItsScriptsRunFrom()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "src"));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "src", "readme.txt"), "readme");
+            new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(System.IO.Path.Combine(dir, "sql.zip"), System.IO.Path.Combine(dir, "src"), false, null);
+            typeof(UpgradeCheck).GetMethod("PressionZip", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(null, new object[] { dir, "sql.zip" });
+            Assert.Empty(System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExtractTemp")));
+            System.IO.Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void LicenceLockStandInRefusesTheGrant()
         {
             var info = new LockOperResult<LockGrantResultData>();
