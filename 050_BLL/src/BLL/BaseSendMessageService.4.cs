@@ -49,9 +49,11 @@ namespace BLL
 
                             int iCount = 0;
                             List<SendVipMessing> listsendVipMessingnew = new List<SendVipMessing>();
+                            string giftTemplate = sendContent;
                             foreach (DataRow drGiftCou in dtGiftCoupon.Rows)
                             {
                                 SendVipMessing model = new SendVipMessing();
+                                sendContent = giftTemplate;
                                 model.card_id = drGiftCou["card_id"].ToString();
                                 model.mobile = drGiftCou["mobile"].ToString();
                                 model.gift_kind = drGiftCou["gift_kind"].ToString();
@@ -107,6 +109,7 @@ namespace BLL
                                     sendContent = sendContent.Replace("#gift_memo", drGiftCou["memo"].ToString());
                                 }
                                 #endregion
+                                model.content = sendContent;
 
                                 // Rows are grouped by card_id. The first row of a card creates the
                                 // entry with count 1, and each later row adds 1 and moves
@@ -130,11 +133,9 @@ namespace BLL
                             
                             foreach (SendVipMessing model in listsendVipMessingnew)
                             {
-                                model.content = sendContent;
                                
                                 #region 选择替换占位符
-                                model.content = bllDataOfSqlServer.SetParamtes(sendContent, model.mobile, "", model.card_id, 0, "","");
-                                model.content = bllDataOfSqlServer.SetParamtes(sendContent, model.mobile, "", model.card_id, 0, "","");
+                                model.content = bllDataOfSqlServer.SetParamtes(model.content, model.mobile, "", model.card_id, 0, "","");
                                 // The count is filled in last, after SetParamtes, so each card's
                                 // message shows how many certificates that card received.
                                 model.content = model.content.Replace("#giftcert_num", model.giftCount.ToString());
