@@ -55,7 +55,7 @@ namespace BLL
                             else
                             {
                                 // With no acc_num the placeholder is removed instead of showing a
-                                // number, but the recording calls below still convert acc_num.
+                                // number.
                                 text6 = text6.Replace("#point_send", "");
                             }
                         }
@@ -76,11 +76,8 @@ namespace BLL
                                     bool flag8 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
                                     if (flag8)
                                     {
-                                        // acc_num must parse as a decimal on the other paths that
-                                        // record the bonus. A DBNull value becomes an empty
-                                        // string, Convert.ToDecimal then throws, and the outer
-                                        // catch ends the batch. Here an empty acc_num is
-                                        // recorded as zero.
+                                        // An empty acc_num (DBNull) is recorded as zero on every
+                                        // path that records the bonus.
                                         this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "2", text6);
                                         this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                         // userEnd is added only to the logged text. The message
@@ -100,7 +97,7 @@ namespace BLL
                                 bool flag9 = Model.GlobalVar.SendType == "1";
                                 if (flag9)
                                 {
-                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
+                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
                                     this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                 }
                                 else
@@ -118,7 +115,7 @@ namespace BLL
                                             bool flag11 = this.bllDataOfSqlServer.IsOpenID(text3);
                                             if (flag11)
                                             {
-                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
+                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
                                                 this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                             }
                                             else
@@ -133,7 +130,7 @@ namespace BLL
                                                 bool flag13 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
                                                 if (flag13)
                                                 {
-                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, Convert.ToDecimal(text7), text4, dateTime, text5, "2", text6);
+                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "2", text6);
                                                     this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                                     this.bllDataOfSqlServer.InsertLog((text6 + userEnd).ToString(), text, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), text3);
                                                 }
@@ -154,7 +151,7 @@ namespace BLL
                                                 bool flag15 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
                                                 if (flag15)
                                                 {
-                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
+                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
                                                     this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                                     this.bllDataOfSqlServer.InsertLog((text6 + userEnd).ToString(), text, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), text3);
                                                 }
@@ -168,7 +165,7 @@ namespace BLL
                                                 // An empty mobile in this mode still records the
                                                 // bonus and the breakpoint, even though no message
                                                 // goes out.
-                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
+                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
                                                 this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                             }
                                         }
