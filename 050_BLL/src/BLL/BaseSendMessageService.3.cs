@@ -173,7 +173,7 @@ namespace BLL
                                             if (bllDataOfSqlServer.IsOpenID(card_id))
                                             {
                                                 bllDataOfSqlServer.Eshop5UpdateStatus2(CardSaveList.Rows[i]["card_id"].ToString(), CardSaveList.Rows[i]["flow_id"].ToString(), Model.GlobalVar.SendType == "2");//只发微信{1}都会发【单号不同，区分都是微信发送还是短信通知有发送】
-                                                bllDataOfSqlServer.Updatemess_t_vip_message(temp_flow_id, messageSendContent, "1", "", "");
+                                                bllDataOfSqlServer.Updatemess_t_vip_message(temp_flow_id, messageSendContent, "2", "", "");
                                                 bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_savelist", flow_id, "储值卡充值", "2");
                                             }
                                         }
