@@ -94,5 +94,20 @@ namespace TakeOut.Tests
             last.SetValue(null, DateTime.Now.AddMinutes(-101).Ticks);
             Assert.ThrowsAny<DbException>(() => svc.EnsureAuthorization());
         }
+
+        [Fact]
+        public void PlatformPostGivesUpOnASilentServerAfterTheCallersMilliseconds()
+        {
+            var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)silent.LocalEndpoint).Port + "/api/Poi/bind";
+                var post = System.Threading.Tasks.Task.Run(() => HttpHelper.PostJson(url, null, "{}", 1000));
+                Assert.True(((IAsyncResult)post).AsyncWaitHandle.WaitOne(15000));
+                Assert.IsType<System.Net.WebException>(post.Exception.InnerException);
+            }
+            finally { silent.Stop(); }
+        }
     }
 }
