@@ -28,12 +28,12 @@ namespace Setup
         {
             get
             {
-                // A missing value falls back to "0" and reads as not installed. Only the exact
-                // string "1" counts as installed.
+                // A missing value falls back to "0" and reads as not installed; a missing key falls
+                // back to the IIS version key. Only the exact string "1" counts as installed.
                 object val = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Setup\Oc Manager\Subcomponents", "iis_inetmgr", "0");
                 if (val == null)
                 {
-                    return false;
+                    return Registry.GetValue(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Services\W3SVC\Parameters", "MajorVersion", null) != null;
                 }
                 else if (val.ToString().Equals("1"))
                 {
