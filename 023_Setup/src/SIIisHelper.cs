@@ -257,8 +257,7 @@ namespace Setup
                 // framework version the pool was given.
                 string path = Environment.GetEnvironmentVariable("windir") + @"\Microsoft.NET\Framework\v2.0.50727\aspnet_regiis.exe";
                 ProcessStartInfo info = new ProcessStartInfo(path);
-                // The target is always site 1's ROOT, not the VDir that was passed in.
-                string param = "W3SVC/1/ROOT";
+                string param = VDir.Path.Substring(VDir.Path.IndexOf("/W3SVC", StringComparison.OrdinalIgnoreCase) + 1);
                 info.Arguments = " -s " + param;
                 info.WindowStyle = ProcessWindowStyle.Hidden;
                 // Redirecting output requires UseShellExecute to be false. The redirected streams
