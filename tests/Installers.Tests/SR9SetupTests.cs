@@ -76,13 +76,14 @@ namespace Installers.Tests
             {
                 SetupConfig.Location = Env.NewDir("sr9");
                 new FrmInstall(false).CopyFileToSys();  // no LockService\issfsce4g.dll: the copy fails and is logged, IIS is started again
+                Assert.StartsWith("error:", EVMETOR.SR9.Setup.SIIisHelper.DelWebSite("SR9T"));  // no such site: IIS is started again too
             }
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", path);
                 Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", null);
             }
-            Assert.Equal(new[] { "net stop w3svc", "net start w3svc" }, File.ReadAllLines(log).Select(l => l.Substring(20)));
+            Assert.Equal(new[] { "net stop w3svc", "net start w3svc", "net stop w3svc", "net start w3svc" }, File.ReadAllLines(log).Select(l => l.Substring(20)));
         }
     }
 }
