@@ -158,13 +158,6 @@ namespace JALVINO.XN6.Application.Col.Rtm
                 cols.Add(col_dis_amt);
             }
 
-            //成本权限
-            if (flags.Contains(PriceGrantType.Cost) == true)
-            {
-                cols.Add(col_in_price);
-                cols.Add(col_in_price_1);
-            }
-
             //毛利权限
             if (flags.Contains(PriceGrantType.OnlyNetAmt) == true)
             {
