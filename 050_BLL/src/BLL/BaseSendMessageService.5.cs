@@ -140,7 +140,6 @@ namespace BLL
                             }
                             foreach (SendVipMessing item in gmList)
                             {
-                                item.content = item.content ?? sendContent;
                                 item.content = bllDataOfSqlServer.SetParamtes(item.content, item.mobile, "", item.card_id, 0, "", "");
                                 // The count is filled in per member, after SetParamtes, because
                                 // it is only known once all rows of the card are merged.
