@@ -41,6 +41,9 @@ namespace BLL
                         // column, so this check always passes, and DBNull.ToString() gives an
                         // empty string.
                         string text7 = (dataRow["acc_num"] != null) ? dataRow["acc_num"].ToString() : string.Empty;
+                        // An empty acc_num (DBNull) is recorded as zero on every path that records
+                        // the bonus.
+                        decimal accNum = string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7);
                         bool flag3 = text6.Contains("#point_send");
                         if (flag3)
                         {
@@ -76,9 +79,7 @@ namespace BLL
                                     bool flag8 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
                                     if (flag8)
                                     {
-                                        // An empty acc_num (DBNull) is recorded as zero on every
-                                        // path that records the bonus.
-                                        this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "2", text6);
+                                        this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "2", text6);
                                         this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                         // userEnd is added only to the logged text. The message
                                         // sent through SendMessageByJxt is text6 without it.
@@ -97,7 +98,7 @@ namespace BLL
                                 bool flag9 = Model.GlobalVar.SendType == "1";
                                 if (flag9)
                                 {
-                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
+                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "0", text6);
                                     this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                 }
                                 else
@@ -115,7 +116,7 @@ namespace BLL
                                             bool flag11 = this.bllDataOfSqlServer.IsOpenID(text3);
                                             if (flag11)
                                             {
-                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
+                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "0", text6);
                                                 this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                             }
                                             else
@@ -130,7 +131,7 @@ namespace BLL
                                                 bool flag13 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
                                                 if (flag13)
                                                 {
-                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "2", text6);
+                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "2", text6);
                                                     this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                                     this.bllDataOfSqlServer.InsertLog((text6 + userEnd).ToString(), text, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), text3);
                                                 }
@@ -151,7 +152,7 @@ namespace BLL
                                                 bool flag15 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
                                                 if (flag15)
                                                 {
-                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
+                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "0", text6);
                                                     this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                                     this.bllDataOfSqlServer.InsertLog((text6 + userEnd).ToString(), text, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), text3);
                                                 }
@@ -165,7 +166,7 @@ namespace BLL
                                                 // An empty mobile in this mode still records the
                                                 // bonus and the breakpoint, even though no message
                                                 // goes out.
-                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7), text4, dateTime, text5, "0", text6);
+                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "0", text6);
                                                 this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
                                             }
                                         }
