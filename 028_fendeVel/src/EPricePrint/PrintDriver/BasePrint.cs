@@ -61,8 +61,8 @@ namespace fendeVel.EPricePrint.PrintDriver
                         if (File.Exists(mBmpFile)) File.Delete(mBmpFile);
                         if (File.Exists(mPcxFile)) File.Delete(mPcxFile);
 
-                        double mPrtWidth = (double)(double)mRepeater.Body.PrintWidth;
-                        double mPrtHeight = (double)(double)mRepeater.Body.PrintHeight;
+                        double mPrtWidth = (double)mRepeater.Body.PrintWidth;
+                        double mPrtHeight = (double)mRepeater.Body.PrintHeight;
                         int mdpix_x = (int)set.numDpi.Value;//逻辑dpi;
 
                         double mDwidth = 0;
