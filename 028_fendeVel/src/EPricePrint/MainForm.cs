@@ -671,8 +671,7 @@ namespace fendeVel.EPricePrint
             // The version comes from the main executable in the startup folder, not from this
             // assembly.
             string configfile = curPath + "\\fendeVel.Main.exe";
-            string version = AssemblyHelper.GetProductVersion(configfile);
-            return version;
+            return AssemblyHelper.GetProductVersion(configfile);
         }
 
         /// <summary>

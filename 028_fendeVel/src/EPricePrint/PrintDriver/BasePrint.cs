@@ -599,8 +599,7 @@ namespace fendeVel.EPricePrint.PrintDriver
             {
                 // The 1000 wrap width means longer text is measured as several lines, which increases
                 // the returned height.
-                SizeF Sizef = g.MeasureString(content, font1, 1000, format);
-                return Sizef;
+                return g.MeasureString(content, font1, 1000, format);
             }
         }
         /// <summary>
