@@ -9,7 +9,7 @@ namespace fendeVel.PrintDesign
     /// </summary>
     public class PageSetDialog : Form
     {
-        public delegate void SetPageArea(float T, float B, float L, float R, int pageNum, int colNum, int rowNum, bool sizeAsPage, int rt);
+        public delegate void SetPageArea(float left, float top, float cols, float gap, int pageNum, int colNum, int rowNum, bool sizeAsPage, int rt);
 
         public event SetPageArea setPageAreaEvent;
 
@@ -23,7 +23,7 @@ namespace fendeVel.PrintDesign
         private readonly ComboBox cboRt = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
 
         /// <summary>
-        /// 以模板的偏移、列数等开始；确定时按设计窗体的约定交回：T 左偏移，B 上偏移，L 列数，R 标签间隔（mm）
+        /// 以模板的偏移、列数等开始；确定时按设计窗体的约定交回：left 左偏移，top 上偏移，cols 列数，gap 标签间隔（mm）
         /// </summary>
         public PageSetDialog(float top, float bottom, float left, float right, int printNums, int colNums, bool sizeAsPage)
         {

@@ -305,23 +305,23 @@ namespace fendeVel.PrintDesignV2
         }
 
         /// <summary>
-        /// The parameter names do not follow their use here. T is stored as Left, B as Top, L as
-        /// the column count and R as the gap between labels; colNum is not read. toolbtnSave_Click
-        /// passes values in that order, and setDataToUI reads them back the same way.
+        /// left is stored as Left, top as Top, cols as the column count and gap as the gap between
+        /// labels; colNum is not read. toolbtnSave_Click passes values in that order, and
+        /// setDataToUI reads them back the same way.
         /// </summary>
-        void objPageSet_setPageAreaEvent(float T, float B, float L, float R, int pageNum, int colNum, int rowNum, bool sizeAsPage,int rt)
+        void objPageSet_setPageAreaEvent(float left, float top, float cols, float gap, int pageNum, int colNum, int rowNum, bool sizeAsPage,int rt)
         {
-            mprintRepeater.Left = T;
+            mprintRepeater.Left = left;
             // A negative vertical offset is stored as 0 even though numTop goes down to -1000, so
             // -3.5 becomes 0. The horizontal offset keeps its sign.
-            if (B < 0) B = 0;
-            mprintRepeater.Top = B;
+            if (top < 0) top = 0;
+            mprintRepeater.Top = top;
             // PrintNums is 1 when checkBox1 is checked and 0 otherwise. setDataToUI treats exactly
             // 1 as checked.
             mprintRepeater.PrintNums = pageNum;
-            mprintRepeater.PrintColNums = (int)L;
+            mprintRepeater.PrintColNums = (int)cols;
             mprintRepeater.PrintRowNums = rowNum;
-            mprintRepeater.PrintMidNums = (decimal)R;
+            mprintRepeater.PrintMidNums = (decimal)gap;
             mprintRepeater.SizeAsPage = sizeAsPage;
             mprintRepeater.RotationAngles = rt;
         }
@@ -1957,17 +1957,17 @@ namespace fendeVel.PrintDesignV2
         /// <summary>
         /// NumericUpDown.Value throws ArgumentOutOfRangeException outside its range. Stored offsets
         /// must lie between -1000 and 1000; gap, columns and rows must lie between 0 and 100.
-        /// colNum is not read, and callers pass PrintColNums as L.
+        /// colNum is not read, and callers pass PrintColNums as cols.
         /// </summary>
-        private void setDataToUI(float T, float B, float L, float R, int pageNum, int colNum, int rowNum, int rt, int isShowBorder)
+        private void setDataToUI(float left, float top, float cols, float gap, int pageNum, int colNum, int rowNum, int rt, int isShowBorder)
         {
-            this.numLeft.Value = (decimal)T;
-            this.numTop.Value = (decimal)B;
-            this.numPrintCols.Value = (decimal)L;
+            this.numLeft.Value = (decimal)left;
+            this.numTop.Value = (decimal)top;
+            this.numPrintCols.Value = (decimal)cols;
             this.numPrintRows.Value = (decimal)rowNum;
             // pageNum 1 checks the box; any other value clears it.
             this.checkBox1.Checked = pageNum == 1;
-            this.numMid.Value = (decimal)R;
+            this.numMid.Value = (decimal)gap;
             // cboRotationAngle is editable, so any stored angle is shown as it is, even one not in
             // the list.
             this.cboRotationAngle.Text = rt.ToString();
