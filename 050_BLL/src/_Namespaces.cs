@@ -4,7 +4,6 @@ namespace YX.CSI.SmsWebService { }
 namespace Maticsoft.DBUtility { }
 namespace API.Function { }
 namespace EShopFunc { }
-namespace DBHepler { }
 namespace PubFunc { }
 namespace PubConstant { }
 namespace BLL.DAO { }

@@ -10,7 +10,7 @@ using System.Data;
 using System.IO;
 
 using WxMessageSend.Comm;
-using DBHepler;
+using DAL;
 using Model;
 using Model.MessageModel;
 using WxMessageSend;
