@@ -216,7 +216,7 @@ namespace BLL
                     DataTable allDt;
 
                     //单笔、累计都查询会员表 
-                    allDt = bllDataOfSqlServer.GetObjpoAllListiShop4((decimal)price, saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), allsalehh);
+                    allDt = bllDataOfSqlServer.GetObjpoAllListiShop4(price, saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), allsalehh);
 
                     //发送消费满X元以上以上
                     for (int i = 0; i < allDt.Rows.Count; i++)

@@ -123,7 +123,7 @@ namespace BLL.ProductBLL
                     // The sales rows are limited to the saved send window and to
                     // MessageAutoModel.allsalehh, and strArray[1] is passed as a decimal amount
                     // threshold.
-                    dataTable = DataBll.GetObjpoAllListiShop4((decimal)Convert.ToInt32(strArray[1]), MessageAutoModel.saveStartSendTiem.ToString(), MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.allsalehh);
+                    dataTable = DataBll.GetObjpoAllListiShop4(Convert.ToInt32(strArray[1]), MessageAutoModel.saveStartSendTiem.ToString(), MessageAutoModel.saveEndSendTiem.ToString(), MessageAutoModel.allsalehh);
                     for (int i = 0; i < dataTable.Rows.Count; i++)
                     {
                         string mobile = dataTable.Rows[i]["mobile"].ToString();
