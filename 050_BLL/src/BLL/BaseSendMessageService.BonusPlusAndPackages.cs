@@ -27,45 +27,45 @@ namespace BLL
                 for (int i = 0; i < vipBonusPoints.Rows.Count; i++)
                 {
                     DataRow dataRow = vipBonusPoints.Rows[i];
-                    string text = dataRow["mobile"].ToString();
-                    string text2 = dataRow["card_no"].ToString();
-                    string text3 = dataRow["card_id"].ToString();
-                    DateTime dateTime = Convert.ToDateTime(dataRow["ope_date"]);
-                    string text4 = dataRow["branch_no"].ToString();
-                    string text5 = dataRow["flow_id"].ToString();
-                    bool flag2 = this.bllDataOfSqlServer.IsSendVipBonusPoints(text5, text3);
+                    string mobile = dataRow["mobile"].ToString();
+                    string cardNo = dataRow["card_no"].ToString();
+                    string cardId = dataRow["card_id"].ToString();
+                    DateTime operDate = Convert.ToDateTime(dataRow["ope_date"]);
+                    string branchNo = dataRow["branch_no"].ToString();
+                    string flowId = dataRow["flow_id"].ToString();
+                    bool flag2 = this.bllDataOfSqlServer.IsSendVipBonusPoints(flowId, cardId);
                     if (!flag2)
                     {
-                        string text6 = this.bllDataOfSqlServer.SetParamtes(sendContent, text, string.Empty, text3, Convert.ToDecimal(0), text5, "");
+                        string content = this.bllDataOfSqlServer.SetParamtes(sendContent, mobile, string.Empty, cardId, Convert.ToDecimal(0), flowId, "");
                         // A DataRow indexer returns DBNull.Value rather than null for an empty
                         // column, so this check always passes, and DBNull.ToString() gives an
                         // empty string.
-                        string text7 = (dataRow["acc_num"] != null) ? dataRow["acc_num"].ToString() : string.Empty;
+                        string accNumText = (dataRow["acc_num"] != null) ? dataRow["acc_num"].ToString() : string.Empty;
                         // An empty acc_num (DBNull) is recorded as zero on every path that records
                         // the bonus.
-                        decimal accNum = string.IsNullOrEmpty(text7) ? 0m : Convert.ToDecimal(text7);
-                        bool flag3 = text6.Contains("#point_send");
+                        decimal accNum = string.IsNullOrEmpty(accNumText) ? 0m : Convert.ToDecimal(accNumText);
+                        bool flag3 = content.Contains("#point_send");
                         if (flag3)
                         {
-                            bool flag4 = !string.IsNullOrEmpty(text7);
+                            bool flag4 = !string.IsNullOrEmpty(accNumText);
                             if (flag4)
                             {
                                 // The number is read with the current culture and printed with
                                 // group separators and two decimals. For example, "1234.5" becomes
                                 // "1,234.50" under an English culture.
-                                text6 = text6.Replace("#point_send", Convert.ToDouble(text7).ToString("N2"));
+                                content = content.Replace("#point_send", Convert.ToDouble(accNumText).ToString("N2"));
                             }
                             else
                             {
                                 // With no acc_num the placeholder is removed instead of showing a
                                 // number.
-                                text6 = text6.Replace("#point_send", "");
+                                content = content.Replace("#point_send", "");
                             }
                         }
-                        bool flag5 = !string.IsNullOrEmpty(text6);
+                        bool flag5 = !string.IsNullOrEmpty(content);
                         if (flag5)
                         {
-                            string text8 = string.Empty;
+                            string sendError = string.Empty;
                             // Mode "0" sends an SMS only. On success it records the bonus, stores
                             // the breakpoint and writes a log entry, in that order. On failure it
                             // only logs the provider error text, so nothing is recorded for the
@@ -73,21 +73,21 @@ namespace BLL
                             bool flag6 = Model.GlobalVar.SendType == "0";
                             if (flag6)
                             {
-                                bool flag7 = !string.IsNullOrEmpty(text);
+                                bool flag7 = !string.IsNullOrEmpty(mobile);
                                 if (flag7)
                                 {
-                                    bool flag8 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
+                                    bool flag8 = this.sendMessage.SendMessageByJxt(content, mobile, out sendError);
                                     if (flag8)
                                     {
-                                        this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "2", text6);
-                                        this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
+                                        this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, accNum, branchNo, operDate, flowId, "2", content);
+                                        this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", flowId, "会员积分奖励", "1");
                                         // userEnd is added only to the logged text. The message
-                                        // sent through SendMessageByJxt is text6 without it.
-                                        this.bllDataOfSqlServer.InsertLog((text6 + userEnd).ToString(), text, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), text3);
+                                        // sent through SendMessageByJxt is content without it.
+                                        this.bllDataOfSqlServer.InsertLog((content + userEnd).ToString(), mobile, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), cardId);
                                     }
                                     else
                                     {
-                                        ErrorLog.WriteErrorLog("发送【会员积分奖励】短信给运营商时报错：" + text8);
+                                        ErrorLog.WriteErrorLog("发送【会员积分奖励】短信给运营商时报错：" + sendError);
                                     }
                                 }
                             }
@@ -98,8 +98,8 @@ namespace BLL
                                 bool flag9 = Model.GlobalVar.SendType == "1";
                                 if (flag9)
                                 {
-                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "0", text6);
-                                    this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
+                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, accNum, branchNo, operDate, flowId, "0", content);
+                                    this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", flowId, "会员积分奖励", "1");
                                 }
                                 else
                                 {
@@ -113,31 +113,31 @@ namespace BLL
                                         bool onlySendWx = Model.GlobalVar.OnlySendWx;
                                         if (onlySendWx)
                                         {
-                                            bool flag11 = this.bllDataOfSqlServer.IsOpenID(text3);
+                                            bool flag11 = this.bllDataOfSqlServer.IsOpenID(cardId);
                                             if (flag11)
                                             {
-                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "0", text6);
-                                                this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
+                                                this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, accNum, branchNo, operDate, flowId, "0", content);
+                                                this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", flowId, "会员积分奖励", "1");
                                             }
                                             else
                                             {
-                                                bool flag12 = string.IsNullOrEmpty(text);
+                                                bool flag12 = string.IsNullOrEmpty(mobile);
                                                 if (flag12)
                                                 {
                                                     // Skipping here leaves no bonus record and no
                                                     // breakpoint for the row.
                                                     continue;
                                                 }
-                                                bool flag13 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
+                                                bool flag13 = this.sendMessage.SendMessageByJxt(content, mobile, out sendError);
                                                 if (flag13)
                                                 {
-                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "2", text6);
-                                                    this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
-                                                    this.bllDataOfSqlServer.InsertLog((text6 + userEnd).ToString(), text, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), text3);
+                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, accNum, branchNo, operDate, flowId, "2", content);
+                                                    this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", flowId, "会员积分奖励", "1");
+                                                    this.bllDataOfSqlServer.InsertLog((content + userEnd).ToString(), mobile, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), cardId);
                                                 }
                                                 else
                                                 {
-                                                    ErrorLog.WriteErrorLog("发送【会员积分奖励】短信给运营商时报错：" + text8);
+                                                    ErrorLog.WriteErrorLog("发送【会员积分奖励】短信给运营商时报错：" + sendError);
                                                 }
                                             }
                                         }
@@ -146,19 +146,19 @@ namespace BLL
                                             // Without OnlySendWx, a mobile means an SMS. Only a
                                             // successful send records the row, and a row with an
                                             // empty mobile is still recorded without any send.
-                                            bool flag14 = !string.IsNullOrEmpty(text);
+                                            bool flag14 = !string.IsNullOrEmpty(mobile);
                                             if (flag14)
                                             {
-                                                bool flag15 = this.sendMessage.SendMessageByJxt(text6, text, out text8);
+                                                bool flag15 = this.sendMessage.SendMessageByJxt(content, mobile, out sendError);
                                                 if (flag15)
                                                 {
-                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "0", text6);
-                                                    this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
-                                                    this.bllDataOfSqlServer.InsertLog((text6 + userEnd).ToString(), text, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), text3);
+                                                    this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, accNum, branchNo, operDate, flowId, "0", content);
+                                                    this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", flowId, "会员积分奖励", "1");
+                                                    this.bllDataOfSqlServer.InsertLog((content + userEnd).ToString(), mobile, "会员积分奖励自动发送", dataRow["vip_name"].ToString(), cardId);
                                                 }
                                                 else
                                                 {
-                                                    ErrorLog.WriteErrorLog("发送【会员积分奖励】短信给运营商时报错：" + text8);
+                                                    ErrorLog.WriteErrorLog("发送【会员积分奖励】短信给运营商时报错：" + sendError);
                                                 }
                                             }
                                             else
@@ -166,8 +166,8 @@ namespace BLL
                                                 // An empty mobile in this mode still records the
                                                 // bonus and the breakpoint, even though no message
                                                 // goes out.
-                                                this.bllDataOfSqlServer.InsertVipBonusPoints(text3, accNum, text4, dateTime, text5, "0", text6);
-                                                this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", text5, "会员积分奖励", "1");
+                                                this.bllDataOfSqlServer.InsertVipBonusPoints(cardId, accNum, branchNo, operDate, flowId, "0", content);
+                                                this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_acclist", flowId, "会员积分奖励", "1");
                                             }
                                         }
                                     }
