@@ -201,24 +201,24 @@ namespace BLL
                     DataTable plusVipBuy = this.bllDataOfSqlServer.GetPlusVipBuy(saveStartSendTiem.ToString(), saveEndSendTiem.ToString(), allsalehh);
                     for (int i = 0; i < plusVipBuy.Rows.Count; i++)
                     {
-                        string text = plusVipBuy.Rows[i]["mobile"].ToString();
-                        string text2 = plusVipBuy.Rows[i]["card_id"].ToString();
-                        string text3 = plusVipBuy.Rows[i]["flow_no"].ToString();
-                        string text4 = plusVipBuy.Rows[i]["flow_id"].ToString();
-                        bool flag3 = !string.IsNullOrEmpty(text3);
+                        string mobile = plusVipBuy.Rows[i]["mobile"].ToString();
+                        string cardId = plusVipBuy.Rows[i]["card_id"].ToString();
+                        string flowNo = plusVipBuy.Rows[i]["flow_no"].ToString();
+                        string flowId = plusVipBuy.Rows[i]["flow_id"].ToString();
+                        bool flag3 = !string.IsNullOrEmpty(flowNo);
                         if (flag3)
                         {
-                            string text5 = this.bllDataOfSqlServer.SetParamtes(sendContent, text, text3, text2, Convert.ToDecimal(0), text4, "");
-                            bool flag4 = !string.IsNullOrEmpty(text5);
+                            string content = this.bllDataOfSqlServer.SetParamtes(sendContent, mobile, flowNo, cardId, Convert.ToDecimal(0), flowId, "");
+                            bool flag4 = !string.IsNullOrEmpty(content);
                             if (flag4)
                             {
                                 try
                                 {
-                                    string text6 = string.Empty;
+                                    string sendError = string.Empty;
                                     bool flag5 = Model.GlobalVar.SendType == "0";
                                     if (flag5)
                                     {
-                                        bool flag6 = text.Trim() == "";
+                                        bool flag6 = mobile.Trim() == "";
                                         if (flag6)
                                         {
                                             // A blank or whitespace-only mobile in mode "0" skips
@@ -226,22 +226,22 @@ namespace BLL
                                             // breakpoint.
                                             continue;
                                         }
-                                        bool flag7 = this.sendMessage.SendMessageByJxt(text5, text, out text6);
+                                        bool flag7 = this.sendMessage.SendMessageByJxt(content, mobile, out sendError);
                                         if (flag7)
                                         {
                                             // SendType is "0" inside this branch, so the flag
                                             // passed here is false.
-                                            this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(text2, text4, (Model.GlobalVar.SendType == "2"));
+                                            this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(cardId, flowId, (Model.GlobalVar.SendType == "2"));
                                             // The record date is DateTime.Now formatted as
                                             // year-month-day with a four-digit year, which is
                                             // local time and not the row's own date.
-                                            this.bllDataOfSqlServer.Eshop5InserNewPlus(text2, DateTime.Now.ToString("yyyy-MM-dd"), "U", "2", text5);
-                                            this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", text4, "购买plus会员", "0");
-                                            this.bllDataOfSqlServer.InsertLog((text5 + userEnd).ToString(), text, "PLUS会员购买自动发送", plusVipBuy.Rows[i]["vip_name"].ToString(), text2);
+                                            this.bllDataOfSqlServer.Eshop5InserNewPlus(cardId, DateTime.Now.ToString("yyyy-MM-dd"), "U", "2", content);
+                                            this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", flowId, "购买plus会员", "0");
+                                            this.bllDataOfSqlServer.InsertLog((content + userEnd).ToString(), mobile, "PLUS会员购买自动发送", plusVipBuy.Rows[i]["vip_name"].ToString(), cardId);
                                         }
                                         else
                                         {
-                                            ErrorLog.WriteErrorLog("发送【PLUS会员购买】短信给运营商时报错：" + text6);
+                                            ErrorLog.WriteErrorLog("发送【PLUS会员购买】短信给运营商时报错：" + sendError);
                                         }
                                     }
                                     else
@@ -251,9 +251,9 @@ namespace BLL
                                         {
                                             // SendType is "1" inside this branch, so the flag
                                             // passed here is true.
-                                            this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(text2, text4, (Model.GlobalVar.SendType == "1"));
-                                            this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", text4, "购买plus会员", "0");
-                                            this.bllDataOfSqlServer.InsertPlusVipBuyWx(text2, DateTime.Now.ToString("yyyy-MM-dd"), "U", text5);
+                                            this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(cardId, flowId, (Model.GlobalVar.SendType == "1"));
+                                            this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", flowId, "购买plus会员", "0");
+                                            this.bllDataOfSqlServer.InsertPlusVipBuyWx(cardId, DateTime.Now.ToString("yyyy-MM-dd"), "U", content);
                                         }
                                         else
                                         {
@@ -263,54 +263,54 @@ namespace BLL
                                                 bool onlySendWx = Model.GlobalVar.OnlySendWx;
                                                 if (onlySendWx)
                                                 {
-                                                    bool flag10 = this.bllDataOfSqlServer.IsOpenID(text2);
+                                                    bool flag10 = this.bllDataOfSqlServer.IsOpenID(cardId);
                                                     if (flag10)
                                                     {
                                                         // SendType is "2" inside this branch, so this
                                                         // comparison passes false. The SMS paths below pass
                                                         // true.
-                                                        this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(text2, text4, (Model.GlobalVar.SendType == "1"));
-                                                        this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", text4, "购买plus会员", "0");
-                                                        this.bllDataOfSqlServer.InsertPlusVipBuyWx(text2, DateTime.Now.ToString("yyyy-MM-dd"), "U", text5);
+                                                        this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(cardId, flowId, (Model.GlobalVar.SendType == "1"));
+                                                        this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", flowId, "购买plus会员", "0");
+                                                        this.bllDataOfSqlServer.InsertPlusVipBuyWx(cardId, DateTime.Now.ToString("yyyy-MM-dd"), "U", content);
                                                     }
                                                     else
                                                     {
-                                                        bool flag11 = !string.IsNullOrEmpty(text);
+                                                        bool flag11 = !string.IsNullOrEmpty(mobile);
                                                         if (flag11)
                                                         {
-                                                            bool flag12 = this.sendMessage.SendMessageByJxt(text5, text, out text6);
+                                                            bool flag12 = this.sendMessage.SendMessageByJxt(content, mobile, out sendError);
                                                             if (flag12)
                                                             {
-                                                                this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(text2, text4, (Model.GlobalVar.SendType == "2"));
-                                                                this.bllDataOfSqlServer.Eshop5InserNewPlus(text2, DateTime.Now.ToString("yyyy-MM-dd"), "U", "2", text5);
-                                                                this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", text4, "购买plus会员", "0");
-                                                                this.bllDataOfSqlServer.InsertLog((text5 + userEnd).ToString(), text, "PLUS会员购买自动发送", plusVipBuy.Rows[i]["vip_name"].ToString(), text2);
+                                                                this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(cardId, flowId, (Model.GlobalVar.SendType == "2"));
+                                                                this.bllDataOfSqlServer.Eshop5InserNewPlus(cardId, DateTime.Now.ToString("yyyy-MM-dd"), "U", "2", content);
+                                                                this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", flowId, "购买plus会员", "0");
+                                                                this.bllDataOfSqlServer.InsertLog((content + userEnd).ToString(), mobile, "PLUS会员购买自动发送", plusVipBuy.Rows[i]["vip_name"].ToString(), cardId);
                                                             }
                                                             else
                                                             {
-                                                                ErrorLog.WriteErrorLog("发送【PLUS会员购买】短信给运营商时报错：" + text6);
+                                                                ErrorLog.WriteErrorLog("发送【PLUS会员购买】短信给运营商时报错：" + sendError);
                                                             }
                                                         }
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    bool flag13 = !string.IsNullOrEmpty(text);
+                                                    bool flag13 = !string.IsNullOrEmpty(mobile);
                                                     if (flag13)
                                                     {
-                                                        bool flag14 = this.sendMessage.SendMessageByJxt(text5, text, out text6);
+                                                        bool flag14 = this.sendMessage.SendMessageByJxt(content, mobile, out sendError);
                                                         if (flag14)
                                                         {
-                                                            this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(text2, text4, (Model.GlobalVar.SendType == "2"));
+                                                            this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(cardId, flowId, (Model.GlobalVar.SendType == "2"));
                                                             // In mode "0" the fourth argument is "2". Here, on
                                                             // the non-OnlySendWx SMS path, it is "0".
-                                                            this.bllDataOfSqlServer.Eshop5InserNewPlus(text2, DateTime.Now.ToString("yyyy-MM-dd"), "U", "0", text5);
-                                                            this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", text4, "购买plus会员", "0");
-                                                            this.bllDataOfSqlServer.InsertLog((text5 + userEnd).ToString(), text, "PLUS会员购买自动发送", plusVipBuy.Rows[i]["vip_name"].ToString(), text2);
+                                                            this.bllDataOfSqlServer.Eshop5InserNewPlus(cardId, DateTime.Now.ToString("yyyy-MM-dd"), "U", "0", content);
+                                                            this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", flowId, "购买plus会员", "0");
+                                                            this.bllDataOfSqlServer.InsertLog((content + userEnd).ToString(), mobile, "PLUS会员购买自动发送", plusVipBuy.Rows[i]["vip_name"].ToString(), cardId);
                                                         }
                                                         else
                                                         {
-                                                            ErrorLog.WriteErrorLog("发送【PLUS会员购买】短信给运营商时报错：" + text6);
+                                                            ErrorLog.WriteErrorLog("发送【PLUS会员购买】短信给运营商时报错：" + sendError);
                                                         }
                                                     }
                                                     else
@@ -318,9 +318,9 @@ namespace BLL
                                                         // An empty mobile without OnlySendWx is recorded
                                                         // through the WeChat insert, the same way as a card
                                                         // with an open ID.
-                                                        this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(text2, text4, (Model.GlobalVar.SendType == "1"));
-                                                        this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", text4, "购买plus会员", "0");
-                                                        this.bllDataOfSqlServer.InsertPlusVipBuyWx(text2, DateTime.Now.ToString("yyyy-MM-dd"), "U", text5);
+                                                        this.bllDataOfSqlServer.BrinoRia6UpdatePlusFlowStatus(cardId, flowId, (Model.GlobalVar.SendType == "1"));
+                                                        this.bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_vip_plusflow", flowId, "购买plus会员", "0");
+                                                        this.bllDataOfSqlServer.InsertPlusVipBuyWx(cardId, DateTime.Now.ToString("yyyy-MM-dd"), "U", content);
                                                     }
                                                 }
                                             }
