@@ -71,8 +71,7 @@ namespace JALVINO.XN6.Application.Col
                 var settings = ObjectContainer.ResolveNamed<IColumnSettings>(grid);
                 if (settings != null)
                 {
-                    var grids = settings.Get();
-                    return grids;
+                    return settings.Get();
                 }
             }
             catch (Exception)
@@ -121,8 +120,7 @@ namespace JALVINO.XN6.Application.Col
         /// </summary>
         public static Assembly GetSpecAssembly(string grid)
         {
-            var assembly = Assembly.GetExecutingAssembly();
-            return assembly;
+            return Assembly.GetExecutingAssembly();
         }
         /// <summary>
         /// 使用dtos，映射列信息
