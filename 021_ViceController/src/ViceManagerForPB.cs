@@ -127,7 +127,7 @@ namespace ViceController
                             catch (Exception)
                             {
                             }
-                        } while (((TimeSpan)(DateTime.Now - dtStart)).TotalSeconds <= 10);
+                        } while ((DateTime.Now - dtStart).TotalSeconds <= 10);
 
                         if (vst != 0)
                         {
