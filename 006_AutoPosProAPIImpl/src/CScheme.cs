@@ -352,7 +352,7 @@ namespace AutoPosProAPIImpl
                     {
                         // Lines are matched by flow_id, so flow ids must be unique within the
                         // order. Only the first match is updated.
-                        if ((decimal)_saleFlowList[j].flow_id == resp.listSaleFlow[i].flow_id)
+                        if (_saleFlowList[j].flow_id == resp.listSaleFlow[i].flow_id)
                         {
                             _saleFlowList[j].item_no = resp.listSaleFlow[i].item_no;
                             _saleFlowList[j].item_clsno = resp.listSaleFlow[i].item_clsno;
