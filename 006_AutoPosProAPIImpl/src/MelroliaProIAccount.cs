@@ -50,8 +50,8 @@ namespace AutoPosProAPIImpl
                 // row below can carry the grand total as well as its own amount and count.
                 for (int i = 0; i < data.Count; i++)
                 {
-                    pay_amt = pay_amt + decimal.Parse(data[i].pay_way_amt.ToString());
-                    pay_num = pay_num + int.Parse(data[i].pay_way_num.ToString());
+                    pay_amt = pay_amt + data[i].pay_way_amt;
+                    pay_num = pay_num + data[i].pay_way_num;
                 }
 
                 for (int i = 0; i < data.Count; i++)
@@ -61,8 +61,8 @@ namespace AutoPosProAPIImpl
                     a.last_ordertime = data[i].last_ordertime;
                     a.pay_amt = pay_amt;
                     a.pay_num = pay_num;
-                    a.pay_way_amt = decimal.Parse(data[i].pay_way_amt.ToString());
-                    a.pay_way_num = int.Parse(data[i].pay_way_num.ToString());
+                    a.pay_way_amt = data[i].pay_way_amt;
+                    a.pay_way_num = data[i].pay_way_num;
                     a.pay_way = data[i].pay_way.ToString();
                     ledger.Add(a);
                 }

@@ -694,11 +694,11 @@ namespace AutoPosProAPIImpl
                 _cls.item_no = _cls.branch_no = RetailGlobal.StoreNo;
                 _cls.item_no = RetailGlobal.iteminfolist[_a].item_no.ToString();
                 _cls.item_name = RetailGlobal.iteminfolist[_a].item_name.ToString();
-                _cls.source_price = decimal.Parse(RetailGlobal.iteminfolist[_a].sale_price.ToString());
+                _cls.source_price = RetailGlobal.iteminfolist[_a].sale_price;
                 // Any non-empty card number selects vip_price.
                 if (card_no != "" && !string.IsNullOrEmpty(card_no))
-                { _cls.sale_price = decimal.Parse(RetailGlobal.iteminfolist[_a].vip_price.ToString()); }
-                else { _cls.sale_price = decimal.Parse(RetailGlobal.iteminfolist[_a].sale_price.ToString()); }
+                { _cls.sale_price = RetailGlobal.iteminfolist[_a].vip_price; }
+                else { _cls.sale_price = RetailGlobal.iteminfolist[_a].sale_price; }
                 _cls.sale_qnty = itemQty;
                 // The amount is price times quantity with no rounding.
                 _cls.sale_money = _cls.sale_price * _cls.sale_qnty;
