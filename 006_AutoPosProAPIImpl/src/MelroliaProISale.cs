@@ -687,32 +687,32 @@ namespace AutoPosProAPIImpl
         /// </summary>
         private t_rm_saleflow GetSaleFlowForEvmetor(string BranchNo, string PosId, string oper_id, string item_no, decimal itemQty, string card_no)
         {
-            t_rm_saleflow _cls = new t_rm_saleflow();
-            var _a = RetailGlobal.iteminfolist.FindIndex(a => a.item_no == item_no);
-            if (_a >= 0)
+            t_rm_saleflow saleflow = new t_rm_saleflow();
+            var itemIndex = RetailGlobal.iteminfolist.FindIndex(a => a.item_no == item_no);
+            if (itemIndex >= 0)
             {
-                _cls.item_no = _cls.branch_no = RetailGlobal.StoreNo;
-                _cls.item_no = RetailGlobal.iteminfolist[_a].item_no.ToString();
-                _cls.item_name = RetailGlobal.iteminfolist[_a].item_name.ToString();
-                _cls.source_price = RetailGlobal.iteminfolist[_a].sale_price;
+                saleflow.item_no = saleflow.branch_no = RetailGlobal.StoreNo;
+                saleflow.item_no = RetailGlobal.iteminfolist[itemIndex].item_no.ToString();
+                saleflow.item_name = RetailGlobal.iteminfolist[itemIndex].item_name.ToString();
+                saleflow.source_price = RetailGlobal.iteminfolist[itemIndex].sale_price;
                 // Any non-empty card number selects vip_price.
                 if (card_no != "" && !string.IsNullOrEmpty(card_no))
-                { _cls.sale_price = RetailGlobal.iteminfolist[_a].vip_price; }
-                else { _cls.sale_price = RetailGlobal.iteminfolist[_a].sale_price; }
-                _cls.sale_qnty = itemQty;
+                { saleflow.sale_price = RetailGlobal.iteminfolist[itemIndex].vip_price; }
+                else { saleflow.sale_price = RetailGlobal.iteminfolist[itemIndex].sale_price; }
+                saleflow.sale_qnty = itemQty;
                 // The amount is price times quantity with no rounding.
-                _cls.sale_money = _cls.sale_price * _cls.sale_qnty;
-                _cls.sell_way = "A";
-                _cls.sale_man = "9999";
-                _cls.counter_no = "9999";
-                _cls.oper_id = oper_id;
-                _cls.in_price = _cls.sale_price - 1.00M;
-                _cls.spec_flag = "";
-                _cls.spec_sheet_no = "";
+                saleflow.sale_money = saleflow.sale_price * saleflow.sale_qnty;
+                saleflow.sell_way = "A";
+                saleflow.sale_man = "9999";
+                saleflow.counter_no = "9999";
+                saleflow.oper_id = oper_id;
+                saleflow.in_price = saleflow.sale_price - 1.00M;
+                saleflow.spec_flag = "";
+                saleflow.spec_sheet_no = "";
 
-                return _cls;
+                return saleflow;
             }
-            return _cls;
+            return saleflow;
 
         }
 
