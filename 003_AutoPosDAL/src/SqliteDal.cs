@@ -298,8 +298,7 @@ namespace AutoPosDAL
                       };
                   // When no row matches, max() yields NULL and the result is whatever TryStr
                   // returns for it.
-                  string maxFlowNo = SISString.TryStr(_posSaleHelper.GetSingle(sql, paras));
-                  return maxFlowNo;
+                  return SISString.TryStr(_posSaleHelper.GetSingle(sql, paras));
               }
               /// <summary>
               /// 清空一个月前的付款数据
