@@ -1621,13 +1621,13 @@ namespace AutoPosBLL
                     {
                         if (!string.IsNullOrEmpty(amount))
                         {
-                            decimal num = default(decimal);
+                            decimal amountValue = default(decimal);
                             // The amount comes from RemainAmt.ToString(). It must parse as a
                             // decimal and be at least 0.01, so zero or negative amounts are
                             // rejected here.
-                            if (decimal.TryParse(amount, out num))
+                            if (decimal.TryParse(amount, out amountValue))
                             {
-                                if (num >= 0.01m)
+                                if (amountValue >= 0.01m)
                                 {
                                     if (qrCallBack != null)
                                     {
