@@ -258,7 +258,7 @@ namespace AutoPosProAPIImpl
                     batchSnapshot = NowSaleFlow;
                     foreach (string _code in codeArray)
                     {
-                        var saleflow = GetSaleFlow(posInfo.StoreNo, posInfo.PosId, posInfo.Acc, _code.ToString().Trim(), itemQty, vipInfo.CardId, inputPrice);
+                        var saleflow = GetSaleFlow(posInfo.StoreNo, posInfo.PosId, posInfo.Acc, _code.Trim(), itemQty, vipInfo.CardId, inputPrice);
                         if (saleflow == null)
                         {
                             RetailGlobal.ListSaleFlow = NowSaleFlow;
