@@ -49,11 +49,11 @@ namespace ViceController
         /// <summary>
         /// 特价信息显示标志锁
         /// </summary>
-        private static object _isUseSpceLock = new object();
+        private static object _isUseSpecLock = new object();
         /// <summary>
         /// 是否使用特价信息显示
         /// </summary>
-        private static int _isUseSpce = 1;
+        private static int _isUseSpec = 1;
 
         /// <summary>
         /// Static, so it applies to every CmdShipper instance, including the remoting proxies'
@@ -206,9 +206,9 @@ namespace ViceController
         public int GetUseSpecFlag()
         {
             int flag = 1;
-            lock (_isUseSpceLock)
+            lock (_isUseSpecLock)
             {
-                flag = _isUseSpce;
+                flag = _isUseSpec;
             }
             return flag;
         }
@@ -219,9 +219,9 @@ namespace ViceController
         /// <param name="status"></param>
         public static void SetUseSpecFlag(int status)
         {
-            lock (_isUseSpceLock)
+            lock (_isUseSpecLock)
             {
-                _isUseSpce = status;
+                _isUseSpec = status;
             }
         }
     }
