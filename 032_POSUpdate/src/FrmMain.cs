@@ -612,7 +612,7 @@ namespace POSUpdate
                 Stream so = new FileStream(servicePath, FileMode.Create);
                 Int64 zj = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 long lsize = 0;
                 long fsize = myrp.ContentLength / 1024;
                 while (osize > 0)
@@ -620,7 +620,7 @@ namespace POSUpdate
                     zj = osize + zj;
                     Application.DoEvents();
                     so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
                     lsize++;
                     if (lsize > fsize) { lsize = fsize; }
                     showMsgProg.Invoke("正在下载更新文件[" + lsize + "KB/" + fsize + "KB]....", 80);
@@ -945,13 +945,13 @@ namespace POSUpdate
                 Stream so = new FileStream(servicePath, FileMode.Create);
                 Int64 zj = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0)
                 {
                     zj = osize + zj;
                     Application.DoEvents();
                     so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
                 }
                 so.Close();
                 st.Close();
