@@ -2426,7 +2426,7 @@ namespace POSTransfer.DAL
                     if (sdr.Read())
                     {
                         // Returns the whole file body as a byte array for the caller to unzip.
-                        retbyte = (byte[])sdr.GetSqlBytes(0).Value;
+                        retbyte = sdr.GetSqlBytes(0).Value;
                     }
                     sdr.Close();
                 }
