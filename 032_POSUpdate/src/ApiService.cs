@@ -72,8 +72,7 @@ namespace POSUpdate
 
         public PosServiceBase CreateDownLoadApiService(string action)
         {
-            PosServiceBase p = this.Create(action, "DownLoad");
-            return p;
+            return this.Create(action, "DownLoad");
         }
 
         public PosServiceBase CreateUpLoadApiService(string action)
@@ -139,9 +138,7 @@ namespace POSUpdate
                 xmlDoc.LoadXml(str);
                 XmlNodeList list = xmlDoc.SelectNodes("/");
                 XmlNode node = list[0];
-                string strJson = node.InnerText.ToString();
-
-                return strJson;
+                return node.InnerText.ToString();
             }
             catch (Exception ex)
             {

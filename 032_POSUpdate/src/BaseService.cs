@@ -152,10 +152,7 @@ namespace POSUpdate
                     bf.Binder = new DataTypeBinder();
                     using (MemoryStream ms = new MemoryStream(data))
                     {
-                        object obj = bf.Deserialize(ms);
-                        T objResult = (T)obj;
-                        
-                        return objResult;
+                        return (T)bf.Deserialize(ms);
                     }
                 }
             }
@@ -164,8 +161,7 @@ namespace POSUpdate
             }
 
             //使用原serializer反序列化     
-            var obj2 = serizer.Deserialize(rst, typeof(T));
-            return (T)obj2;
+            return (T)serizer.Deserialize(rst, typeof(T));
         }
 
         #endregion

@@ -328,12 +328,10 @@ namespace POSUpdate
         {
             try
             {
-                bool result = service.Create("GetPosUpgradeSet", "Pos")
+                return service.Create("GetPosUpgradeSet", "Pos")
                     .SetTimeout(300000)
                     .AddPrameter("branch_no", branch_no)
                     .Result<bool>();
-
-                return result;
             }
             catch (Exception ex)
             {
@@ -700,8 +698,7 @@ namespace POSUpdate
                 }
 
 
-                byte[] responseBytes = Convert.FromBase64String(zip_file);
-                return responseBytes;
+                return Convert.FromBase64String(zip_file);
             }
             catch (Exception ex)
             {

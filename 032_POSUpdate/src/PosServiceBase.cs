@@ -204,7 +204,7 @@ namespace POSUpdate
 
         public void Result()
         {
-            string a = service.Post<string>(action, dic, postData, controllerName, timeout);
+            service.Post<string>(action, dic, postData, controllerName, timeout);
         }
 
         public T WsGetResult<T>()
