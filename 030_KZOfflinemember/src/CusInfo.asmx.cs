@@ -81,8 +81,7 @@ namespace KZ_Offline_member
                 LogManager.WriteLog("机构[" + shopId + "]数据传输发生异常，原因为:" + ex.Message);
             }
 
-            string objJson = JsonConvert.SerializeObject(dict);
-            return objJson;
+            return JsonConvert.SerializeObject(dict);
         }
 
         private void BuildTable(ref DataTable KZTable)
@@ -208,9 +207,7 @@ namespace KZ_Offline_member
         private bool CheckDatatime(string data)
         {
             DateTime d;
-            bool result = DateTime.TryParse(data, out d);
-
-            return result;
+            return DateTime.TryParse(data, out d);
         }
 
     }
