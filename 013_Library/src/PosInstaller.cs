@@ -32,16 +32,16 @@ namespace Library
             AfterUninstall += PosInstaller_AfterUninstall;
         }
 
-        private Form1 frm;
+        private FrmInstallOptions frm;
         private bool _isSetupStartup;
 
         protected void OnBeforeInstall(object sender, InstallEventArgs e)
         {
-            frm = new Form1();
+            frm = new FrmInstallOptions();
             // The dialog is modal, so installation waits until it closes. The startup choice is
             // read back here and used later in AfterInstall.
             frm.ShowDialog();
-            _isSetupStartup = frm._returnValue;
+            _isSetupStartup = frm._isStartup;
         }
 
         private void PosInstaller_AfterUninstall(object sender, InstallEventArgs e)
@@ -60,7 +60,7 @@ namespace Library
             // on this same installer instance.
             if (frm._isUpdate)
             {
-                var update = new Form2();
+                var update = new FrmUpdateDone();
                 update.ShowDialog();
             }
         }

@@ -35,7 +35,7 @@ namespace Installers.Tests
             bool updateShown = false;
             using (Env.AnswerDialogs(f =>
             {
-                if (f is Form2) updateShown = true;
+                if (f is FrmUpdateDone) updateShown = true;
                 foreach (CheckBox c in f.Controls.OfType<CheckBox>()) c.Checked = true;  // start with Windows; an update
                 f.Close();
             }))

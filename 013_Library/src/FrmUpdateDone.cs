@@ -6,9 +6,9 @@ namespace Library
     /// <summary>
     /// Shown after an update install: the earlier item.db and sale.db were kept in updatebak.
     /// </summary>
-    public class Form2 : Form
+    public class FrmUpdateDone : Form
     {
-        public Form2()
+        public FrmUpdateDone()
         {
             Text = "升级完成";
             ClientSize = new Size(320, 110);
