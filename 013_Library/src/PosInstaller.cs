@@ -55,7 +55,7 @@ namespace Library
             //在桌面创建快捷方式并且创建开始菜单程序目录和快捷方式
             CreateDesktopDirectoryAndPrograms();
             //安装后备份老的数据库
-            DeleteLocalSqlite();
+            BackupLocalSqlite();
             // frm is only assigned in OnBeforeInstall, so this relies on BeforeInstall having run
             // on this same installer instance.
             if (frm._isUpdate)
@@ -65,7 +65,7 @@ namespace Library
             }
         }
 
-        private void DeleteLocalSqlite()
+        private void BackupLocalSqlite()
         {
             var directoryName = _fileinfo.DirectoryName;
             var itemDb = directoryName + "\\item.db";
