@@ -26,12 +26,12 @@ namespace KzShellWin
         /// </summary>
         private static void ChangeConfig()
         {
-            System.Reflection.Assembly ass = System.Reflection.Assembly.LoadFrom(@"KzMemberPay.dll");
-            Type oType = ass.GetType("KzMemberPay.Command.PaymentMethod");
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(@"KzMemberPay.dll");
+            Type oType = assembly.GetType("KzMemberPay.Command.PaymentMethod");
             System.Reflection.MethodInfo m = oType.GetMethod("ChangeConfig");
 
-            object oo = ass.CreateInstance("KzMemberPay.Command.PaymentMethod");
-            m.Invoke(oo, null);
+            object paymentMethod = assembly.CreateInstance("KzMemberPay.Command.PaymentMethod");
+            m.Invoke(paymentMethod, null);
         }
     }
     public static class ConsoleHelper
