@@ -768,7 +768,7 @@ namespace POSTransfer.DAL
                     { }
                 }
             }
-            // After an exception, the result is false, whether the open or the query threw.
+            // Reached only when nothing threw (the catch returns false): the result is whether the open succeeded.
             return isOpenLite;
         }
     }
