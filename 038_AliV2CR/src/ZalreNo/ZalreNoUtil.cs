@@ -32,8 +32,7 @@ namespace ZalreNo
             {
                 randomStr += random.Next(9);//大于等于0小于9
             }
-            string strReturn = zalreNoId + timeStamp + randomStr;
-            return strReturn;
+            return zalreNoId + timeStamp + randomStr;
         }
 
         public static ZalreNoInfo MakeModel(ZalreNoInfo payinfo)

@@ -13,8 +13,7 @@ namespace Jalvino.V2Https
 
         public static string RSAEncrypt(string input)
         {
-            string s2 = AlipaySignature.RSAEncrypt(input, _pub_key, _rsaCharSet, false);
-            return s2;
+            return AlipaySignature.RSAEncrypt(input, _pub_key, _rsaCharSet, false);
         }
 
         public static string GetRsaIndex()
