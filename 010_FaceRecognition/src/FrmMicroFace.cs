@@ -862,7 +862,7 @@ namespace FaceRecognition
                                  .Save(m, System.Drawing.Imaging.ImageFormat.Png);
                             buff = new byte[m.Length];
                             m.Position = 0;
-                            m.Read(buff, 0, Convert.ToInt32(buff.Length));
+                            m.Read(buff, 0, buff.Length);
                         }
 
                     }
