@@ -20,7 +20,7 @@ namespace GalriNex
                 b.Tag = i;
                 b.Font = new Font("宋体", 16F, FontStyle.Bold);
                 b.BackColor = Color.White;
-                b.Click += (s, e) => Press((string)((Control)s).Text);
+                b.Click += (s, e) => Press(((Control)s).Text);
                 Controls.Add(b);
             }
             Layout += (s, e) => ArrangeKeys();
