@@ -300,7 +300,7 @@ namespace FaceRecognition
             {
                 if (this.Created && !this.IsDisposed && !m_judge)
                 {
-                    handle = (GCHandle)GCHandle.FromIntPtr(obj);
+                    handle = GCHandle.FromIntPtr(obj);
                     FrmMicroFace Form1Obj = (FrmMicroFace)handle.Target;
 
                     //原始图像转换成为第一种方法
@@ -452,7 +452,7 @@ namespace FaceRecognition
 
         private void WindowsImageShow()
         {
-            this.pic_face.Image = (System.Drawing.Image)
+            this.pic_face.Image =
                 FaceRecognition.Properties.Resources.evmetor_bkg;
         }
 

@@ -318,7 +318,7 @@ namespace FaceRecognition.Func.ReadSense
                         // FaceAgeData, one per entry and in the same order.
                         for (int i = 0; i < ageDataList.Count; i++)
                         {
-                            faceAgeDataList.Add((FaceAgeData)ageDataList[i]);
+                            faceAgeDataList.Add(ageDataList[i]);
                         }
                         faceTotalData.FaceAgeDataList = faceAgeDataList;
                         // no_face detections are folded into unknown, so unknown in the result
