@@ -764,12 +764,12 @@ namespace AliV2CR
 
                 string exe = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName);
 
-                string path = Path.Combine(exe, "ZalreNoHistoryOrder");
+                string path = Path.Combine(exe, GParam.HistoryOrderDirName);
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
-                String filename = "ZalreNoHistoryOrder_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
+                String filename = GParam.HistoryOrderTxtPrefix + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
                 string fn = Path.Combine(path, filename);
 
                 if (File.Exists(fn))
@@ -995,9 +995,9 @@ namespace AliV2CR
                 List<ZalreNo.history_order> li = new List<history_order>();
 
                 string exe = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName);
-                string path = Path.Combine(exe, "ZalreNoHistoryOrder");
+                string path = Path.Combine(exe, GParam.HistoryOrderDirName);
 
-                String filename = "ZalreNoHistoryOrder_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
+                String filename = GParam.HistoryOrderTxtPrefix + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
 
                 string fn = Path.Combine(path, filename);
 

@@ -560,12 +560,12 @@ namespace GalriNex {
             try {
                 //读历史订单内容          
                 string excrouteDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName); //获取当前应用程序路径              
-                string historyPath = Path.Combine(excrouteDir, "ZalreNoHistoryOrder");
+                string historyPath = Path.Combine(excrouteDir, GParam.HistoryOrderDirName);
                 if (!Directory.Exists(historyPath)) {
                     Directory.CreateDirectory(historyPath);
                 }
                 // There is one history file per day, named by the date in yyyy-MM-dd format.
-                var filename = "ZalreNoHistoryOrder_" + dtiDate.ToString("yyyy-MM-dd") + ".txt";
+                var filename = GParam.HistoryOrderTxtPrefix + dtiDate.ToString("yyyy-MM-dd") + ".txt";
                 var ffname = Path.Combine(historyPath, filename);
                 //判断历史文件是否存在
                 if (File.Exists(ffname)) {
