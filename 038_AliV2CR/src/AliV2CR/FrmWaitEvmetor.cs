@@ -268,8 +268,7 @@ namespace AliV2CR
             GLog.WLog("查询交易结束：" + consume + " 。" + QueryRst);
             if (consumeSecond >= 6) GLog.WLog("通讯耗时超过6秒" + consume);
 
-            EvmetorWxpayWCF.ZalreNoRetInfo retinfo = JsonConvert.DeserializeObject<EvmetorWxpayWCF.ZalreNoRetInfo>(QueryRst);
-            return retinfo;
+            return JsonConvert.DeserializeObject<EvmetorWxpayWCF.ZalreNoRetInfo>(QueryRst);
 
         }
 
