@@ -211,13 +211,13 @@ namespace EVMETOR.ThirdPay.Payments
     public class Payment02 : PaymentBase
     {
         //Card
-        [DllImport("\\Lib\\SuitYouCard.dll", EntryPoint = "_FNGETPARAMLIST", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+        [DllImport(strRWCardPath, EntryPoint = "_FNGETPARAMLIST", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
         public static extern string _FNGETPARAMLIST();
 
-        [DllImport("\\Lib\\SuitYouCard.dll", EntryPoint = "_FNREADIC", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+        [DllImport(strRWCardPath, EntryPoint = "_FNREADIC", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
         public static extern string _FNREADIC(StringBuilder aCom, StringBuilder aParamIndexState);
 
-        [DllImport("\\Lib\\SuitYouCard.dll", EntryPoint = "_FNWRITEMAINFUND", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+        [DllImport(strRWCardPath, EntryPoint = "_FNWRITEMAINFUND", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
         public static extern bool _FNWRITEMAINFUND(StringBuilder aCom, StringBuilder aMainFund);
 
         const string strRWCardPath = @"\Lib\SuitYouCard.dll";
