@@ -962,8 +962,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendItem.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendItem.GetDefautViewRowIndex("item_no", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendItem.GetDefaultViewRowIndex("item_no", "", "0");
                                 }
                                 MsgBox.Show("请输入赠送商品第" + (li_row + 1).ToString() + "行[货号]!");
                                 tcnMain.SelectedIndex = 2;
@@ -983,8 +983,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendItem.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendItem.GetDefautViewRowIndex("qty", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendItem.GetDefaultViewRowIndex("qty", "", "0");
                                 }
                                 MsgBox.Show("请输入第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]!");
                                 tcnMain.SelectedIndex = 2;
@@ -999,8 +999,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendItem.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendItem.GetDefautViewRowIndex("qty", "", "1");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendItem.GetDefaultViewRowIndex("qty", "", "1");
                                 }
                                 MsgBox.Show("第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]必须大于0!");
                                 tcnMain.SelectedIndex = 2;
@@ -1019,8 +1019,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendItem.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendItem.GetDefautViewRowIndex("value", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendItem.GetDefaultViewRowIndex("value", "", "0");
                                 }
                                 MsgBox.Show("请输入第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]!");
                                 tcnMain.SelectedIndex = 2;
@@ -1035,8 +1035,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendItem.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendItem.GetDefautViewRowIndex("value", "", "2");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendItem.GetDefaultViewRowIndex("value", "", "2");
                                 }
                                 MsgBox.Show("第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]必须大于0!");
                                 tcnMain.SelectedIndex = 2;
@@ -1055,8 +1055,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendItem.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendItem.GetDefautViewRowIndex("rate", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendItem.GetDefaultViewRowIndex("rate", "", "0");
                                 }
                                 MsgBox.Show("请输入第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]!");
                                 tcnMain.SelectedIndex = 2;
@@ -1071,8 +1071,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendItem.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendItem.GetDefautViewRowIndex("rate", "", "3");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendItem.GetDefaultViewRowIndex("rate", "", "3");
                                 }
                                 MsgBox.Show("第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]只能介于0和1之间!");
                                 tcnMain.SelectedIndex = 2;
@@ -1108,8 +1108,8 @@ namespace PubConsole
                             if (lbRtn)
                             {
                                 lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                ucData.SetCurentCellByRowID(lbid);
-                                li_row = ucSendGift.GetDefautViewRowIndex("gift_type", "", "0");
+                                ucData.SetCurrentCellByRowID(lbid);
+                                li_row = ucSendGift.GetDefaultViewRowIndex("gift_type", "", "0");
                             }
                             MsgBox.Show("请输入赠送礼券第" + (li_row + 1).ToString() + "行[礼券类型]!");
                             tcnMain.SelectedIndex = 2;
@@ -1130,8 +1130,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendGift.GetDefautViewRowIndex("send_flag", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendGift.GetDefaultViewRowIndex("send_flag", "", "0");
                                 }
                                 MsgBox.Show("请输入赠送储值第" + (li_row + 1).ToString() + "行[赠送方式]!");
                                 tcnMain.SelectedIndex = 2;
@@ -1151,8 +1151,8 @@ namespace PubConsole
                             if (lbRtn)
                             {
                                 lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                ucData.SetCurentCellByRowID(lbid);
-                                li_row = ucSendGift.GetDefautViewRowIndex("valid_day_mode", "", "0");
+                                ucData.SetCurrentCellByRowID(lbid);
+                                li_row = ucSendGift.GetDefaultViewRowIndex("valid_day_mode", "", "0");
                             }
                             if (_ruleNo == "FV" || _ruleNo == "MV")
                             {
@@ -1180,8 +1180,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendGift.GetDefautViewRowIndex("valid_day", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendGift.GetDefaultViewRowIndex("valid_day", "", "0");
                                 }
 
                                 if (_ruleNo == "FV" || _ruleNo == "MV")
@@ -1203,8 +1203,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendGift.GetDefautViewRowIndex("valid_day", "", "1");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendGift.GetDefaultViewRowIndex("valid_day", "", "1");
                                 }
                                 MsgBox.Show("第" + (li_row + 1).ToString() + "行[有效天数]必须大于0!");
                                 tcnMain.SelectedIndex = 2;
@@ -1222,8 +1222,8 @@ namespace PubConsole
                                     if (lbRtn)
                                     {
                                         lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                        ucData.SetCurentCellByRowID(lbid);
-                                        li_row = ucSendGift.GetDefautViewRowIndex("start_day", "", "1");
+                                        ucData.SetCurrentCellByRowID(lbid);
+                                        li_row = ucSendGift.GetDefaultViewRowIndex("start_day", "", "1");
                                     }
                                     MsgBox.Show("第" + (li_row + 1).ToString() + "行[几天后可使用]不能小于0!");
                                     tcnMain.SelectedIndex = 2;
@@ -1244,8 +1244,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendGift.GetDefautViewRowIndex("valid_begin_date", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendGift.GetDefaultViewRowIndex("valid_begin_date", "", "0");
                                 }
                                 if (_ruleNo == "FV" || _ruleNo == "MV")
                                 {
@@ -1266,8 +1266,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendGift.GetDefautViewRowIndex("valid_begin_date", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendGift.GetDefaultViewRowIndex("valid_begin_date", "", "0");
                                 }
                                 if (_ruleNo == "FV" || _ruleNo == "MV")
                                 {
@@ -1290,8 +1290,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendGift.GetDefautViewRowIndex("valid_end_date", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendGift.GetDefaultViewRowIndex("valid_end_date", "", "0");
                                 }
                                 if (_ruleNo == "FV" || _ruleNo == "MV")
                                 {
@@ -1313,8 +1313,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendGift.GetDefautViewRowIndex("valid_end_date", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendGift.GetDefaultViewRowIndex("valid_end_date", "", "0");
                                 }
                                 if (_ruleNo == "FV" || _ruleNo == "MV")
                                 {
@@ -1337,8 +1337,8 @@ namespace PubConsole
                                 if (lbRtn)
                                 {
                                     lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                    ucData.SetCurentCellByRowID(lbid);
-                                    li_row = ucSendGift.GetDefautViewRowIndex("valid_begin_date", "", "0");
+                                    ucData.SetCurrentCellByRowID(lbid);
+                                    li_row = ucSendGift.GetDefaultViewRowIndex("valid_begin_date", "", "0");
                                 }
                                 if (_ruleNo == "FV" || _ruleNo == "MV")
                                 {
@@ -1368,8 +1368,8 @@ namespace PubConsole
                             if (lbRtn)
                             {
                                 lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                ucData.SetCurentCellByRowID(lbid);
-                                li_row = ucSendGift.GetDefautViewRowIndex("qty", "", "0");
+                                ucData.SetCurrentCellByRowID(lbid);
+                                li_row = ucSendGift.GetDefaultViewRowIndex("qty", "", "0");
                             }
                             MsgBox.Show("请输入第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]!");
                             tcnMain.SelectedIndex = 2;
@@ -1390,8 +1390,8 @@ namespace PubConsole
                             if (lbRtn)
                             {
                                 lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                ucData.SetCurentCellByRowID(lbid);
-                                li_row = ucSendGift.GetDefautViewRowIndex("qty", "", "4");
+                                ucData.SetCurrentCellByRowID(lbid);
+                                li_row = ucSendGift.GetDefaultViewRowIndex("qty", "", "4");
                             }
                             MsgBox.Show("第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]必须为正整数值!");
                             tcnMain.SelectedIndex = 2;
@@ -1411,8 +1411,8 @@ namespace PubConsole
                             if (lbRtn)
                             {
                                 lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                ucData.SetCurentCellByRowID(lbid);
-                                li_row = ucSendGift.GetDefautViewRowIndex("sale_price", "", "0");
+                                ucData.SetCurrentCellByRowID(lbid);
+                                li_row = ucSendGift.GetDefaultViewRowIndex("sale_price", "", "0");
                             }
                             MsgBox.Show("请输入第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]!");
                             tcnMain.SelectedIndex = 2;
@@ -1427,8 +1427,8 @@ namespace PubConsole
                             if (lbRtn)
                             {
                                 lbid = SISString.TryInt(SISString.Str2Str(ucSendGift.DgvData.DtSource.Rows[li]["row_id"].ToString()));
-                                ucData.SetCurentCellByRowID(lbid);
-                                li_row = ucSendGift.GetDefautViewRowIndex("sale_price", "", "2");
+                                ucData.SetCurrentCellByRowID(lbid);
+                                li_row = ucSendGift.GetDefaultViewRowIndex("sale_price", "", "2");
                             }
                             MsgBox.Show("第" + (li_row + 1).ToString() + "行[" + ls_plan_no + "]必须大于0!");
                             tcnMain.SelectedIndex = 2;

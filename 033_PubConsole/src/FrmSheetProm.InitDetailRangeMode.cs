@@ -1098,8 +1098,8 @@ namespace PubConsole
                     if (rbMMMix.Checked)
                     {
                         //促销综合要求适用范围从上至下依次显示，允许的范围可用、不允许的范围不可用且取消选中原来的保留的范围
-                        this.MmmixEnabled();
-                        // Checks Rb7 after MmmixEnabled, so Rb7 ends up checked and enabled for
+                        this.MMMixEnabled();
+                        // Checks Rb7 after MMMixEnabled, so Rb7 ends up checked and enabled for
                         // class or brand ranges.
                         this._ucMM.Rb7.Checked = true;
                         this._ucMM.Rb7.Enabled = true;
@@ -1137,7 +1137,7 @@ namespace PubConsole
                     if (rbMMMix.Checked)
                     {
                         //促销综合要求适用范围从上至下依次显示，允许的范围可用、不允许的范围不可用且取消选中原来的保留的范围
-                        this.MmmixEnabled();
+                        this.MMMixEnabled();
                         this._ucMM.Rb7.Checked = true;
                         this._ucMM.Rb7.Enabled = true;
                     }
@@ -1159,10 +1159,10 @@ namespace PubConsole
                         if (this._ucMM.Rb7.Checked)
                         {
                             // Rb7 is not allowed in the combined ranges, so the selection falls
-                            // back to Rb1 before MmmixEnabled runs.
+                            // back to Rb1 before MMMixEnabled runs.
                             this._ucMM.Rb1.Checked = true;
                         }
-                        this.MmmixEnabled();
+                        this.MMMixEnabled();
                     }
                 }
                 this._crossFlag = "1";
@@ -1184,7 +1184,7 @@ namespace PubConsole
                         {
                             this._ucMM.Rb1.Checked = true;
                         }
-                        this.MmmixEnabled();
+                        this.MMMixEnabled();
                     }
                 }
                 this._crossFlag = "0";

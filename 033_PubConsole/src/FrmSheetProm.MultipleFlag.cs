@@ -11,7 +11,7 @@ namespace PubConsole
         /// Picks the setting flag for the current rule type. Later checks overwrite earlier ones,
         /// so the last matching test decides. Returns "" when no test matches.
         /// </summary>
-        public string GetMulitpleFlag()
+        public string GetMultipleFlag()
         {
             string isMultiple10 = "";
             // IndexOf on a slash-joined list matches any substring, so a part of a listed code

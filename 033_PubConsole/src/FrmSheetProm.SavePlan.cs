@@ -503,14 +503,14 @@ namespace PubConsole
 				string text = SISString.Str2Str(SISString.TryStr(dataGridViewEx.Rows[e.RowIndex].Cells["valid_day_mode"].Value));
 				if (text == "0")
 				{
-					this.ucSendGift.LockCumon(false, "valid_day");
-					this.ucSendGift.LockCumon(true, "valid_begin_date");
-					this.ucSendGift.LockCumon(true, "valid_end_date");
+					this.ucSendGift.LockColumn(false, "valid_day");
+					this.ucSendGift.LockColumn(true, "valid_begin_date");
+					this.ucSendGift.LockColumn(true, "valid_end_date");
 					return;
 				}
-				this.ucSendGift.LockCumon(true, "valid_day");
-				this.ucSendGift.LockCumon(false, "valid_begin_date");
-				this.ucSendGift.LockCumon(false, "valid_end_date");
+				this.ucSendGift.LockColumn(true, "valid_day");
+				this.ucSendGift.LockColumn(false, "valid_begin_date");
+				this.ucSendGift.LockColumn(false, "valid_end_date");
 			}
 		}
 
@@ -912,7 +912,7 @@ namespace PubConsole
 					this._master.VipNew_Flag = this._ucTJ.IsVipNew;
 					this._master.VipnewInqty = this._ucTJ.Vipnew_Inqty;
 				}
-				this._master.Multiple_Flag = this.GetMulitpleFlag();
+				this._master.Multiple_Flag = this.GetMultipleFlag();
 				if (this._ucZK != null)
 				{
 					if ("DQA/DQI/DQC/DQB".IndexOf(this._currentRuleNo) >= 0)

@@ -23,7 +23,7 @@ namespace PubConsole
         /// "3"; otherwise they follow the chosen range. The gift, save and product settings below
         /// then hide or disable further options in every mode.
         /// </summary>
-        private void MmmixEnabled()
+        private void MMMixEnabled()
         {
             if (_operType == "A" || _operType == "Q")
             {

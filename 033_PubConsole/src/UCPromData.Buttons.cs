@@ -999,9 +999,9 @@ namespace PubConsole
             FrmEditExpression dlg = new FrmEditExpression(dgvData, GetEditExprEditCol(), GetEditExprCanUseCol(), InsCellEndEdit, InsCellBeginEdit);
             // The flag is set only while the expression dialog is open, so handlers can tell edits
             // made by a formula from edits made by hand.
-            _isFormmuala = true;
+            _isFormula = true;
             dlg.ShowDialog();
-            _isFormmuala = false;
+            _isFormula = false;
         }
 
         private void btnSet_Click(object sender, EventArgs e)

@@ -63,20 +63,20 @@ namespace PubConsole
 
                         if (strValue == "0")
                         {
-                            this.LockCumon(false, "valid_day");
-                            this.LockCumon(false, "start_day");
-                            this.LockCumon(true, "valid_begin_date");
-                            this.LockCumon(true, "valid_end_date");
+                            this.LockColumn(false, "valid_day");
+                            this.LockColumn(false, "start_day");
+                            this.LockColumn(true, "valid_begin_date");
+                            this.LockColumn(true, "valid_end_date");
                             drv["valid_begin_date"] = DBNull.Value;
                             drv["valid_end_date"] = DBNull.Value;
                             drv["valid_day"] = 30;
                         }
                         else
                         {
-                            this.LockCumon(true, "valid_day");//锁定列不允许输入
-                            this.LockCumon(true, "start_day");//锁定列不允许输入
-                            this.LockCumon(false, "valid_begin_date");
-                            this.LockCumon(false, "valid_end_date");
+                            this.LockColumn(true, "valid_day");//锁定列不允许输入
+                            this.LockColumn(true, "start_day");//锁定列不允许输入
+                            this.LockColumn(false, "valid_begin_date");
+                            this.LockColumn(false, "valid_end_date");
                             drv["valid_day"] = DBNull.Value;
                             // start_day is not present in every layout, so it is cleared only when
                             // the column exists.
@@ -813,7 +813,7 @@ namespace PubConsole
             }
             // Focus moves to the next cell on a background task, only when Enter was pressed,
             // outside formula mode and when this is not a network call.
-            if (this._isFormmuala == false && _spCon.SParam.IsNetCall != "1")
+            if (this._isFormula == false && _spCon.SParam.IsNetCall != "1")
             {
                 if (isPressEnter)
                 {

@@ -22,7 +22,7 @@ namespace PubConsole
         public DlgCellEndEdit InsCellEndEdit = null;
         public DlgCellBeginEdit InsCellBeginEdit = null;
         private object _backUpData = null;
-        private bool _isFormmuala = false;
+        private bool _isFormula = false;
 
         public FrmSheetProm FrmProm = null;
 

@@ -112,7 +112,7 @@ namespace PubConsole.Tests
             var rows = uc.DgvData.DtSource.Rows;
             Assert.Equal(new[] { 1, 2, 3 }, new[] { (int)rows[0]["row_id"], (int)rows[1]["row_id"], (int)rows[2]["row_id"] });
             rows[1]["item_no"] = "1001";
-            Assert.Equal(0, uc.GetDefautViewRowIndex("item_no", "", "0"));
+            Assert.Equal(0, uc.GetDefaultViewRowIndex("item_no", "", "0"));
             uc.DeleteBadRow("item_no");
             Assert.Equal(1, rows.Count);
             Assert.Equal(0, uc.ExistsRowIdValue(2));

@@ -61,7 +61,7 @@ namespace PubConsole
         /// 在表格当前显示的行（DefaultView，可先用 filter 过滤）中找第一行 colName 不合格的行，返回序号，没有时为 -1。
         /// checkType："0" 为空，"1" 整数不大于 0，"2" 数值不大于 0，"3" 不在 (0,1] 内，"4" 不是正整数
         /// </summary>
-        public int GetDefautViewRowIndex(string colName, string filter, string checkType)
+        public int GetDefaultViewRowIndex(string colName, string filter, string checkType)
         {
             if (!ExistsCol(colName))
                 return -1;
@@ -89,7 +89,7 @@ namespace PubConsole
         }
 
         /// <summary>把当前单元格移到 row_id 为 rowId 的行（第一个可编辑列，没有时第一个可见列）</summary>
-        public void SetCurentCellByRowID(int rowId)
+        public void SetCurrentCellByRowID(int rowId)
         {
             if (!dgvData.Columns.Contains("row_id"))
                 return;
@@ -118,7 +118,7 @@ namespace PubConsole
         }
 
         /// <summary>锁定（只读）或放开一列</summary>
-        public void LockCumon(bool isLock, string colName)
+        public void LockColumn(bool isLock, string colName)
         {
             if (!dgvData.Columns.Contains(colName))
                 return;
@@ -140,10 +140,10 @@ namespace PubConsole
                     drv["valid_day"] = 30;
                 if (ExistsCol("start_day"))
                     drv["start_day"] = 0;
-                LockCumon(false, "valid_day");
-                LockCumon(false, "start_day");
-                LockCumon(true, "valid_begin_date");
-                LockCumon(true, "valid_end_date");
+                LockColumn(false, "valid_day");
+                LockColumn(false, "start_day");
+                LockColumn(true, "valid_begin_date");
+                LockColumn(true, "valid_end_date");
             }
         }
 
