@@ -266,7 +266,7 @@ namespace PubPromotionFunc.DAL
 
         public List<t_rm_plan_exceptgoods> GetExceptGoodsitem(string planNo)
         {
-            string sql = "select plan_no, item_no, flag from t_rm_plan_exceptgoods where plan_no = @plan_no".ReplaceExceptGodsTable();
+            string sql = "select plan_no, item_no, flag from t_rm_plan_exceptgoods where plan_no = @plan_no".ReplaceExceptGoodsTable();
             return ToExceptGoods(GetData(sql, new SQLiteParameter("@plan_no", planNo ?? string.Empty)));
         }
 
@@ -275,7 +275,7 @@ namespace PubPromotionFunc.DAL
             if (itemNos == null || itemNos.Count == 0)
                 return new List<t_rm_plan_exceptgoods>();
             var parms = new List<SQLiteParameter> { new SQLiteParameter("@plan_no", planNo ?? string.Empty) };
-            string sql = ("select plan_no, item_no, flag from t_rm_plan_exceptgoods where plan_no = @plan_no and item_no in (" + InList("item", itemNos, parms) + ")").ReplaceExceptGodsTable();
+            string sql = ("select plan_no, item_no, flag from t_rm_plan_exceptgoods where plan_no = @plan_no and item_no in (" + InList("item", itemNos, parms) + ")").ReplaceExceptGoodsTable();
             return ToExceptGoods(GetData(sql, parms.ToArray()));
         }
 

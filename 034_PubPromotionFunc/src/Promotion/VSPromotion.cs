@@ -14,7 +14,7 @@ namespace PubPromotionFunc.Promotion
     /// </summary>
     public sealed class VSPromotion
     {
-        private bool _speEnabald ;
+        private bool _speEnabled ;
         public List<spepriceinfo> SpecSheetList { get; private set; }
         private List<t_rm_vip_speprice_saleflow> VipSaleFlowList { get; set; }
         private List<t_rm_vip_speprice_saleflow> SpecSaleFlowQty { get; set; }
@@ -64,7 +64,7 @@ namespace PubPromotionFunc.Promotion
                         specDt = ds.Tables["SpecSaleQty"];
                     }
                 }
-                // getOldSale must run here because it sets _speEnabald. If parsing fails,
+                // getOldSale must run here because it sets _speEnabled. If parsing fails,
                 // HandleSalePrice will always return false for this instance.
                 VipSaleFlowList = getOldSale(dt);
                 SpecSaleFlowQty = getSpecFlowQty(specDt);
@@ -235,11 +235,11 @@ namespace PubPromotionFunc.Promotion
                         list.Add(model);
                     }
                 }
-                _speEnabald = true;
+                _speEnabled = true;
             }
             catch (Exception ex)
             {
-                _speEnabald = false;
+                _speEnabled = false;
                 Gfunc.WriteErrorLog(ex.Message);
             }
             return list;
@@ -332,7 +332,7 @@ namespace PubPromotionFunc.Promotion
             {
                 if (candidates == null || candidates.Count < 1)
                     return false;
-                if (!_speEnabald)
+                if (!_speEnabled)
                     return false;
                 //取出对应的活动
                 spe = null;

@@ -227,7 +227,7 @@ namespace PubPromotionFunc.V2
             return sqlStr;
         }
 
-        internal static string ReplaceExceptGodsTable(this string sqlstr)
+        internal static string ReplaceExceptGoodsTable(this string sqlstr)
         {
             if ((!RetailGlobal.StudyPos) || (RetailGlobal.StudyPos && IsTodayProc(RetailGlobal.StudyDate)))
             {
