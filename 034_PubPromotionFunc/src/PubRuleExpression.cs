@@ -59,7 +59,7 @@ namespace PubPromotionFunc
         public static LogicalExpression GetListLogical(string expression)
         {
             if (expression == string.Empty || expression.Length == 1)
-                return (LogicalExpression)null;
+                return null;
             string upper1 = expression.ToUpper();
             LogicalExpression logicalExpression = new LogicalExpression();
             if (upper1.Contains("|"))
@@ -166,7 +166,7 @@ namespace PubPromotionFunc
         public static ParmModel CreateParmModel(string parmStr)
         {
             if (parmStr == string.Empty)
-                return (ParmModel)null;
+                return null;
             ParmModel parmModel = new ParmModel();
             parmModel.SourceStr = parmStr;
             // The [AMT]/[QTY] markers are removed before the type is detected, so they cannot
@@ -346,7 +346,7 @@ namespace PubPromotionFunc
                     case "T":
                         if (dicPram.ContainsKey(parm.CodeNo))
                         {
-                            num = SIString.TryDec((object)dicPram[parm.CodeNo]);
+                            num = SIString.TryDec(dicPram[parm.CodeNo]);
                             break;
                         }
                         num = new decimal(0);
@@ -354,7 +354,7 @@ namespace PubPromotionFunc
                     case "R":
                         if (dicPram.ContainsKey(parm.CodeNo))
                         {
-                            num = SIString.TryDec((object)dicPram[parm.CodeNo]);
+                            num = SIString.TryDec(dicPram[parm.CodeNo]);
                             break;
                         }
                         num = new decimal(0);
@@ -363,7 +363,7 @@ namespace PubPromotionFunc
             }
             catch (Exception ex)
             {
-                Gfunc.WriteErrorLog(string.Format("{0};{1}", (object)ex.Message, (object)ex.StackTrace));
+                Gfunc.WriteErrorLog(string.Format("{0};{1}", ex.Message, ex.StackTrace));
             }
             return num;
         }
@@ -383,42 +383,42 @@ namespace PubPromotionFunc
                 case "ALL":
                     if (listItem == null || listItem.Count == 0)
                         return new decimal(1);
-                    return Enumerable.Max<GroupModel>(listItem, (Func<GroupModel, decimal>)(x => x.Qty));
+                    return Enumerable.Max<GroupModel>(listItem, x => x.Qty);
                 case "CLS":
                     if (listItem != null && listItem.Count != 0 && (listSaleFlow != null && listSaleFlow.Count != 0))
                     {
                         string groupNo = dicPram[parm.CodeNo];
                         // Category membership is a prefix match on item_clsno, so code "01" also
                         // covers "0101".
-                        List<string> itemNos = Enumerable.ToList<string>(Enumerable.Select<t_rm_saleflow, string>(Enumerable.Where<t_rm_saleflow>(listSaleFlow, (Func<t_rm_saleflow, bool>)(x => x.item_clsno.StartsWith(groupNo.Trim()))), (Func<t_rm_saleflow, string>)(x => x.item_no.Trim())));
-                        return Enumerable.Max<GroupModel>(Enumerable.Where<GroupModel>(listItem, (Func<GroupModel, bool>)(x => itemNos.Contains(x.GroupNo.Trim()))), (Func<GroupModel, decimal>)(x => x.Qty));
+                        List<string> itemNos = Enumerable.ToList<string>(Enumerable.Select<t_rm_saleflow, string>(Enumerable.Where<t_rm_saleflow>(listSaleFlow, x => x.item_clsno.StartsWith(groupNo.Trim())), x => x.item_no.Trim()));
+                        return Enumerable.Max<GroupModel>(Enumerable.Where<GroupModel>(listItem, x => itemNos.Contains(x.GroupNo.Trim())), x => x.Qty);
                     }
                     return new decimal(1);
                 case "BRAND":
                     if (listItem != null && listItem.Count != 0 && (listSaleFlow != null && listSaleFlow.Count != 0))
                     {
                         string groupNo = dicPram[parm.CodeNo];
-                        List<string> itemNos = Enumerable.ToList<string>(Enumerable.Select<t_rm_saleflow, string>(Enumerable.Where<t_rm_saleflow>(listSaleFlow, (Func<t_rm_saleflow, bool>)(x => x.item_brand.StartsWith(groupNo.Trim()))), (Func<t_rm_saleflow, string>)(x => x.item_no.Trim())));
-                        return Enumerable.Max<GroupModel>(Enumerable.Where<GroupModel>(listItem, (Func<GroupModel, bool>)(x => itemNos.Contains(x.GroupNo.Trim()))), (Func<GroupModel, decimal>)(x => x.Qty));
+                        List<string> itemNos = Enumerable.ToList<string>(Enumerable.Select<t_rm_saleflow, string>(Enumerable.Where<t_rm_saleflow>(listSaleFlow, x => x.item_brand.StartsWith(groupNo.Trim())), x => x.item_no.Trim()));
+                        return Enumerable.Max<GroupModel>(Enumerable.Where<GroupModel>(listItem, x => itemNos.Contains(x.GroupNo.Trim())), x => x.Qty);
                     }
                     return new decimal(1);
                 case "ITEM":
                     string itemNo = dicPram[parm.CodeNo];
                     // Returns 0 when the item is not in listItem.
-                    return Enumerable.FirstOrDefault<decimal>(Enumerable.Select<GroupModel, decimal>(Enumerable.Where<GroupModel>(listItem, (Func<GroupModel, bool>)(x => itemNo.Equals(x.GroupNo.Trim()))), (Func<GroupModel, decimal>)(x => x.Qty)));
+                    return Enumerable.FirstOrDefault<decimal>(Enumerable.Select<GroupModel, decimal>(Enumerable.Where<GroupModel>(listItem, x => itemNo.Equals(x.GroupNo.Trim())), x => x.Qty));
                 case "T":
                     if (dicPram.ContainsKey(parm.CodeNo))
                     {
-                        decimal num1 = SIString.TryDec((object)dicPram[parm.CodeNo]);
+                        decimal num1 = SIString.TryDec(dicPram[parm.CodeNo]);
                         // A T operand adds the R value with the same suffix. For example, "T2"
                         // with T2=3 and R2=1 gives 4. The matching R key must exist, or this
                         // lookup throws.
-                        decimal num2 = SIString.TryDec((object)dicPram["R" + parm.CodeNo.Substring(1)]);
+                        decimal num2 = SIString.TryDec(dicPram["R" + parm.CodeNo.Substring(1)]);
                         return num1 + num2;
                     }
                     return new decimal(0);
                 case "R":
-                    return dicPram.ContainsKey(parm.CodeNo) ? SIString.TryDec((object)dicPram[parm.CodeNo]) : new decimal(0);
+                    return dicPram.ContainsKey(parm.CodeNo) ? SIString.TryDec(dicPram[parm.CodeNo]) : new decimal(0);
                 default:
                     return num;
             }

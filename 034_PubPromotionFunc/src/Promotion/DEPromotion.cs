@@ -114,15 +114,15 @@ namespace PubPromotionFunc.Promotion {
                     // still split into single units.
                     var isMatch = IsMatchPromotion(listSaleFlow, planModel, item, vipInfo, vipTypeClsDiscount, specRate, true);
                     if (isMatch) {
-                        if (item.sale_qnty > (decimal)1) {
+                        if (item.sale_qnty > 1) {
                             // A quantity of n is split into one unit kept on the original line
                             // plus one clone per further unit. For example, qty 3 gives two clones
                             // of qty 1 each. Qty 2.5 gives one clone of 1 and one clone of 0.5.
                             // The 0.5 clone goes into deleteSfList, not into the sale.
                             for (int j = 1; j < item.sale_qnty; j++) {
                                 t_rm_saleflow matchItem = item.Clone() as t_rm_saleflow;
-                                if (item.sale_qnty - (decimal)j > 0 && item.sale_qnty - (decimal)j < 1) {
-                                    matchItem.sale_qnty = item.sale_qnty - (decimal)j;
+                                if (item.sale_qnty - j > 0 && item.sale_qnty - j < 1) {
+                                    matchItem.sale_qnty = item.sale_qnty - j;
                                 } else {
                                     matchItem.sale_qnty = 1;
                                 }
@@ -150,7 +150,7 @@ namespace PubPromotionFunc.Promotion {
                                 // The FreshGuid change marks a line as rebuilt, so the display or
                                 // totals can refresh it.
                                 matchItem.FreshGuid = SIString.TryStr(Guid.NewGuid(), "TRUE");
-                                if (item.sale_qnty - (decimal)j > 0 && item.sale_qnty - (decimal)j < 1) {
+                                if (item.sale_qnty - j > 0 && item.sale_qnty - j < 1) {
                                     deleteSfList.Add(matchItem);
                                 } else {
                                     listAdd.Add(matchItem);

@@ -341,7 +341,7 @@ namespace PubPromotionFunc.Promotion
 
             // Lines are processed in ascending sale_price, and discIndex counts positions in this
             // sorted list. The final loop must walk the same list.
-            listSaleFlow = listSaleFlow.OrderBy(a => a.sale_price).ToList() as List<t_rm_saleflow>;
+            listSaleFlow = listSaleFlow.OrderBy(a => a.sale_price).ToList();
             foreach (t_rm_saleflow item in listSaleFlow)
             {
                 // 从分类，在从品牌 最后是货号，这样一定会计算出来的

@@ -27,7 +27,7 @@ namespace PubPromotionFunc.Promotion
             // rebuilt per plan.
             List<GroupModel> clsModel = PubGetModel.GetClsModel(listSaleFlow, RetailGlobal.IsPromotionBySource, RetailGlobal.IsSpePriceJoinFull, null);
             List<GroupModel> brandModel = PubGetModel.GetBrandModel(listSaleFlow, RetailGlobal.IsPromotionBySource, RetailGlobal.IsSpePriceJoinFull, null);
-            List<GroupModel> itemModel = PubGetModel.GetItemModel(listSaleFlow, RetailGlobal.IsPromotionBySource, RetailGlobal.IsSpePriceJoinFull, (t_rm_plan_master)null);
+            List<GroupModel> itemModel = PubGetModel.GetItemModel(listSaleFlow, RetailGlobal.IsPromotionBySource, RetailGlobal.IsSpePriceJoinFull, null);
             List<GroupModel> supcustModel = PubGetModel.GetSupcustModel(listSaleFlow, RetailGlobal.IsPromotionBySource, RetailGlobal.IsSpePriceJoinFull, null);
             GroupModel itemScopeModel = null;
 

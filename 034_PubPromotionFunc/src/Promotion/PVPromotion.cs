@@ -23,7 +23,7 @@ namespace PubPromotionFunc.Promotion
             decimal num3;
             if (planModel.DicParm.ContainsKey("R1"))
             {
-                num3 = SIString.TryDec((object)planModel.DicParm["R1"]);
+                num3 = SIString.TryDec(planModel.DicParm["R1"]);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace PubPromotionFunc.Promotion
             decimal num4;
             if (planModel.DicParm.ContainsKey("T1"))
             {
-                num4 = SIString.TryDec((object)planModel.DicParm["T1"]);
+                num4 = SIString.TryDec(planModel.DicParm["T1"]);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace PubPromotionFunc.Promotion
                     return false;
                 // Stops once the running balance is exhausted or cannot cover one unit's point
                 // cost.
-                if (SIString.TryDec((object)num5) <= new decimal(0) || d2 > SIString.TryDec((object)num5))
+                if (SIString.TryDec(num5) <= new decimal(0) || d2 > SIString.TryDec(num5))
                     return false;
                 // Skips zero-priced lines, gift lines, secret barcodes, items outside the plan,
                 // and other items.
@@ -85,10 +85,10 @@ namespace PubPromotionFunc.Promotion
                             tRmSaleflow.source_money = Math.Round(tRmSaleflow.source_price * tRmSaleflow.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                             // vip_acc records the points this line consumed, and these are
                             // totalled into accCurKj.
-                            tRmSaleflow.vip_acc = SIString.TryDec((object)(d2 * tRmSaleflow.sale_qnty));
+                            tRmSaleflow.vip_acc = SIString.TryDec(d2 * tRmSaleflow.sale_qnty);
                             tRmSaleflow.CurPlan = planMasterExtend;
                             tRmSaleflow.giftcert_no = "";
-                            vipInfo.accCurKj = SIString.TryDec((object)(vipInfo.accCurKj + tRmSaleflow.vip_acc));
+                            vipInfo.accCurKj = SIString.TryDec(vipInfo.accCurKj + tRmSaleflow.vip_acc);
                         }
                     }
                 }
