@@ -898,7 +898,7 @@ namespace PubConsole
 				}
 				if ("FIA/FII/FIC/FIB/FGA/FGI/FGC/FGB/MIM/MGM/FQI/FQC/FQB".IndexOf(this._currentRuleNo) >= 0)
 				{
-					this._master.et_give_qty = (decimal)SISString.TryInt(SISString.Str2Str(this.ucSendItem.TxtGivQty.Text));
+					this._master.et_give_qty = SISString.TryInt(SISString.Str2Str(this.ucSendItem.TxtGivQty.Text));
 				}
 				if (this._ucMM != null)
 				{

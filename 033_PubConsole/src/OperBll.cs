@@ -121,7 +121,7 @@ namespace PubConsole
             // 2 places.
             foreach (t_rm_saleflow giftFlow in ListGiftsInfo)
             {
-                t_rm_saleflow newSaleFlow = _itemBll.GetItemInfo(spCont.SParam.StockNo, giftFlow.item_no, giftFlow.sale_qnty, false, (List<t_rm_saleflow>)null);
+                t_rm_saleflow newSaleFlow = _itemBll.GetItemInfo(spCont.SParam.StockNo, giftFlow.item_no, giftFlow.sale_qnty, false, null);
                 newSaleFlow.sell_way = "C";
                 newSaleFlow.sale_price = 0;
                 newSaleFlow.branch_no = spCont.SParam.BranchNo;

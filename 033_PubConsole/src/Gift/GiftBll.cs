@@ -90,7 +90,7 @@ namespace PubConsole.Gift
             {
                 giftcert_no = SISString.TryStr(dr["giftcert_no"]).Trim(),
                 gift_type = SISString.TryStr(dr["gift_type"]).Trim(),
-                gift_money = dr["gift_money"] == DBNull.Value ? (decimal?)null : SISString.TryDec(dr["gift_money"]),
+                gift_money = dr["gift_money"] == DBNull.Value ? null : SISString.TryDec(dr["gift_money"]),
                 status = SISString.TryStr(dr["status"]).Trim(),
                 begin_date = SISString.TryDateTime(dr["begin_date"]),
                 end_date = SISString.TryDateTime(dr["end_date"]),
