@@ -562,12 +562,12 @@ namespace PubConsole.Gift
         {
             // Each flag is true only when the stored value is exactly "1". Anything else,
             // including a missing value, reads as off.
-            spCont.SGiftParam.IsCertUse = (GetCalculteParam(spCont, "pos_check_gwj", "0") == "1");
-            spCont.SGiftParam.PosUseOneTypeGiftPerSale = (GetCalculteParam(spCont, "pos_one_type_gift", "0") == "1");
-            spCont.SGiftParam.ShowPosPayGiftList = (GetCalculteParam(spCont, "gift_certificate_select", string.Empty) == "1");
-            spCont.SGiftParam.Sale_Use_OneCoupons = (GetCalculteParam(spCont, "sale_use_onecoupons", "0") == "1");
-            spCont.SGiftParam.PosVipGiftInvisible = (GetCalculteParam(spCont, "pos_notvis_couponslist", string.Empty) == "1");
-            spCont.SGiftParam.PubGiftAutoUse = (GetCalculteParam(spCont, "pub_gift_autoUse", "0") == "1");
+            spCont.SGiftParam.IsCertUse = (GetCalculateParam(spCont, "pos_check_gwj", "0") == "1");
+            spCont.SGiftParam.PosUseOneTypeGiftPerSale = (GetCalculateParam(spCont, "pos_one_type_gift", "0") == "1");
+            spCont.SGiftParam.ShowPosPayGiftList = (GetCalculateParam(spCont, "gift_certificate_select", string.Empty) == "1");
+            spCont.SGiftParam.Sale_Use_OneCoupons = (GetCalculateParam(spCont, "sale_use_onecoupons", "0") == "1");
+            spCont.SGiftParam.PosVipGiftInvisible = (GetCalculateParam(spCont, "pos_notvis_couponslist", string.Empty) == "1");
+            spCont.SGiftParam.PubGiftAutoUse = (GetCalculateParam(spCont, "pub_gift_autoUse", "0") == "1");
 
 
         }
@@ -577,19 +577,19 @@ namespace PubConsole.Gift
         /// </summary>
         /// <param name="spCont"></param>
         /// <param name="sys_var_id"></param>
-        /// <param name="defalutVal"></param>
+        /// <param name="defaultVal"></param>
         /// <returns></returns>
-        protected string GetCalculteParam(SpContext spCont, string sys_var_id, string defalutVal)
+        protected string GetCalculateParam(SpContext spCont, string sys_var_id, string defaultVal)
         {
             GCommonBll filler = new GCommonBll(spCont.SGiftParam.dbHelper);
             string Result = string.Empty;
-            Result = filler.GetSysParm(spCont.SGiftParam.BranchNo, sys_var_id, defalutVal);
+            Result = filler.GetSysParm(spCont.SGiftParam.BranchNo, sys_var_id, defaultVal);
             // The store branch is read first. If the value equals the default, the head-office
             // branch is consulted. A branch that explicitly stores the default value therefore
             // still inherits the head-office setting.
-            if (Result == defalutVal && spCont.SGiftParam.BranchNo != spCont.SGiftParam.zbBranchNo)
+            if (Result == defaultVal && spCont.SGiftParam.BranchNo != spCont.SGiftParam.zbBranchNo)
             {
-                Result = filler.GetSysParm(spCont.SGiftParam.zbBranchNo, sys_var_id, defalutVal);
+                Result = filler.GetSysParm(spCont.SGiftParam.zbBranchNo, sys_var_id, defaultVal);
             }
             return Result;
         }

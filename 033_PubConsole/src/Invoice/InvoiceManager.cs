@@ -285,16 +285,16 @@ namespace PubConsole.Invoice {
             spCont.SInvoiceParm.SendType = GetParmValue(_sysData, "send_type", "0");
         }
 
-        protected string GetParmValue(System.Data.DataTable _sysData, object objVarId, string defalutVal) {
+        protected string GetParmValue(System.Data.DataTable _sysData, object objVarId, string defaultVal) {
             string varId = SISString.TryStr(objVarId).Trim();
             if (SISString.TryStr(varId).Trim() == string.Empty) {
-                return defalutVal;
+                return defaultVal;
             }
             System.Data.DataRow[] rows = _sysData.Select(" sys_var_id = '" + SISString.TryStr(varId) + "'");
             if (rows.Length > 0) {
                 return SISString.TryStr(rows[0]["sys_var_value"]).Trim();
             }
-            return defalutVal;
+            return defaultVal;
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace PubConsole.Invoice {
                 if (ctx.SInvoiceParm.Invoice_Pos_Msg_Send == "1") {
                     if (ctx.SInvoiceParm.SendType == "1" || ctx.SInvoiceParm.SendType == "2") {
                         if (!string.IsNullOrWhiteSpace(param.cardid) && !string.IsNullOrWhiteSpace(param.openid)) {
-                            SetWxMessgeFlow(param, ctx.SInvoiceParm);
+                            SetWxMessageFlow(param, ctx.SInvoiceParm);
                         }
                     }
                 }
@@ -483,7 +483,7 @@ namespace PubConsole.Invoice {
         /// <param name="param"></param>
         /// <param name="spParm"></param>
         /// <returns></returns>
-        private void SetWxMessgeFlow(InvoiceModelJosn param, InvoiceParm spParm) {
+        private void SetWxMessageFlow(InvoiceModelJosn param, InvoiceParm spParm) {
             PubConsole.BLL.InvoiceBll bll = new PubConsole.BLL.InvoiceBll(spParm.dbHelper);
             try {
                 bll.InsertNewMessageLog(param.cardid, param.openid, spParm.OperId);
