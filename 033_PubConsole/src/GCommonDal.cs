@@ -81,8 +81,7 @@ namespace PubConsole
         /// <returns>数据表</returns>
         public DataTable GetBrand()
         {
-            DataTable table = _dbHelper.GetData("select * from t_bd_item_brand ");
-            return table;
+            return _dbHelper.GetData("select * from t_bd_item_brand ");
         }
 
         /// <summary>
@@ -1179,8 +1178,7 @@ namespace PubConsole
                 }
             }
             strSql += string.Format(" order by {0} ", column);
-            DataTable data = _dbHelper.GetData(strSql, new SqlParameter[] { StrParm("@value", value) });
-            return data;
+            return _dbHelper.GetData(strSql, new SqlParameter[] { StrParm("@value", value) });
         }
 
         /// <summary>
@@ -2264,8 +2262,7 @@ OR b.vip_rem LIKE @filter)");
         public SqlDataReader GetBlobReader(string fileName)
         {
             string strSql = string.Format("select version,filename,filesize,filebody from sys_verfile where is_branch_file='1' and filename='{0}' ", EscapeLiteral(fileName));
-            SqlDataReader dataReader = _dbHelper.GetBlobReader(strSql);
-            return dataReader;
+            return _dbHelper.GetBlobReader(strSql);
         }
 
         /// <summary>
@@ -2281,8 +2278,7 @@ OR b.vip_rem LIKE @filter)");
                             on a.filename = b.filename and b.posid=@posid and isnull(b.down_flag,'') <>'1'
                            where a.is_branch_file='1' and 
                            a.filename!='posupdate_yytv3.zip' and a.filename!='update.zip'";
-            DataTable datTable = _dbHelper.GetData(strSql, new SqlParameter[] { StrParm("@posid", posid) });
-            return datTable;
+            return _dbHelper.GetData(strSql, new SqlParameter[] { StrParm("@posid", posid) });
         }
 
         public string GetPosUpdateVersion(string fileName)
@@ -2363,8 +2359,7 @@ inner join t_bd_item_info B on A.item_no=B.item_no AND B.sale_flag='0' ", DateTi
                 strSql.Append(" where salecount>0 order by salecount desc ");
 
                 SqlParameter[] parms = {new SqlParameter("@branchNo", branchNo)};
-                DataTable dt = _dbHelper.GetData(strSql.ToString(), parms, false);
-                return dt;
+                return _dbHelper.GetData(strSql.ToString(), parms, false);
             }
             catch (Exception err)
             {
@@ -3235,8 +3230,7 @@ FROM t_im_checkrecord_master
             strSql.Append("select p.branch_no as branch_no,b.branch_name as branch_name");
             strSql.Append(" from t_pub_plan_branch p left join t_bd_branch_info b on b.branch_no = p.branch_no");
             strSql.AppendFormat(" where p.plan_no = @plan_no and not exists(select 1 from t_pub_plan_stop_branch s where s.plan_no = p.plan_no and s.branch_no = p.branch_no and s.item_no = @item_no and s.row_id = {0})", rowid1.ToString());
-            DataTable dt = _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", plan_no1), StrParm("@item_no", item_no1) });
-            return dt;
+            return _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", plan_no1), StrParm("@item_no", item_no1) });
         }
 
 
@@ -3701,8 +3695,7 @@ FROM t_im_checkrecord_master
             strSql.Append("select b.branch_no,b.branch_name,b.address,b.branch_tel");
             strSql.Append(" from t_pub_plan_branch left join t_bd_branch_info b on t_pub_plan_branch.branch_no = b.branch_no");
             strSql.Append(" where t_pub_plan_branch.plan_no = @plan_no");
-            DataTable dt = _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", planno) });
-            return dt;
+            return _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", planno) });
         }
 
         /// <summary>
@@ -3716,8 +3709,7 @@ FROM t_im_checkrecord_master
             strSql.Append("select plan_no,rule_no,begin_date,end_date,week,confirm_date,is_time,time_begin,time_end,vip_type");
             strSql.Append(" from t_pub_plan_master");
             strSql.Append(" where plan_no = @plan_no");
-            DataTable dt = _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", planno) });
-            return dt;
+            return _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", planno) });
         }
 
         /// <summary>
@@ -3731,8 +3723,7 @@ FROM t_im_checkrecord_master
             strSql.Append("select i.item_no as item_no,i.item_name as item_name,i.unit_no as unit_no,i.item_size as item_size,i.sale_price as sale_price");
             strSql.Append(" from t_bd_item_info i inner join t_pub_plan_flow f on i.item_no = f.item_no ");
             strSql.Append(" where f.plan_no = @plan_no");
-            DataTable dt = _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", planno) });
-            return dt;
+            return _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", planno) });
         }
 
         /// <summary>
@@ -3746,8 +3737,7 @@ FROM t_im_checkrecord_master
             strSql.Append("select plan_no,item_no,amt,(case when left(rule_no,2) = 'DD' then rate else price end) as sale_price");
             strSql.Append(" from t_pub_plan_flow");
             strSql.Append(" where plan_no = @plan_no");
-            DataTable dt = _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", planno) });
-            return dt;
+            return _dbHelper.GetData(strSql.ToString(), new SqlParameter[] { StrParm("@plan_no", planno) });
         }
 
         /// <summary>

@@ -1862,8 +1862,7 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                 sql = sql + " and a." + statusSql;
             }
             SqlParameter[] paras = new SqlParameter[] { new SqlParameter("@branch_no", branch_no), new SqlParameter("@item_no", item_no) };
-            DataTable dt = SpCont.SParam.dbHelper.GetData(sql, paras);
-            return dt;
+            return SpCont.SParam.dbHelper.GetData(sql, paras);
         }
 
         /// <summary>
@@ -1944,8 +1943,7 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                 sql = sql + " and a." + statusSql;
             }
             SqlParameter[] paras = new SqlParameter[] { new SqlParameter("@branch_no", branch_no), new SqlParameter("@item_subno", item_subno) };
-            DataTable dt = SpCont.SParam.dbHelper.GetData(sql, paras);
-            return dt;
+            return SpCont.SParam.dbHelper.GetData(sql, paras);
         }
         /// <summary>
         /// 获得物品信息
@@ -1997,8 +1995,7 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                 sql = sql + " and a." + statusSql;
             }
             SqlParameter[] paras = new SqlParameter[] { new SqlParameter("@branch_no", branch_no), new SqlParameter("@barcode", barcode) };
-            DataTable dt = SpCont.SParam.dbHelper.GetData(sql, paras);
-            return dt;
+            return SpCont.SParam.dbHelper.GetData(sql, paras);
         }
         /// <summary>
         /// 获得物品类别信息
