@@ -9,7 +9,7 @@ namespace PubWShopForm
 {
     public partial class FrmVipLotteryLoss : Form
     {
-        private const string TODO = "TODO";
+        private const string HintShownTag = "TODO";
 
         private Action<string> _showMsg;
         private string _appTile;
@@ -42,7 +42,7 @@ namespace PubWShopForm
             tBxVipNo.Text = "请输入单号";
             dgvPrize.Visible = true;
             tBxVipNo.ForeColor = System.Drawing.Color.LightGray;
-            tBxVipNo.Tag = TODO;
+            tBxVipNo.Tag = HintShownTag;
         }
         /// <summary>
         /// 查询
@@ -61,7 +61,7 @@ namespace PubWShopForm
             var endTime = dateTimePicker2.Value.ToString("yyyy-MM-dd") + " 23:59:59";
             // While the hint text is shown the Tag holds the marker, so the hint is never sent as
             // an order number.
-            string vipNo = TODO.Equals(tBxVipNo.Tag) ? string.Empty : tBxVipNo.Text.Trim();
+            string vipNo = HintShownTag.Equals(tBxVipNo.Tag) ? string.Empty : tBxVipNo.Text.Trim();
             // An empty flag means no upload-state filter, matching the "all" option.
             string upload_flag = rdoUploadY.Checked ? "1" : (rdoUploadN.Checked ? "0" : "");
             DataTable temp;
@@ -115,7 +115,7 @@ namespace PubWShopForm
         private void tBxVipNo_Click(object sender, EventArgs e)
         {
             // The first click clears the hint so the user types into an empty, black-text box.
-            if (TODO.Equals(this.tBxVipNo.Tag))
+            if (HintShownTag.Equals(this.tBxVipNo.Tag))
             {
                 this.tBxVipNo.Text = string.Empty;
                 this.tBxVipNo.ForeColor = System.Drawing.Color.Black;
