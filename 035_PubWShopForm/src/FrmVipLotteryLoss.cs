@@ -12,8 +12,8 @@ namespace PubWShopForm
         private const string HintShownTag = "TODO";
 
         private Action<string> _showMsg;
-        private string _appTile;
-        private WShopRequest _sWhopRequest;
+        private string _appTitle;
+        private WShopRequest _wShopRequest;
 
         public delegate void EventGetAwardLossHandler(string flow_no, string startTime, string endTime, string upload_flag,out DataTable dt);
         public event EventGetAwardLossHandler EventGetAwardLoss;
@@ -27,10 +27,10 @@ namespace PubWShopForm
         public FrmVipLotteryLoss(string appTitle, Action<string> showMsg,WShopRequest request)
         {
             InitializeComponent();
-            _appTile = appTitle;
-            _sWhopRequest = request;
+            _appTitle = appTitle;
+            _wShopRequest = request;
             _showMsg = showMsg;
-            this.Text = _appTile;
+            this.Text = _appTitle;
             rbPrize_CheckedChanged(null, null);
         }
 
@@ -160,7 +160,7 @@ namespace PubWShopForm
                             {
                                 orderNo = dt.Rows[i]["flow_no"].ToString(),
                                 cardId = dt.Rows[i]["card_id"].ToString(),
-                                shopId = _sWhopRequest.shopid,
+                                shopId = _wShopRequest.shopid,
                                 payRewardId = dt.Rows[i]["lottery_activity_id"].ToString(),
                                 addTimes = dt.Rows[i]["times"].ToString().TryInt(),
                                 openid = dt.Rows[i]["openid"].ToString(),
@@ -187,7 +187,7 @@ namespace PubWShopForm
             }
             // The error text can be set even when the call reports success, so it is shown first
             // and the success steps then run on their own.
-            bool f = WShopMain.UpdateAwardNumberV3New(this._sWhopRequest, list, ref erro);
+            bool f = WShopMain.UpdateAwardNumberV3New(this._wShopRequest, list, ref erro);
 
             if (!string.IsNullOrEmpty(erro))
                 this._showMsg(erro);
