@@ -1109,8 +1109,8 @@ namespace PubConsole.Gift
                         SpContext spCont1 = SpContext.GetMcContext();
                         // The original request JSON is passed on unchanged, so GiftCertUse reads
                         // the same fields.
-                        string Reuslt = this.GiftCertUse(json);
-                        G_giftuse letv_gift1 = JsonConvert.DeserializeObject<G_giftuse>(Reuslt);
+                        string Result = this.GiftCertUse(json);
+                        G_giftuse letv_gift1 = JsonConvert.DeserializeObject<G_giftuse>(Result);
                         if (letv_gift1.result.ErrorCode == "1")
                         {
                             GiftUseJson giftCertJson = new GiftUseJson();
