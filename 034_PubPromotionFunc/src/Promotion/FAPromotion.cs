@@ -41,7 +41,7 @@ namespace PubPromotionFunc.Promotion
             decimal widthIndex = 0;  // 宽度位置
             string tempKey = "";   //tempKey临时变量
             decimal fa = 0;         // 优惠价格 按量优惠的价格
-            decimal orginAmt = 0;//计算满足条件部分的金额
+            decimal originAmt = 0;//计算满足条件部分的金额
 
             ArrayList arrCls = new ArrayList();
             ArrayList arrBrand = new ArrayList();
@@ -517,13 +517,13 @@ namespace PubPromotionFunc.Promotion
                         {
                             totalSalAmt -= item.sale_qnty;
                         }
-                        orginAmt += item.sale_money;
+                        originAmt += item.sale_money;
                         continue;
                     }
                 }
-                // orginAmt sums every line that reaches this point, matching or not. It is the
+                // originAmt sums every line that reaches this point, matching or not. It is the
                 // whole total that the last discounted line is balanced against.
-                orginAmt += item.sale_money;
+                originAmt += item.sale_money;
 
                 if (totalSalAmt != 0 && PubAssistanceFunc.CheckPromotionItem(planModel, item))
                 {
@@ -560,14 +560,14 @@ namespace PubPromotionFunc.Promotion
                             // decimals. The string must have at least two characters.
                             calcAmt = Math.Round(fa * (item.sale_qnty / totalSalAmt), Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                         }
-                        // A promoted line counts in orginAmt with the amount its share is taken from.
-                        orginAmt -= item.sale_money;
+                        // A promoted line counts in originAmt with the amount its share is taken from.
+                        originAmt -= item.sale_money;
                         PubAssistanceFunc.SetResultToSaleflowForTot(planModel, item, calcAmt);
-                        orginAmt += item.sale_money + calcAmt;
+                        originAmt += item.sale_money + calcAmt;
                     }
                 }
             }
-            // The last discounted line is reset to orginAmt minus fa minus all other lines, so the
+            // The last discounted line is reset to originAmt minus fa minus all other lines, so the
             // lines sum to exactly the intended total despite per-line rounding.
             if (fa > 0)
             {  //商品级的处理
@@ -586,7 +586,7 @@ namespace PubPromotionFunc.Promotion
                                 ChangePrice += inns.sale_money;
                         }
                         // 最后的金额跟预设的不一致
-                        sale.sale_money = Math.Round((orginAmt - fa - ChangePrice), Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
+                        sale.sale_money = Math.Round((originAmt - fa - ChangePrice), Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                         // A line quantity of zero here would divide by zero.
                         sale.sale_price = Math.Round(sale.sale_money / sale.sale_qnty, Convert.ToInt32(RetailGlobal.PosSalePrcPointF.Substring(1, 1)));
                         sale.source_money = Math.Round(sale.source_price * sale.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
