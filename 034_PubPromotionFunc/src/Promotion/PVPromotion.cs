@@ -17,7 +17,7 @@ namespace PubPromotionFunc.Promotion
         {
             if (planModel.range_flag != "I")
                 return false;
-            decimal d2 = new decimal(0);
+            decimal pointCost = new decimal(0);
             string itemNo = curSale.item_no;
             decimal num2 = new decimal(999999);
             decimal num3;
@@ -29,9 +29,9 @@ namespace PubPromotionFunc.Promotion
             {
                 num3 = new decimal(0);
             }
-            decimal d3 = num3;
+            decimal redeemPrice = num3;
             // A zero or missing R1 price or T1 point cost disables the plan.
-            if (d3 == new decimal(0))
+            if (redeemPrice == new decimal(0))
                 return false;
             decimal num4;
             if (planModel.DicParm.ContainsKey("T1"))
@@ -42,10 +42,10 @@ namespace PubPromotionFunc.Promotion
             {
                 num4 = new decimal(0);
             }
-            d2 = num4;
-            if (d2 == new decimal(0))
+            pointCost = num4;
+            if (pointCost == new decimal(0))
                 return false;
-            decimal num5 = vipInfo.remain_num;
+            decimal pointBalance = vipInfo.remain_num;
             // accCurKj is reset here and accumulates only the points used in this call.
             vipInfo.accCurKj = new decimal(0);
             for (int index = 0; index < listSaleFlow.Count; ++index)
@@ -56,7 +56,7 @@ namespace PubPromotionFunc.Promotion
                     return false;
                 // Stops once the running balance is exhausted or cannot cover one unit's point
                 // cost.
-                if (SIString.TryDec(num5) <= new decimal(0) || d2 > SIString.TryDec(num5))
+                if (SIString.TryDec(pointBalance) <= new decimal(0) || pointCost > SIString.TryDec(pointBalance))
                     return false;
                 // Skips zero-priced lines, gift lines, secret barcodes, items outside the plan,
                 // and other items.
@@ -64,7 +64,7 @@ namespace PubPromotionFunc.Promotion
                 {
                     t_rm_plan_master_extend planMasterExtend = new t_rm_plan_master_extend();
                     planMasterExtend.PlanModel = planModel;
-                    planMasterExtend.has_spe_price = d3;
+                    planMasterExtend.has_spe_price = redeemPrice;
                     // Attaches the plan to the line once, even when this method runs repeatedly.
                     if (PubAssistanceFunc.PlanExist(tRmSaleflow.ListPlan, planMasterExtend) < 0)
                         tRmSaleflow.ListPlan.Add(planMasterExtend);
@@ -75,8 +75,8 @@ namespace PubPromotionFunc.Promotion
                     {
                         // The cost scales with quantity. For example, T1=100 and 3 units use 300
                         // points. A line is repriced only if the balance stays at or above 0.
-                        num5 -= d2 * tRmSaleflow.sale_qnty;
-                        if (!(num5 < new decimal(0)))
+                        pointBalance -= pointCost * tRmSaleflow.sale_qnty;
+                        if (!(pointBalance < new decimal(0)))
                         {
                             num2 -= tRmSaleflow.sale_qnty;
                             tRmSaleflow.spec_flag = string.Empty;
@@ -85,7 +85,7 @@ namespace PubPromotionFunc.Promotion
                             tRmSaleflow.source_money = Math.Round(tRmSaleflow.source_price * tRmSaleflow.sale_qnty, Convert.ToInt32(RetailGlobal.PosSaleAmtPointF.Substring(1, 1)));
                             // vip_acc records the points this line consumed, and these are
                             // totalled into accCurKj.
-                            tRmSaleflow.vip_acc = SIString.TryDec(d2 * tRmSaleflow.sale_qnty);
+                            tRmSaleflow.vip_acc = SIString.TryDec(pointCost * tRmSaleflow.sale_qnty);
                             tRmSaleflow.CurPlan = planMasterExtend;
                             tRmSaleflow.giftcert_no = "";
                             vipInfo.accCurKj = SIString.TryDec(vipInfo.accCurKj + tRmSaleflow.vip_acc);
