@@ -140,7 +140,7 @@ namespace PubPromotionFunc
         /// Sorts in place on the named property, read by reflection and converted to decimal. Any
         /// other rule than "asc" sorts descending.
         /// </summary>
-        public static void ListSort(List<t_rm_saleflow> listField, string volue, string rule)
+        public static void ListSort(List<t_rm_saleflow> listField, string value, string rule)
         {
             // This guard holds for every non-empty rule, because no single string equals both
             // "desc" and "asc".
@@ -155,9 +155,9 @@ namespace PubPromotionFunc
                     {
                         Type t1 = info1.GetType();
                         Type t2 = info2.GetType();
-                        var value1 = Convert.ToDecimal(t1.GetProperty(volue).GetValue(info1, null));
+                        var value1 = Convert.ToDecimal(t1.GetProperty(value).GetValue(info1, null));
 
-                        var value2 = Convert.ToDecimal(t2.GetProperty(volue).GetValue(info2, null));
+                        var value2 = Convert.ToDecimal(t2.GetProperty(value).GetValue(info2, null));
 
                         return rule.ToLower().Equals("asc") ? value1.CompareTo(value2) : value2.CompareTo(value1);
                     });
@@ -607,7 +607,7 @@ namespace PubPromotionFunc
                     }
 
                     // A value of -1 marks "no candidate yet" for the amount and quantity trackers.
-                    decimal decMerny = -1, decQnty = -1, decNumT3 = -1;
+                    decimal decMoney = -1, decQnty = -1, decNumT3 = -1;
                     string strDate = "1900-01-01", strAllT2 = "", strAllR2 = "";
                     DateTime time = DateTime.UtcNow;
                     // The 1900-01-01 baseline lets any real confirm_date win the first comparison.
@@ -686,12 +686,12 @@ namespace PubPromotionFunc
                                 // For FG, FI, FK and FO, the first member wins only if it is newer
                                 // than the baseline. Every later member replaces the current
                                 // holder, and the displaced holder is added to the result as well.
-                                if (decMerny == -1)
+                                if (decMoney == -1)
                                 {
                                     if (time.CompareTo(timeYB) > 0)
                                     {
                                         tempPlan = itemMaster;
-                                        decMerny = decCRZ;
+                                        decMoney = decCRZ;
                                         timeYB = time;
                                     }
                                 }
@@ -699,19 +699,19 @@ namespace PubPromotionFunc
                                 {
                                     listPromote.Add(tempPlan);
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     decNumT3 = decQnty;
                                 }
                             }
                             else if (planMaster.PlanModel.rule_no == "FI")//满就送,第一个金额
                             {
-                                if (decMerny == -1)
+                                if (decMoney == -1)
                                 {
                                     if (time.CompareTo(timeYB) > 0)
                                     {
                                         tempPlan = itemMaster;
-                                        decMerny = decCRZ;
+                                        decMoney = decCRZ;
                                         timeYB = time;
                                         decNumT3 = decQnty;
                                     }
@@ -720,19 +720,19 @@ namespace PubPromotionFunc
                                 {
                                     listPromote.Add(tempPlan);
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     decNumT3 = decQnty;
                                 }
                             }
                             else if (planMaster.PlanModel.rule_no == "FK")//满送,第一个金额
                             {
-                                if (decMerny == -1)
+                                if (decMoney == -1)
                                 {
                                     if (time.CompareTo(timeYB) > 0)
                                     {
                                         tempPlan = itemMaster;
-                                        decMerny = decCRZ;
+                                        decMoney = decCRZ;
                                         timeYB = time;
                                         decNumT3 = decQnty;
                                     }
@@ -741,19 +741,19 @@ namespace PubPromotionFunc
                                 {
                                     listPromote.Add(tempPlan);
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     decNumT3 = decQnty;
                                 }
                             }
                             else if (planMaster.PlanModel.rule_no == "FO")//跨次数, 第一个金额+消费时间
                             {
-                                if (decMerny == -1)
+                                if (decMoney == -1)
                                 {
                                     if (time.CompareTo(timeYB) > 0)
                                     {
                                         tempPlan = itemMaster;
-                                        decMerny = decCRZ;
+                                        decMoney = decCRZ;
                                         timeYB = time;
                                         decNumT3 = decQnty;
                                     }
@@ -762,7 +762,7 @@ namespace PubPromotionFunc
                                 {
                                     listPromote.Add(tempPlan);
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     decNumT3 = decQnty;
                                 }
@@ -775,7 +775,7 @@ namespace PubPromotionFunc
                                 if (time.CompareTo(timeYB) > 0)
                                 {
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     decNumT3 = decQnty;
                                 }
@@ -783,7 +783,7 @@ namespace PubPromotionFunc
                                 {
                                     listPromote.Add(tempPlan);
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     decNumT3 = decQnty;
                                 }
@@ -795,13 +795,13 @@ namespace PubPromotionFunc
                                 if (time.CompareTo(timeYB) > 0)
                                 {
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                 }
-                                else if (decCRZ > decMerny)//最高QP1会被替换
+                                else if (decCRZ > decMoney)//最高QP1会被替换
                                 {
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     decNumT3 = decQnty;
                                 }
                             }
@@ -848,7 +848,7 @@ namespace PubPromotionFunc
                                 if (time.CompareTo(timeYB) > 0 && strAllR2 == "")
                                 {
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     strAllR2 = newR;
                                 }
@@ -857,10 +857,10 @@ namespace PubPromotionFunc
                                     //加上一个大小判定, 时间大, 价格大与规则判同
                                     if (time.CompareTo(timeYB) > 0)
                                     {
-                                        if (decCRZ > decMerny)//从时间一样出发,las大还需判断条件金额大小
+                                        if (decCRZ > decMoney)//从时间一样出发,las大还需判断条件金额大小
                                         {
                                             tempPlan = itemMaster;
-                                            decMerny = decCRZ;
+                                            decMoney = decCRZ;
                                             timeYB = time;
                                             strAllR2 = newR;
                                         }
@@ -875,15 +875,15 @@ namespace PubPromotionFunc
                                         {
                                             listPromote.Add(tempPlan);
                                             tempPlan = itemMaster;
-                                            decMerny = decCRZ;
+                                            decMoney = decCRZ;
                                             timeYB = time;
                                             strAllR2 = newR;
                                         }
                                     }
-                                    else if (decCRZ > decMerny)
+                                    else if (decCRZ > decMoney)
                                     {
                                         tempPlan = itemMaster;
-                                        decMerny = decCRZ;
+                                        decMoney = decCRZ;
                                         timeYB = time;
                                         strAllR2 = newR;
                                     }
@@ -894,7 +894,7 @@ namespace PubPromotionFunc
                                     // is kept in the result and the new member becomes the holder.
                                     listPromote.Add(tempPlan);
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     strAllR2 = newR;
                                 }
@@ -904,7 +904,7 @@ namespace PubPromotionFunc
                                 if (time.CompareTo(timeYB) > 0)
                                 {
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     decNumT3 = decQnty;
                                 }
@@ -912,7 +912,7 @@ namespace PubPromotionFunc
                                 {
                                     listPromote.Add(tempPlan);
                                     tempPlan = itemMaster;
-                                    decMerny = decCRZ;
+                                    decMoney = decCRZ;
                                     timeYB = time;
                                     decNumT3 = decQnty;
                                 }
@@ -921,19 +921,19 @@ namespace PubPromotionFunc
                             else if (time.CompareTo(timeYB) > 0)//开始时间, 这个会把剩余部分给新活动. 能容纳新活动
                             {
                                 tempPlan = itemMaster;
-                                decMerny = decCRZ;
+                                decMoney = decCRZ;
                                 timeYB = time;
                             }
                             #endregion
-                            else if (decCRZ > decMerny)//不覆盖反而减掉后会产生SALECD不一样问题, 部分覆盖, 数量不会增加
+                            else if (decCRZ > decMoney)//不覆盖反而减掉后会产生SALECD不一样问题, 部分覆盖, 数量不会增加
                             {
                                 tempPlan = itemMaster;
-                                decMerny = decCRZ;
+                                decMoney = decCRZ;
                                 decNumT3 = decQnty;
                             }
                             #region 实现核心级别控制,在金额相同的情况下控制优化方案
                             //相同金额的形成, 筛选到FG类. MA--对性能有损耗
-                            else if (decCRZ == decMerny)
+                            else if (decCRZ == decMoney)
                             {
                                 if (itemMaster.PlanModel.rule_no == "FR"
                                     || itemMaster.PlanModel.rule_no == "FT"
@@ -944,7 +944,7 @@ namespace PubPromotionFunc
                                     if (decQnty > decNumT3)
                                     {
                                         tempPlan = itemMaster;
-                                        decMerny = decCRZ;
+                                        decMoney = decCRZ;
                                         decNumT3 = decQnty;
                                     }
                                 }
@@ -2197,16 +2197,16 @@ namespace PubPromotionFunc
         /// <summary>
         /// 取指定前缀的参数中按Key排序后的第一个值
         /// </summary>
-        /// <param name="requsetType"></param>
+        /// <param name="requestType"></param>
         /// <param name="DicParm"></param>
         /// <returns></returns>
-        public static string GetFirstValue(string requsetType, Dictionary<string, string> DicParm)
+        public static string GetFirstValue(string requestType, Dictionary<string, string> DicParm)
         {
             Dictionary<string, string> info = new Dictionary<string, string>();
             foreach (var item in DicParm)
             {
                 //KEY大小写不一致
-                if (item.Key.ToUpper().StartsWith(requsetType))
+                if (item.Key.ToUpper().StartsWith(requestType))
                 {
                     info.Add(item.Key, item.Value);
                 }
@@ -2219,7 +2219,7 @@ namespace PubPromotionFunc
                 return info.First().Value;
             }
             //keyvalue缺失
-            return DicParm[requsetType + "1"];
+            return DicParm[requestType + "1"];
         }
     }
 }

@@ -476,7 +476,7 @@ namespace PubPromotionFunc.Promotion {
         /// <param name="saleflow"></param>
         private static bool IsMatchPromotion(List<t_rm_saleflow> listSaleFlow, t_rm_plan_master planModel, t_rm_saleflow saleflow, t_rm_vip_info vipInfo, List<t_rm_vip_cls_discount> vipTypeClsDiscount, decimal specRate, bool ignorePrice = false) {
             bool isMatch = false;
-            string curBarnd = string.Empty;
+            string curBrand = string.Empty;
             string curCls = string.Empty;
             string subClsNo = string.Empty;
             //获取重配匹配项
@@ -496,17 +496,17 @@ namespace PubPromotionFunc.Promotion {
                     // when other_para is "1" and a card number is present.
                     if (planModel.DicParm.ContainsKey("BRAND1") && (ignorePrice || (saleflow.sale_price > discountBasePrice && (saleflow.MatchItemGuid == Guid.Empty || (reMatchItem != null && reMatchItem.sale_price > discountBasePrice)))
 )) {
-                        curBarnd = SIString.TryStr(planModel.DicParm["BRAND1"]);
-                        int CLength = curBarnd.Length;
+                        curBrand = SIString.TryStr(planModel.DicParm["BRAND1"]);
+                        int CLength = curBrand.Length;
                         // With OpenBrandOneLevel6bit set, the full brand code is compared.
                         // Otherwise only the first part of the brand code is compared, cut to the
                         // length of the plan's brand code.
                         if (RetailGlobal.OpenBrandOneLevel6bit) {
-                            if (SIString.CheckString(saleflow.item_brand, curBarnd)) {
+                            if (SIString.CheckString(saleflow.item_brand, curBrand)) {
                                 isMatch = true;
                             }
                         } else {
-                            if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, CLength), curBarnd)) {
+                            if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, CLength), curBrand)) {
                                 isMatch = true;
                             }
                         }
@@ -528,15 +528,15 @@ namespace PubPromotionFunc.Promotion {
                         string curPrice = "BRAND" + priceIndex;
                         if (planModel.DicParm.ContainsKey(curPrice)) {
                             if (ignorePrice || (saleflow.sale_price > discountBasePrice && (saleflow.MatchItemGuid == Guid.Empty || (reMatchItem != null && reMatchItem.sale_price > discountBasePrice)))) {
-                                curBarnd = SIString.TryStr(planModel.DicParm[curPrice]);
-                                int CLength = curBarnd.Length;
+                                curBrand = SIString.TryStr(planModel.DicParm[curPrice]);
+                                int CLength = curBrand.Length;
                                 if (RetailGlobal.OpenBrandOneLevel6bit) {
-                                    if (SIString.CheckString(saleflow.item_brand, curBarnd)) {
+                                    if (SIString.CheckString(saleflow.item_brand, curBrand)) {
                                         isMatch = true;
                                         match = true;
                                     }
                                 } else {
-                                    if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, CLength), curBarnd)) {
+                                    if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, CLength), curBrand)) {
                                         isMatch = true;
                                         match = true;
                                     }
@@ -633,15 +633,15 @@ namespace PubPromotionFunc.Promotion {
                                 // and ignores both ignorePrice and the member price. The later W
                                 // branch does not work this way.
                                 if (planModel.DicParm.ContainsKey(curPrice) && saleflow.sale_price >= specRate * saleflow.source_price) {
-                                    curBarnd = SIString.TryStr(planModel.DicParm[curPrice]);
-                                    int BLength = curBarnd.Length;
+                                    curBrand = SIString.TryStr(planModel.DicParm[curPrice]);
+                                    int BLength = curBrand.Length;
                                     if (RetailGlobal.OpenBrandOneLevel6bit) {
-                                        if (SIString.CheckString(saleflow.item_brand, curBarnd)) {
+                                        if (SIString.CheckString(saleflow.item_brand, curBrand)) {
                                             isMatch = true;
                                             match = true;
                                         }
                                     } else {
-                                        if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, BLength), curBarnd)) {
+                                        if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, BLength), curBrand)) {
                                             isMatch = true;
                                             match = true;
                                         }
@@ -668,15 +668,15 @@ namespace PubPromotionFunc.Promotion {
                             string curPrice = "BRAND" + priceIndex;
                             if (planModel.DicParm.ContainsKey(curPrice)) {
                                 if (ignorePrice || (saleflow.sale_price > discountBasePrice2 && (saleflow.MatchItemGuid == Guid.Empty || (reMatchItem != null && reMatchItem.sale_price > discountBasePrice2)))) {
-                                    curBarnd = SIString.TryStr(planModel.DicParm[curPrice]);
-                                    int BLength = curBarnd.Length;
+                                    curBrand = SIString.TryStr(planModel.DicParm[curPrice]);
+                                    int BLength = curBrand.Length;
                                     if (RetailGlobal.OpenBrandOneLevel6bit) {
-                                        if (SIString.CheckString(saleflow.item_brand, curBarnd)) {
+                                        if (SIString.CheckString(saleflow.item_brand, curBrand)) {
                                             isMatch = true;
                                             match = true;
                                         }
                                     } else {
-                                        if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, BLength), curBarnd)) {
+                                        if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, BLength), curBrand)) {
                                             isMatch = true;
                                             match = true;
                                         }
@@ -725,15 +725,15 @@ namespace PubPromotionFunc.Promotion {
                     curPrice = "BRAND" + priceIndex;
                     if (planModel.DicParm.ContainsKey(curPrice)) {
                         if (ignorePrice || (saleflow.sale_price > discountBasePrice && (saleflow.MatchItemGuid == Guid.Empty || (reMatchItem != null && reMatchItem.sale_price > discountBasePrice)))) {
-                            curBarnd = SIString.TryStr(planModel.DicParm[curPrice]);
-                            int CLength = curBarnd.Length;
+                            curBrand = SIString.TryStr(planModel.DicParm[curPrice]);
+                            int CLength = curBrand.Length;
                             if (RetailGlobal.OpenBrandOneLevel6bit) {
-                                if (SIString.CheckString(saleflow.item_brand, curBarnd)) {
+                                if (SIString.CheckString(saleflow.item_brand, curBrand)) {
                                     isMatch = true;
                                     match = true;
                                 }
                             } else {
-                                if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, CLength), curBarnd)) {
+                                if (SIString.CheckString(SIString.SubChar(saleflow.item_brand, CLength), curBrand)) {
                                     isMatch = true;
                                     match = true;
                                 }

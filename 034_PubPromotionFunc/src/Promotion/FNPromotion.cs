@@ -18,7 +18,7 @@ namespace PubPromotionFunc.Promotion
             , Func<t_rm_plan_master, GroupModel, List<t_rm_saleflow>, int, List<t_rm_saleflow>> createSend
             , Func<t_rm_saleflow, PosSaleWay, List<t_rm_saleflow>, t_rm_saleflow> ShowBarcodeSelectDialog)
         {
-            string iteam = string.Empty;
+            string itemNo = string.Empty;
             // 回车销售中的数量
             decimal saleQty = 0;
             // 优惠总金额
@@ -100,11 +100,11 @@ namespace PubPromotionFunc.Promotion
                 {
                     if (listFI[i] != null)
                     {
-                        iteam = SIString.TryStr(listFI[i].item_no);
+                        itemNo = SIString.TryStr(listFI[i].item_no);
                         saleQty = SIString.TryDec(listFI[i].sale_qnty, 1); //销售数量为空默认为1件
                         if (saleQty == 0) continue;
                         t_rm_saleflow itemInfoModel =
-                            RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, iteam, saleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
+                            RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, itemNo, saleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
                         if (itemInfoModel == null)
                         {
                             listFI.RemoveAt(i);
@@ -153,13 +153,13 @@ namespace PubPromotionFunc.Promotion
             {
                 if (listFI[i] != null)
                 {
-                    iteam = SIString.TryStr(listFI[i].item_no);
+                    itemNo = SIString.TryStr(listFI[i].item_no);
                     saleQty = SIString.TryDec(listFI[i].sale_qnty, 1); //销售数量为空默认为1件
                     // Zero-quantity gifts are skipped here, as in the first pass, so they are not
                     // in totCount and totSaleMoney.
                     if (saleQty == 0) continue;
                     t_rm_saleflow itemInfoModel =
-                        RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, iteam, saleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
+                        RetailGlobal.Bll.GetItemInfo(RetailGlobal.BranchNo, itemNo, saleQty, RetailGlobal.PrtItemName == "4", RetailGlobal.VipPriceType);
                     itemInfoModel.last_item_name = RetailGlobal.Bll.ItemNameFormat(itemInfoModel.item_no, itemInfoModel.item_name);
                     if (itemInfoModel != null)
                     {

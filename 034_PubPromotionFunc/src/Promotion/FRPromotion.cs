@@ -19,10 +19,10 @@ namespace PubPromotionFunc.Promotion
         public static bool ExecResultOfTOTForFR(List<t_rm_saleflow> listSaleFlow, GroupModel allModel, List<GroupModel> listCls, List<GroupModel> listBrand, GroupModel listItem, t_rm_plan_master planModel)
         {
             string strNo = string.Empty;
-            List<string> listPlanConlum = new List<string>(planModel.DicParm.Keys);
+            List<string> listPlanColumn = new List<string>(planModel.DicParm.Keys);
             ArrayList lstClsNo = new ArrayList();
             ArrayList lstBrandNo = new ArrayList();
-            List<string> lstIemNo = new List<string>();
+            List<string> lstItemNo = new List<string>();
             int i, j;
             decimal iQty = 0;
             decimal dAmt = 0;
@@ -175,7 +175,7 @@ namespace PubPromotionFunc.Promotion
                             var key = "ITEM" + itemCount;
                             if (planModel.DicParm.ContainsKey(key))
                             {
-                                lstIemNo.Add(planModel.DicParm[key]);
+                                lstItemNo.Add(planModel.DicParm[key]);
                                 itemCount++;
                             }
                             else if (planModel.DicParm.Keys.Any(x => x.StartsWith("ITEM") && String.Compare(x, key) > 0))
@@ -190,11 +190,11 @@ namespace PubPromotionFunc.Promotion
                         {
                             if (planModel.rule_no == "FV")
                             {
-                                for (j = 0; j < listPlanConlum.Count; j++)
+                                for (j = 0; j < listPlanColumn.Count; j++)
                                 {
-                                    if (listPlanConlum[j].Contains("ITEM"))
+                                    if (listPlanColumn[j].Contains("ITEM"))
                                     {
-                                        lstIemNo.Add(planModel.DicParm[listPlanConlum[j]]);
+                                        lstItemNo.Add(planModel.DicParm[listPlanColumn[j]]);
                                     }
                                 }
                             }
@@ -206,7 +206,7 @@ namespace PubPromotionFunc.Promotion
                     }
                 }
 
-                if (planModel.range_flag != "A" && strNo == string.Empty && lstIemNo.Count == 0)
+                if (planModel.range_flag != "A" && strNo == string.Empty && lstItemNo.Count == 0)
                 {
                     return false;
                 }
@@ -452,7 +452,7 @@ namespace PubPromotionFunc.Promotion
                 {
                     if (planModel.rule_no == "FV" || planModel.rule_no == "FX" || planModel.rule_no == "FY")
                     {
-                        if (lstIemNo.Contains(saleModel.item_no.Trim()))
+                        if (lstItemNo.Contains(saleModel.item_no.Trim()))
                         {
                             checkRange = true;
                         }

@@ -697,14 +697,14 @@ namespace PubPromotionFunc.Promotion
             var lstSpeqty = new List<t_rm_vip_speprice_saleflow>();
             foreach (t_rm_saleflow t in vsList)
             {
-                t_rm_vip_speprice_saleflow saeqty = new t_rm_vip_speprice_saleflow();
-                saeqty.item_no = t.item_no;
-                saeqty.sheet_no = t.spec_sheet_no;
-                saeqty.qty = t.sale_qnty;
-                saeqty.card_id = t.card_id;
-                saeqty.saleDate = t.oper_date;
-                saeqty.flow_no = t.flow_no;
-                lstSpeqty.Add(saeqty);
+                t_rm_vip_speprice_saleflow speqty = new t_rm_vip_speprice_saleflow();
+                speqty.item_no = t.item_no;
+                speqty.sheet_no = t.spec_sheet_no;
+                speqty.qty = t.sale_qnty;
+                speqty.card_id = t.card_id;
+                speqty.saleDate = t.oper_date;
+                speqty.flow_no = t.flow_no;
+                lstSpeqty.Add(speqty);
             }
             seveSpeSaleFlow(lstSpeqty);
         }

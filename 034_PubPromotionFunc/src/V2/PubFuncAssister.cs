@@ -75,10 +75,10 @@ namespace PubPromotionFunc.V2
 
 
 
-                var isRetunr = saleflow.sell_way == (char)PosSaleWay.Return;
+                var isReturn = saleflow.sell_way == (char)PosSaleWay.Return;
                 // Return lines add negative amount and quantity, so returns offset sales in every
                 // total.
-                var nFlag = isRetunr ? -1 : 1;
+                var nFlag = isReturn ? -1 : 1;
 
                 /*商品货号统计*/
                 if (ItemGroupType.Item == type || ItemGroupType.AllType == type)
