@@ -68,8 +68,8 @@ namespace PubConsole
                 DataTable dtFlow = null;
                 DataTable dtSendExt = null;
                 List<SqlServerParam> sqlParamList = new List<SqlServerParam>();
-                List<string> execludeFieldList = new List<string>();
-                execludeFieldList.Add("time_stamp");
+                List<string> excludeFieldList = new List<string>();
+                excludeFieldList.Add("time_stamp");
                 string timestamp = "";
                 foreach (DataRow rw in dtPlanNo.Rows)
                 {
@@ -168,8 +168,8 @@ namespace PubConsole
                             foreach (DataRow rw1 in dtMaster.Rows)
                             {
                                 SqlServerParam sqlPara = new SqlServerParam();
-                                sqlPara.CommandText = _comdal.GetInsrtSql(rw1, "t_pub_plan_master", execludeFieldList);
-                                sqlPara.SqlParam = _comdal.GetParameterSql(rw1, execludeFieldList);
+                                sqlPara.CommandText = _comdal.GetInsrtSql(rw1, "t_pub_plan_master", excludeFieldList);
+                                sqlPara.SqlParam = _comdal.GetParameterSql(rw1, excludeFieldList);
                                 sqlParamList.Add(sqlPara);
                             }
                             sql = @"select plan_no, row_id, rule_para, rule_val from t_pub_plan_detail where plan_no='" + plan_no + "'";
@@ -305,8 +305,8 @@ namespace PubConsole
                 DataTable dtSendExt = null;
                 List<SqlServerParam> sqlParamList = new List<SqlServerParam>();
 
-                List<string> execludeFieldList = new List<string>();
-                execludeFieldList.Add("time_stamp");
+                List<string> excludeFieldList = new List<string>();
+                excludeFieldList.Add("time_stamp");
                 string timestamp = "";
                 foreach (DataRow rw in dtPlanNo.Rows)
                 {
@@ -404,8 +404,8 @@ namespace PubConsole
                                 foreach (DataRow rw1 in dtMaster.Rows)
                                 {
                                     SqlServerParam sqlPara = new SqlServerParam();
-                                    sqlPara.CommandText = _comdal.GetInsrtSql(rw1, "t_pub_plan_master", execludeFieldList);
-                                    sqlPara.SqlParam = _comdal.GetParameterSql(rw1, execludeFieldList);
+                                    sqlPara.CommandText = _comdal.GetInsrtSql(rw1, "t_pub_plan_master", excludeFieldList);
+                                    sqlPara.SqlParam = _comdal.GetParameterSql(rw1, excludeFieldList);
                                     sqlParamList.Add(sqlPara);
                                 }
                                 sql = @"select plan_no, row_id, rule_para, rule_val from t_pub_plan_detail where plan_no='" + plan_no + "'";

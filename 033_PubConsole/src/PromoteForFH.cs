@@ -214,10 +214,10 @@ namespace PubConsole
                 SnpList[i].spec_flag = "fh";
             }
 
-            decimal snpTatal = SnpList.Sum(t => t.sale_money);
+            decimal snpTotal = SnpList.Sum(t => t.sale_money);
             // The rounding remainder goes onto the first line with quantity 1, so its unit price
             // stays exact. Example: three lines of 33.33 against 100 put 0.01 on that line.
-            if (snpTatal != master.Result_Price)
+            if (snpTotal != master.Result_Price)
             {
                 int damountno = -1;
                 for (int i = 0; i < SnpList.Count; i++)
@@ -231,7 +231,7 @@ namespace PubConsole
 
                 if (damountno != -1)
                 {
-                    SnpList[damountno].sale_money += (master.Result_Price - snpTatal);
+                    SnpList[damountno].sale_money += (master.Result_Price - snpTotal);
                     SnpList[damountno].sale_price = SnpList[damountno].sale_money / SnpList[damountno].sale_qnty;
                     SnpList[damountno].pref_amt = (SnpList[damountno].source_price - SnpList[damountno].sale_price) * SnpList[damountno].sale_qnty;
                 }
@@ -243,7 +243,7 @@ namespace PubConsole
                     t_rm_saleflow rmsale = SnpList[0].Clone() as t_rm_saleflow;
                     rmsale.flow_id = 0;
                     rmsale.sale_qnty = 1;
-                    rmsale.sale_money = rmsale.sale_qnty * rmsale.sale_price + (master.Result_Price - snpTatal);
+                    rmsale.sale_money = rmsale.sale_qnty * rmsale.sale_price + (master.Result_Price - snpTotal);
                     rmsale.sale_price = rmsale.sale_money;
                     rmsale.source_money = rmsale.sale_qnty * rmsale.source_price;
                     rmsale.pref_amt = rmsale.sale_qnty * (rmsale.source_price - rmsale.sale_price);

@@ -66,17 +66,17 @@ namespace PubConsole
                         }
 
                         //插入已排序切也已经符合的商品
-                        int insertPostion = 0;
+                        int insertPosition = 0;
                         // Insertion sort by ascending sale_price; equal prices keep their arrival
                         // order, so the cheapest units use up the budget first.
-                        for (insertPostion = 0; insertPostion < rangeSaleflow.Count; insertPostion++)
+                        for (insertPosition = 0; insertPosition < rangeSaleflow.Count; insertPosition++)
                         {
-                            if (saleflow.sale_price < rangeSaleflow[insertPostion].sale_price)
+                            if (saleflow.sale_price < rangeSaleflow[insertPosition].sale_price)
                             {
                                 break;
                             }
                         }
-                        rangeSaleflow.Insert(insertPostion, saleflow);                       
+                        rangeSaleflow.Insert(insertPosition, saleflow);                       
                     }
                 }
             }

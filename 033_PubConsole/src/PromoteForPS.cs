@@ -34,7 +34,7 @@ namespace PubConsole
             // Positive and negative quantities together mean sales and returns are mixed in one
             // sale; only then are return lines (B) counted in the item total below.
             var hasCorrectQty = false;
-            var hasOppsiteQty = false;
+            var hasOppositeQty = false;
             foreach (t_rm_saleflow sale in listSaleFlow)
             {
                 if (sale.sale_qnty > 0)
@@ -43,10 +43,10 @@ namespace PubConsole
                 }
                 else if (sale.sale_qnty < 0)
                 {
-                    hasOppsiteQty = true;
+                    hasOppositeQty = true;
                 }
             }
-            var mixMode = hasCorrectQty && hasOppsiteQty;
+            var mixMode = hasCorrectQty && hasOppositeQty;
 
             foreach (t_rm_saleflow curSaleTemp in listSaleFlow)
             {
