@@ -3639,7 +3639,7 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                             string end_time = SISString.TryStr(rws2["end_time"]).Trim();
                             string week = SISString.TryStr(rws2["week"]).Trim();
                             string sheetno = SISString.TryStr(rws2["other3"]).Trim();
-                            string gifqty = SISString.TryStr(rws2["other1"]).Trim();
+                            string giftQty = SISString.TryStr(rws2["other1"]).Trim();
                             string gift_qty = SISString.TryStr(rws2["gift_qty"]).Trim();
                             sno = sno + 1;
                             seq = seq + 1;
@@ -3773,7 +3773,7 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                                 model10.plan_no = plan_no;
                                 model10.row_id = sno;
                                 model10.rule_para = "G" + no.ToString();
-                                model10.rule_val = gifqty;
+                                model10.rule_val = giftQty;
                                 list_detail.Add(model10);
                                 t_pub_plan_detail model11 = new t_pub_plan_detail();
                                 model11.plan_no = plan_no;
@@ -3853,7 +3853,7 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                             }
                             else if (ruleNo == "PG")
                             {
-                                model13.group_id = gifqty;
+                                model13.group_id = giftQty;
                                 if (sale_qty > 0)
                                 {
                                     model13.extvalue = sale_qty;
@@ -3887,7 +3887,7 @@ select ISNULL(sum ( par_value ),0) from t_rm_payin_detail a , t_rm_payin_master 
                             }
                             else if (ruleNo == "PG")
                             {
-                                model14.group_no = SISString.TryInt(gifqty, 0);
+                                model14.group_no = SISString.TryInt(giftQty, 0);
                             }
                             model14.limit = model13.limit_qty;
                             model14.limit_vip = model13.limit_qty;
