@@ -1,6 +1,0 @@
-namespace JALVINO.XN6.PosApi
-{
-    public partial class POSController : POSControllerBase
-    {
-    }
-}
