@@ -253,7 +253,7 @@ namespace JalviNo.eShop.BusinessApp
         /// fragment is joined by "and". BuildItemFilter must come last so all conditions are
         /// already present.
         /// </summary>
-        void Step1()
+        void ApplyItemFilters()
         {
             CreateItemFilter()
                 .UseItemFilterByGrant()
@@ -267,12 +267,12 @@ namespace JalviNo.eShop.BusinessApp
         }
 
         /// <summary>
-        /// Step1 must run before the joins, since they reference #item. Each join may overwrite
+        /// ApplyItemFilters must run before the joins, since they reference #item. Each join may overwrite
         /// sql_sort_str, and the last one that applies wins.
         /// </summary>
         string GetAllDataSql()
         {
-            Step1();
+            ApplyItemFilters();
 
 
             StringBuilder where_str = new StringBuilder();
