@@ -49,7 +49,7 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
         /// <returns></returns>
         public virtual List<JalviNo.eShop.BusinessApp.Core.BaseModel.BranchStock> GetItemStock(string itemNo)
         {
-            var _stockSrv = ObjectContainer.Resolve<IItemService>() as IItemService;
+            var _stockSrv = ObjectContainer.Resolve<IItemService>();
             var dtos = _stockSrv.GetItemStock(itemNo);
             var refs = Mapper<List<JalviNo.eShop.BusinessApp.Core.BaseModel.BranchStock>>(dtos);
             return refs;
@@ -70,7 +70,7 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             string supplyNo = context.GetRequestValue("supplyNo", "");//供应商ID
             string branchNo = context.GetRequestValue("branchNo", "");
             string itemNo = context.GetRequestValue("itemNo", "");
-            IItemService itemService = ObjectContainer.Resolve<IItemService>() as IItemService;
+            IItemService itemService = ObjectContainer.Resolve<IItemService>();
             var list = Connection.Query<t_bd_branch_info>("select * from t_bd_branch_info");
             //判断是否开启参考多门店
             JALVINO.XN6.Domain.Common.Contract.ReferenceInfoDTO refDto = new JALVINO.XN6.Domain.Common.Contract.ReferenceInfoDTO();
