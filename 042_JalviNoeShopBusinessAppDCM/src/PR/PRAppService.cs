@@ -71,10 +71,10 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 		{
 			// Details are replaced wholesale: the master is updated, all old lines are deleted,
 			// then the current list is inserted, all in one transaction.
-			string text = "update t_jh_packagereceive_master set sheet_amt=@sheet_amt,target_flag=@target_flag,branch_no=@branch_no,oper_date=getdate(),memo=@memo where sheet_no=@sheet_no";
-			string text2 = "delete from t_jh_packagereceive_detail where sheet_no=@sheet_no";
-			trans.Connection.Execute(text, master, trans, null, null);
-			trans.Connection.Execute(text2, master, trans, null, null);
+			string updateMasterSql = "update t_jh_packagereceive_master set sheet_amt=@sheet_amt,target_flag=@target_flag,branch_no=@branch_no,oper_date=getdate(),memo=@memo where sheet_no=@sheet_no";
+			string deleteDetailsSql = "delete from t_jh_packagereceive_detail where sheet_no=@sheet_no";
+			trans.Connection.Execute(updateMasterSql, master, trans, null, null);
+			trans.Connection.Execute(deleteDetailsSql, master, trans, null, null);
 			base.SaveDetails<t_jh_packagereceive_detail>(trans, "t_jh_packagereceive_detail", d_params, details);
 			return base.True();
 		}
@@ -269,8 +269,8 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 
 			// The company name line is printed only when the pos_print_cor_name setting is "1". An
 			// empty name is printed if no customer row exists.
-			bool flag = base.SysSettingSrv.GetSystemValByVarId("pos_print_cor_name", "0", true) == "1";
-			if(flag)
+			bool printCompanyName = base.SysSettingSrv.GetSystemValByVarId("pos_print_cor_name", "0", true) == "1";
+			if(printCompanyName)
 			{
                 var customer = base.Connection.QueryFirstOrDefault<t_sys_customer>("select top 1 name from t_sys_customer", null);
 				var customerName = customer != null ? customer.name : "";
@@ -280,8 +280,8 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 			stringBuilder.Append(bluetoothPrintHelper.DashLine);
 			list.AddRange(bluetoothPrintHelper.GetText(stringBuilder.ToString()));
 			list.AddRange(bluetoothPrintHelper.GetText("货号/品名/分店\t\t" + "已拣".PadLeft(8) + "源单".PadLeft(8) + "\n"));
-			decimal d = new decimal(0);
-			decimal d2 = new decimal(0);
+			decimal pickedQtyTotal = new decimal(0);
+			decimal sourceQtyTotal = new decimal(0);
 			// Lines are printed grouped by their source DO order. Quantities are rounded to two
 			// decimals before both printing and totalling, so the totals match the printed lines.
 			foreach (PRDetailDto current in from x in details
@@ -290,20 +290,20 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 			{
 				list.AddRange(bluetoothPrintHelper.GetText(current.item_no + "/" + current.item_name + "/" + current.branch_name + "\n"));
 				list.AddRange(bluetoothPrintHelper.GetText("         \t\t" + Math.Round(Convert.ToDecimal(current.real_qty), 2).ToString().PadLeft(10) + Math.Round(Convert.ToDecimal(current.org_jh_num), 2).ToString().PadLeft(10) + "\n"));
-				d += Math.Round(Convert.ToDecimal(current.real_qty), 2);
-				d2 += Math.Round(Convert.ToDecimal(current.org_jh_num), 2);
+				pickedQtyTotal += Math.Round(Convert.ToDecimal(current.real_qty), 2);
+				sourceQtyTotal += Math.Round(Convert.ToDecimal(current.org_jh_num), 2);
 			}
 			list.AddRange(bluetoothPrintHelper.GetText(bluetoothPrintHelper.DashLine2));
 			list.AddRange(bluetoothPrintHelper.GetText(string.Concat(new string[]
 			{
 				"已拣合计:\t\t",
-				d.ToString().PadLeft(20),
+				pickedQtyTotal.ToString().PadLeft(20),
 				"\n"
 			})));
 			list.AddRange(bluetoothPrintHelper.GetText(string.Concat(new string[]
 			{
 				"源单合计:\t\t",
-				d2.ToString().PadLeft(20),
+				sourceQtyTotal.ToString().PadLeft(20),
 				"\n"
 			})));
 			list.AddRange(bluetoothPrintHelper.GetText("备注:" + master.memo + "\n"));
@@ -349,14 +349,14 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 			// When the dcm_in_out setting is "1" and the user is at head office "0000", the
 			// receiving branch is the first four characters of the request's branch_no. Otherwise
 			// it is the user's own branch.
-			bool flag = this._sysSetSrv.GetSystemValByVarId("dcm_in_out", "0", true) == "1";
-			string text = context.CurrentBranchNo;
+			bool dcmInOut = this._sysSetSrv.GetSystemValByVarId("dcm_in_out", "0", true) == "1";
+			string receivedBranchNo = context.CurrentBranchNo;
 			string requestValue = context.GetRequestValue<string>("branch_no");
-			if (flag && !string.IsNullOrEmpty(requestValue) && context.CurrentBranchNo == "0000")
+			if (dcmInOut && !string.IsNullOrEmpty(requestValue) && context.CurrentBranchNo == "0000")
 			{
-				text = requestValue.Substring(0, 4);
+				receivedBranchNo = requestValue.Substring(0, 4);
 			}
-			return text;
+			return receivedBranchNo;
 		}
 
 		public List<string> GetDoSheetNoByPackageNo(BusinessContext context)
@@ -377,19 +377,19 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 		public List<PRPackageSheetNoInfo> LoadPackageNo(BusinessContext context)
 		{
 			string received_branchno = this.GetReceivedBranchNo(context);
-			string text = context.GetRequestValue("query", "");
-			if (string.IsNullOrEmpty(text))
+			string packageNo = context.GetRequestValue("query", "");
+			if (string.IsNullOrEmpty(packageNo))
 			{
-				text = context.GetRequestValue("package_no", "");
+				packageNo = context.GetRequestValue("package_no", "");
 			}
 			// With no query or package_no, all recent packages for the branch are listed. The same
 			// filter is injected into both subqueries through {0}.
-			string arg = string.IsNullOrEmpty(text) ? "" : " and package_no=@package_no";
+			string arg = string.IsNullOrEmpty(packageNo) ? "" : " and package_no=@package_no";
 			string sql = string.Format("\r\n\t\t\t\r\n\t\t\tselect m.package_no,voucher_no as sheet_no from\r\n\t\t\t(\r\n            select  package_no, max(oper_date) oper_date from t_jh_sheet_detail d  with(nolock) \r\n            inner join \r\n            (select * from t_jh_sheet_master with(nolock)  where approve_flag=1 and allocate_way='1' and oper_date>=dateadd(month, -1, getdate()) ) m on d.sheet_no=m.sheet_no \r\n            where 1=1\r\n\t            and (d.voucher_no like 'DO%' or  d.voucher_no like 'DY%') \r\n\t           and d_branch_no = @d_branch_no\r\n\t            and isnull(package_no,'')<>''\r\n\t\t\t\t{0}\r\n\t\t\t\tgroup by package_no\r\n\t\t\t)m\r\n\t\t\tleft join \r\n\t\t\t(\r\n\t\t\t\t select d.voucher_no,d.package_no \r\n\t\t\t\tfrom t_jh_sheet_detail d with(nolock)   inner join  (select sheet_no from t_jh_sheet_master with(nolock)  where approve_flag=1 and allocate_way='1' and oper_date>=dateadd(month, -10, getdate()) ) m \r\n\t\t\t\t\ton d.sheet_no=m.sheet_no \r\n\t\t\t\t\tand d.d_branch_no=@d_branch_no    \r\n\t\t\t\t\t{0}\r\n\t\t\t\t\t  and (d.voucher_no like 'DO%' or  d.voucher_no like 'DY%') \r\n\t\t\t\tgroup by voucher_no,package_no\r\n\t\t\t) s on m.package_no=s.package_no\r\n\t\t\t\r\n\t\t\t\r\n\t\t\torder by m.oper_date desc\t\r\n", arg);
 			return base.Connection.Query<PRPackageSheetNoInfo>(sql, new
 			{
 				d_branch_no = received_branchno,
-				package_no = text
+				package_no = packageNo
 			}).ToList<PRPackageSheetNoInfo>();
 		}
 
@@ -459,11 +459,11 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 			if (list.Count > 0)
 			{
 				string sql2 = "\tselect   rtrim(voucher_no)+'|'+rtrim(sheet_no)  from t_im_sheet_master where 1=1 and trans_no='DO' and voucher_no in @dyList";
-				List<string> list2 = trans.Connection.Query<string>(sql2, new
+				List<string> voucherSheetPairs = trans.Connection.Query<string>(sql2, new
 				{
 					dyList = list
 				}, trans, true, null, null).ToList<string>();
-				list2.ForEach(delegate(string x)
+				voucherSheetPairs.ForEach(delegate(string x)
 				{
 					// Each row has the form "voucher|sheet", for example "DY01|DO02" splits into
 					// key "DY01" and value "DO02". A row with an empty part leaves fewer than two
@@ -494,10 +494,10 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 			});
 			// Only DO keys get a DI sheet. DY lines with no matching DO-type sheet are silently
 			// left out.
-			List<string> list3 = (from t in detailsDic.Keys
+			List<string> doSheetNos = (from t in detailsDic.Keys
 			where t.StartsWith("DO")
 			select t).ToList<string>();
-			list3.ForEach(delegate(string x)
+			doSheetNos.ForEach(delegate(string x)
 			{
 				// row_id is renumbered from 1 per DI sheet, because lines merged from several
 				// sources may carry clashing row ids. This mutates the shared PRDetailDto objects.
@@ -569,12 +569,12 @@ namespace JalviNo.eShop.BusinessApp.DCM.PR
 		private bool RecordDISheetNoToPRDetail(IDbTransaction trans, string diSheetNo, string doSheetNo)
 		{
 			string sql = "update t_jh_packagereceive_detail set di_sheetno=@di_sheetno where org_do_sheetno=@org_do_sheetno";
-			int num = trans.Connection.Execute(sql, new
+			int updatedRows = trans.Connection.Execute(sql, new
 			{
 				di_sheetno = diSheetNo,
 				org_do_sheetno = doSheetNo
 			}, trans, null, null);
-			return num > 0;
+			return updatedRows > 0;
 		}
 
 		private void ApproveDISheet(IDbTransaction trans, List<string> di_sheet_no, string oper_id)
