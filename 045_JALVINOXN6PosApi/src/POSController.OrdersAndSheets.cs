@@ -36,8 +36,7 @@ namespace JALVINO.XN6.PosApi
         {
             DataTable dtRet = bll.GetPosLuggageJTHByFlowNo(flow_no);
             dtRet.TableName = "GetPosLuggageByFlowNo";
-            string str = DataTableConvertor.ToBinaryString(dtRet);
-            return str;
+            return DataTableConvertor.ToBinaryString(dtRet);
         }
         #endregion
 
@@ -62,8 +61,7 @@ namespace JALVINO.XN6.PosApi
         {
             DataTable dtRet = bll.GetVipSaleOfThree(card_id);
             dtRet.TableName = "GetVipSaleOfThreeInfo";
-            string str = DataTableConvertor.ToBinaryString(dtRet);
-            return str;
+            return DataTableConvertor.ToBinaryString(dtRet);
         }
 
         /// <summary>

@@ -423,8 +423,7 @@ namespace JALVINO.XN6.PosApi
         public int SaveGiftCertNo()
         {
             var strGiftCertNo = GetPostData<string>();
-            int flag = bll.SaveGiftCertNo(strGiftCertNo);
-            return flag;
+            return bll.SaveGiftCertNo(strGiftCertNo);
         }
 
         [HttpPost]
@@ -432,8 +431,7 @@ namespace JALVINO.XN6.PosApi
         public int DeleteGiftCertNo()
         {
             var strGiftCertNo = GetPostData<string>();
-            int flag = bll.DeleteGiftCertNo(strGiftCertNo);
-            return flag;
+            return bll.DeleteGiftCertNo(strGiftCertNo);
         }
 
         [Trace(TraceLevel = TraceLevel.VIP)]

@@ -236,8 +236,7 @@ namespace JALVINO.XN6.PosApi
                     formatter.Binder = new DataTypeBinder();
                     using (Stream stream= new MemoryStream(bytes))    
                     {
-                       object obj = formatter.Deserialize(stream);
-                       return (T)obj;
+                       return (T)formatter.Deserialize(stream);
                     }
                 }
                 return default(T);

@@ -180,8 +180,7 @@ namespace JALVINO.XN6.PosApi
         [HttpPost, TraceAttribute(TraceLevel = TraceLevel.Other)]
         public string GetPriceGrant(string operID)
         {
-            var ret= bll.GetPriceGrant(operID);
-            return ret;
+            return bll.GetPriceGrant(operID);
         }
 
         [TraceAttribute(TraceLevel = TraceLevel.Other)]
