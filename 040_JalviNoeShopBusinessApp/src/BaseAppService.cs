@@ -329,8 +329,7 @@ namespace JalviNo.eShop.BusinessApp
             // Copies by a JSON round trip, so only members the serializer writes survive.
             var serializer = ObjectContainer.Resolve<IJsonSerializer>();
             var json = serializer.Serialize(fromObj);
-            var toObj = serializer.Deserialize<T>(json);
-            return toObj;
+            return serializer.Deserialize<T>(json);
         }
         /// <summary>
         /// Appends optional filters from request values; each clause starts with " and ", so the

@@ -418,8 +418,7 @@ namespace JalviNo.eShop.BusinessApp
             // The table name is formatted into the SQL from the provider. The sheet number is
             // passed as a parameter. QueryFirst throws when no row matches.
             string sql = string.Format("select * from {0} where sheet_no =@sheetNos", _SheetAppServiceProvider.MasterTableName);
-            T m = Connection.QueryFirst<T>(sql, new { sheetNos });
-            return m;
+            return Connection.QueryFirst<T>(sql, new { sheetNos });
         }
 
         protected virtual List<T> GetMasters<T>(List<string> sheetNos)

@@ -269,8 +269,7 @@ namespace JalviNo.eShop.BusinessApp
             }
             var v = p.GetValue(mst);
             // A value that cannot be converted becomes 0, not null.
-            var d = SIConverter.TryDec(v, 0);
-            return d;
+            return SIConverter.TryDec(v, 0);
         }
 
         #region 删除单据功能

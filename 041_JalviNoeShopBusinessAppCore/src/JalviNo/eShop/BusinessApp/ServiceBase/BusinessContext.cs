@@ -232,8 +232,7 @@ namespace JalviNo.eShop.BusinessApp.ServiceBase
             {
                 IJsonSerializer Serializer = ObjectContainer.Resolve<IJsonSerializer>();
                 var jsonstr = this.DicQueryParams[key];
-                T str = Serializer.GetObjFromToken<T>(jsonstr);
-                return str;
+                return Serializer.GetObjFromToken<T>(jsonstr);
             }
             catch (Exception)
             {
