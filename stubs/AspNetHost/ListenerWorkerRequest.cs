@@ -30,7 +30,7 @@ namespace AspNetHost
 
         // As xsp4 does, the file part of the path ends with the first segment holding a dot and the rest is path info
         // (/procode/Rtm/PosService.asmx/Op: file /procode/Rtm/PosService.asmx, path info /Op); SimpleWorkerRequest
-        // would cut it after the first segment, so .asmx files in subfolders were not found.
+        // cuts it after the first segment, which misses .asmx files in subfolders.
         public override string GetFilePath() { return SplitPath()[0]; }
         public override string GetPathInfo() { return SplitPath()[1]; }
         public override string GetFilePathTranslated()
