@@ -62,7 +62,7 @@ namespace JALVINO.XN6.PosApi
         protected ISysSettingService _sysSetSrv;
 
 
-        protected JALVINO.XN6.Application.Vas.RentProjectAppService _tentService;
+        protected JALVINO.XN6.Application.Vas.RentProjectAppService _rentService;
         #endregion
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace JALVINO.XN6.PosApi
 
             _grantSrv = ObjectContainer.Resolve<IOperGrantService>();
             _sysSetSrv= ObjectContainer.Resolve<ISysSettingService>();
-            _tentService = new JALVINO.XN6.Application.Vas.RentProjectAppService();
+            _rentService = new JALVINO.XN6.Application.Vas.RentProjectAppService();
         }
 
         /// <summary>
