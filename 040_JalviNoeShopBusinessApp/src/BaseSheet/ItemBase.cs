@@ -440,15 +440,15 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                             type = DataRightType.Category;
                             // Each value is wrapped in single quotes and joined with commas, e.g.
                             // A and B give 'A','B', for use in a list written as text.
-                            List<string> str = right.typeList.Select(e => string.Format("'{0}'", e)).ToList();
-                            grantData = string.Join(",", str);
+                            List<string> quotedTypes = right.typeList.Select(e => string.Format("'{0}'", e)).ToList();
+                            grantData = string.Join(",", quotedTypes);
                         }
 
                         if (right.dataRightType == DataRightType.Brand && right.typeList.Count > 0)
                         {
                             type = DataRightType.Brand;
-                            List<string> str = right.typeList.Select(e => string.Format("'{0}'", e)).ToList();
-                            grantData = string.Join(",", str);
+                            List<string> quotedTypes = right.typeList.Select(e => string.Format("'{0}'", e)).ToList();
+                            grantData = string.Join(",", quotedTypes);
                         }
 
                     }
