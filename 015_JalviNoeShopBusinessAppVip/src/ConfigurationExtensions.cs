@@ -11,11 +11,11 @@ namespace JalviNo.eShop.BusinessApp.Vip
         public static Configuration RegistModule_Vip(this Configuration configuration)
         {
             // Currently registers nothing; its return value is ignored.
-            RegistSale(configuration);
+            RegistVip(configuration);
             return configuration;
         }
 
-        private static Configuration RegistSale(this Configuration configuration)
+        private static Configuration RegistVip(this Configuration configuration)
         {
             return configuration;
         }
