@@ -32,12 +32,12 @@ namespace JALVINO.XN6.PosApi
 
         public override void OnActionExecuting(HttpActionContext actionContext)
         {
-            var d = actionContext.ActionArguments;
-            var keys = d.Keys.ToList();
+            var actionArguments = actionContext.ActionArguments;
+            var keys = actionArguments.Keys.ToList();
             for (int i = 0; i < keys.Count; i++)
             {
                 string key = keys[i];
-                d[key] = d[key] ?? "";
+                actionArguments[key] = actionArguments[key] ?? "";
             }
             if (SkipRecord(actionContext))
             {
