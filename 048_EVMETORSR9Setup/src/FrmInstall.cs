@@ -18,7 +18,6 @@ using Ionic.Zip;
 using Microsoft.Win32;
 using EVMETOR.Core;
 using EVMETOR.SR9.Setup.Model;
-using EVMETOR.SR9.Setup.InsHelper;
 using System.Security.AccessControl;
 
 namespace EVMETOR.SR9.Setup
