@@ -97,7 +97,7 @@ namespace EVMETOR.eShop.Monitor
         /// <summary>
         /// Tick interval in seconds.
         /// </summary>
-        private int _internal = 60;  //循环间隔为60秒
+        private int _interval = 60;  //循环间隔为60秒
 
         //程序执行时间计数0 - 1440 设备的程序设置的执行时间单位为分钟
         private decimal _intTimer = 1;
@@ -114,9 +114,9 @@ namespace EVMETOR.eShop.Monitor
 
         #endregion
         //分销提成计算时间
-        public string _vipFxRotaltyComputTime = "00:00";
+        public string _vipFxRoyaltyComputTime = "00:00";
 
-        public string _saleManCoputTime = "04/00";
+        public string _saleManComputTime = "04/00";
         public string _vipSaleRebateComputTime = "0";
         public string _vipSaleRebateSave = "1";
         public int _autoGenerateScaleTaskTime = 15;
@@ -131,7 +131,7 @@ namespace EVMETOR.eShop.Monitor
             _checkMemberTimer.Elapsed += new ElapsedEventHandler(CheckMemberInfo);//到达时间的时候执行事件
             // 60 seconds per tick. The minute-based intervals and the "HH:mm" matches assume one
             // tick per minute.
-            _checkMemberTimer.Interval = _internal * 1000; //设置间隔时间，为毫秒
+            _checkMemberTimer.Interval = _interval * 1000; //设置间隔时间，为毫秒
             // With AutoReset, each Elapsed event runs on a thread-pool thread, and a slow handler
             // can overlap the next tick. The per-step flags set to false while a step runs let an
             // overlapping tick skip steps that are still running.
@@ -337,8 +337,8 @@ namespace EVMETOR.eShop.Monitor
             DateTime dt1 = System.DateTime.Now;
             // These "HH/mm" strings match the hour/minute part of settings stored as "flag/HH/mm".
             // For example, "1/04/00" matches at 04:00.
-            _saleManCoputTime = dt1.ToString("HH/mm");
-            _vipFxRotaltyComputTime = dt1.ToString("HH/mm");
+            _saleManComputTime = dt1.ToString("HH/mm");
+            _vipFxRoyaltyComputTime = dt1.ToString("HH/mm");
             _vipAccRebateComputeTime = dt1.ToString("HH/mm");
 
             DateTime dt = System.DateTime.Now;
@@ -356,13 +356,13 @@ namespace EVMETOR.eShop.Monitor
             {
                 // Runs on every tick. The method itself checks the version, the switch and the
                 // hour.
-                VipReateComput();    //会员消费返利计算
+                VipRebateComput();    //会员消费返利计算
             }
 
             if (_rebatesave)
             {
                 // Skipped while a background top-up started earlier is still running.
-                VipReateSave_new(); //异步执行充值
+                VipRebateSave_new(); //异步执行充值
             }
 
             // _intTimer goes up by one per tick, so interval settings are in minutes.
@@ -384,7 +384,7 @@ namespace EVMETOR.eShop.Monitor
             if (_intTimer % _tempSheetTime == 0)
             {
                 //临时单号数据修复
-                TempSheetMoify();
+                TempSheetModify();
             }
 
             //自动执行总部配送门店
@@ -399,7 +399,7 @@ namespace EVMETOR.eShop.Monitor
             //自动日结
             if (strDT == _autoJXCDaySumTime && _autoJXCDaySum)
             {
-                JXCDaySumMoify();
+                JXCDaySumModify();
             }
 
             // The default of 6 means every sixth tick. Mt_CertCheckTime is in hours.
@@ -410,11 +410,11 @@ namespace EVMETOR.eShop.Monitor
             }
 
             //计算分销提成
-            string vipFxRotaltyComput = EVMETOR.Common.DBCommon.GetSystemValue_Service("FXComputTime", "0/00/00");
+            string vipFxRoyaltyComput = EVMETOR.Common.DBCommon.GetSystemValue_Service("FXComputTime", "0/00/00");
 
             // Expects exactly "f/HH/mm", seven characters with flag 1. Substring(2, 5) of
             // "1/23/30" is "23/30". A shorter or longer value never turns the step on.
-            if (!string.IsNullOrEmpty(vipFxRotaltyComput) && vipFxRotaltyComput.Length == 7 && vipFxRotaltyComput.StartsWith("1") && _vipFxRotaltyComputTime == vipFxRotaltyComput.Substring(2, 5))
+            if (!string.IsNullOrEmpty(vipFxRoyaltyComput) && vipFxRoyaltyComput.Length == 7 && vipFxRoyaltyComput.StartsWith("1") && _vipFxRoyaltyComputTime == vipFxRoyaltyComput.Substring(2, 5))
             {
 
                 _fenxiaocomput = true;
@@ -832,8 +832,8 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
         /// </summary>
         public void VipRoyaltyComput()
         {
-            string vipFxRotaltyComput = EVMETOR.Common.DBCommon.GetSystemValue_Service("FXComputTime", "0/00/00");
-            string isAuto = vipFxRotaltyComput.Split('/')[0];
+            string vipFxRoyaltyComput = EVMETOR.Common.DBCommon.GetSystemValue_Service("FXComputTime", "0/00/00");
+            string isAuto = vipFxRoyaltyComput.Split('/')[0];
             try
             {
                 if (isAuto == "1")
@@ -842,9 +842,9 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
 
                     // Rebuilds "HH/mm" from the second and third parts, so "1/04/00" gives
                     // "04/00".
-                    string vipFxRotaltyTime = vipFxRotaltyComput.Split('/')[1] + "/" + vipFxRotaltyComput.Split('/')[2];
+                    string vipFxRoyaltyTime = vipFxRoyaltyComput.Split('/')[1] + "/" + vipFxRoyaltyComput.Split('/')[2];
 
-                    if (_vipFxRotaltyComputTime == vipFxRotaltyTime)
+                    if (_vipFxRoyaltyComputTime == vipFxRoyaltyTime)
                     {
                         // Covers today's whole day. For the one version checked below, the window
                         // moves to yesterday.
@@ -918,7 +918,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
                     string time2 = saleManComputTime.Split('/')[1];
                     string time3 = time2 + "/" + saleManComputTime.Split('/')[2];
 
-                    if (_saleManCoputTime == time3)
+                    if (_saleManComputTime == time3)
                     {
                         EVMETOR.Common.LogDal.SaveLog("计算营业员提成", LogType.All, "定时任务", "U", "", "计算营业员提成开始");
 
@@ -1000,7 +1000,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
         /// <summary>
         /// 会员消费返利计算
         /// </summary>
-        public void VipReateComput()
+        public void VipRebateComput()
         {
             try
             {
@@ -1077,7 +1077,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
         /// <summary>
         /// 会员消费返利充值
         /// </summary>
-        public void VipReateSave()
+        public void VipRebateSave()
         {
             try
             {
@@ -1134,7 +1134,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
         /// <summary>
         /// 用异步方式执行会员返利充值时间太长避免增加服务等
         /// </summary>
-        public void VipReateSave_new()
+        public void VipRebateSave_new()
         {
             if (Gfunc.GetConfigValue("Version", "思迅eShop考拉母婴管理系统6") == "EYBaby6" || Gfunc.GetConfigValue("Version", "思迅eShop服装5管理系统") == "eShopFS5")
             {
@@ -1532,7 +1532,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
 
         #region 机构价格修定
 
-        public void BranchPirceMoify()
+        public void BranchPriceModify()
         {
             try
             {
@@ -1587,7 +1587,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
          /// <summary>
         /// 清理临时单号修复
         /// </summary>
-        public void TempSheetMoify()
+        public void TempSheetModify()
         {
             //修改临时单号
             if (!_tempSheet)
@@ -1627,7 +1627,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
         /// <summary>
         /// 对日进销存表中存在延期上传的情况进行了期初期末值重算
         /// </summary>
-        public void JXCDaySumMoify()
+        public void JXCDaySumModify()
         {
             try
             {
