@@ -675,7 +675,7 @@ namespace EVMETOR.eShop.DataTools
                     int num = 0;
                     IRow row = sheetAt.GetRow(0);
                     int lastRowNum = sheetAt.LastRowNum;
-                    int lastCellNum = (int)row.LastCellNum;
+                    int lastCellNum = row.LastCellNum;
                     int num2 = 0;
                     decimal d = 0m;
                     decimal d2 = SIString.TryDec(100) / SIString.TryDec(lastRowNum, 1m);
@@ -823,7 +823,7 @@ namespace EVMETOR.eShop.DataTools
                     int num3 = 0;
                     IRow row3 = sheetAt2.GetRow(0);
                     int lastRowNum2 = sheetAt2.LastRowNum;
-                    int lastCellNum2 = (int)row3.LastCellNum;
+                    int lastCellNum2 = row3.LastCellNum;
                     int num4 = 0;
                     decimal d3 = 0m;
                     decimal d4 = SIString.TryDec(100) / SIString.TryDec(lastRowNum2, 1m);
@@ -931,7 +931,7 @@ namespace EVMETOR.eShop.DataTools
                     int num5 = 0;
                     IRow row5 = sheetAt3.GetRow(0);
                     int lastRowNum3 = sheetAt3.LastRowNum;
-                    int lastCellNum3 = (int)row5.LastCellNum;
+                    int lastCellNum3 = row5.LastCellNum;
                     int num6 = 0;
                     decimal d5 = 0m;
                     decimal d6 = SIString.TryDec(100) / SIString.TryDec(lastRowNum3, 1m);
@@ -1048,7 +1048,7 @@ namespace EVMETOR.eShop.DataTools
                     int num7 = 0;
                     IRow row7 = sheetAt4.GetRow(0);
                     int lastRowNum4 = sheetAt4.LastRowNum;
-                    int lastCellNum4 = (int)row7.LastCellNum;
+                    int lastCellNum4 = row7.LastCellNum;
                     int num8 = 0;
                     decimal d7 = 0m;
                     decimal d8 = SIString.TryDec(100) / SIString.TryDec(lastRowNum4, 1m);
@@ -1189,7 +1189,7 @@ namespace EVMETOR.eShop.DataTools
                     int num11 = 0;
                     IRow row9 = sheetAt5.GetRow(0);
                     int lastRowNum5 = sheetAt5.LastRowNum;
-                    int lastCellNum5 = (int)row9.LastCellNum;
+                    int lastCellNum5 = row9.LastCellNum;
                     int num12 = 0;
                     decimal d9 = 0m;
                     decimal d10 = SIString.TryDec(100) / SIString.TryDec(lastRowNum5, 1m);
@@ -1527,7 +1527,7 @@ namespace EVMETOR.eShop.DataTools
                     int num15 = 0;
                     IRow row11 = sheetAt6.GetRow(0);
                     int lastRowNum6 = sheetAt6.LastRowNum;
-                    int lastCellNum6 = (int)row11.LastCellNum;
+                    int lastCellNum6 = row11.LastCellNum;
                     int num16 = 0;
                     decimal d11 = 0m;
                     decimal d12 = SIString.TryDec(100) / SIString.TryDec(lastRowNum6, 1m);
@@ -1667,7 +1667,7 @@ namespace EVMETOR.eShop.DataTools
                     int num19 = 0;
                     IRow row13 = sheetAt7.GetRow(0);
                     int lastRowNum7 = sheetAt7.LastRowNum;
-                    int lastCellNum7 = (int)row13.LastCellNum;
+                    int lastCellNum7 = row13.LastCellNum;
                     int num20 = 0;
                     decimal d13 = 0m;
                     decimal d14 = SIString.TryDec(100) / SIString.TryDec(lastRowNum7, 1m);
@@ -1899,7 +1899,7 @@ namespace EVMETOR.eShop.DataTools
                     System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> list8 = new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter>();
                     IRow row15 = sheetAt8.GetRow(0);
                     int lastRowNum8 = sheetAt8.LastRowNum;
-                    int lastCellNum8 = (int)row15.LastCellNum;
+                    int lastCellNum8 = row15.LastCellNum;
                     int num25 = 0;
                     decimal d15 = 0m;
                     decimal d16 = SIString.TryDec(100) / SIString.TryDec(lastRowNum8, 1m);
