@@ -257,7 +257,7 @@ namespace EVMETOR.SR9.Setup
                 // example, 20 is shown as 50%.
                 if (e.ProgressPercentage <= 40)
                 {
-                    txtInfo.Text = "正在解压系统所需文件  " + ((int)(e.ProgressPercentage / (decimal)40 * (decimal)100)).ToString() + "% ...";
+                    txtInfo.Text = "正在解压系统所需文件  " + ((int)(e.ProgressPercentage / 40m * 100)).ToString() + "% ...";
                 }
                 else
                 {
@@ -278,7 +278,7 @@ namespace EVMETOR.SR9.Setup
                 // Entry counts are mapped into 0–40. For example, 150 of 300 entries extracted
                 // reports 20. The guard skips archives that report no entries, which also avoids
                 // dividing by zero.
-                bgwInstall.ReportProgress((int)(e.EntriesExtracted / (decimal)e.EntriesTotal * (decimal)40), "正在解压：" + e.CurrentEntry.FileName + "...");
+                bgwInstall.ReportProgress((int)(e.EntriesExtracted / (decimal)e.EntriesTotal * 40), "正在解压：" + e.CurrentEntry.FileName + "...");
             }
         }
 
