@@ -159,7 +159,7 @@ namespace EVMETOR.eShop.DataTools
                 LogDal.SaveLog("手动预处理前台全部数据 处理门店：" + (string)Invoke(new Func<string>(() => cbBranch.Text.ToString())), LogType.Equipment, "手动预处理前台全部数据", "A");
             }
         }
-        private delegate void MyThreadMessageProg(string message, decimal vale);
+        private delegate void MyThreadMessageProg(string message, decimal value);
         private void ShowMessageProg(string message, decimal value)
         {
             if (prbPrecent.InvokeRequired)

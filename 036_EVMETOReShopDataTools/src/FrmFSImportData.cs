@@ -47,8 +47,8 @@ namespace EVMETOR.eShop.DataTools
         /// 进度条
         /// </summary>
         /// <param name="message"></param>
-        /// <param name="vale">进度</param>
-        private delegate void MyThreadMessageProg(string message, decimal vale);
+        /// <param name="value">进度</param>
+        private delegate void MyThreadMessageProg(string message, decimal value);
         private void ShowMessageProg(string message, decimal value)
         {
             if (prbPrecent.InvokeRequired)

@@ -133,7 +133,7 @@ namespace EVMETOR.eShop.DataTools
 
         private CheckBox chbStored;
 
-        private delegate void MyThreadMessageProg(string message, decimal vale);
+        private delegate void MyThreadMessageProg(string message, decimal value);
 
         public FrmImportData()
         {
