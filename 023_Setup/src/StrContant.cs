@@ -15,7 +15,7 @@ namespace Setup
 
         /// <summary>
         /// Earlier products whose Uninstall entries are migrated: key "software|part" (their registry path under RegKey),
-        /// value the product name used in the entry's name. The first commit names none, so there is nothing to migrate.
+        /// value the product name used in the entry's name. None are listed, so there is nothing to migrate.
         /// </summary>
         public static readonly Dictionary<string, string> ESHOP_PRODUCTIDS = new Dictionary<string, string>();
 
