@@ -604,8 +604,8 @@ namespace EVMETOR.eShop.DataTools
             }
             else
             {
-                int num = SIString.TryInt(System.Math.Round(value, 0));
-                this.prbPrecent.Value = ((num > 100) ? 100 : num);
+                int percent = SIString.TryInt(System.Math.Round(value, 0));
+                this.prbPrecent.Value = ((percent > 100) ? 100 : percent);
                 this.lblTips.Text = message;
                 this.lblTips.Refresh();
             }
@@ -638,18 +638,18 @@ namespace EVMETOR.eShop.DataTools
             {
                 return true;
             }
-            int num = 0;
-            bool flag = false;
+            int blankCount = 0;
+            bool isEmpty = false;
             for (int i = 0; i < System.Convert.ToInt32(sheet.GetRow(0).LastCellNum.ToString()); i++)
             {
-                string text = Datafunc.GetCellValue(row.GetCell(i)).Replace("'", "''").Replace(" ", "").Trim();
-                if (text == "")
+                string cellText = Datafunc.GetCellValue(row.GetCell(i)).Replace("'", "''").Replace(" ", "").Trim();
+                if (cellText == "")
                 {
-                    num++;
+                    blankCount++;
                 }
             }
-            flag = (num.ToString() == sheet.GetRow(0).LastCellNum.ToString());
-            return flag;
+            isEmpty = (blankCount.ToString() == sheet.GetRow(0).LastCellNum.ToString());
+            return isEmpty;
         }
         private void ImportData()
         {
