@@ -612,12 +612,10 @@ namespace EVMETOR.eShop.DataTools
         }
         private HSSFWorkbook InitializeWorkbook(string path)
         {
-            HSSFWorkbook result;
             using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                result = new HSSFWorkbook(fileStream);
+                return new HSSFWorkbook(fileStream);
             }
-            return result;
         }
         private static string KeepQuotePairs(string text)
         {
@@ -639,7 +637,6 @@ namespace EVMETOR.eShop.DataTools
                 return true;
             }
             int blankCount = 0;
-            bool isEmpty = false;
             for (int i = 0; i < System.Convert.ToInt32(sheet.GetRow(0).LastCellNum.ToString()); i++)
             {
                 string cellText = Datafunc.GetCellValue(row.GetCell(i)).Replace("'", "''").Replace(" ", "").Trim();
@@ -648,8 +645,7 @@ namespace EVMETOR.eShop.DataTools
                     blankCount++;
                 }
             }
-            isEmpty = (blankCount.ToString() == sheet.GetRow(0).LastCellNum.ToString());
-            return isEmpty;
+            return blankCount.ToString() == sheet.GetRow(0).LastCellNum.ToString();
         }
         private void ImportData()
         {
