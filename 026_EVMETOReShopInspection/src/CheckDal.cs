@@ -103,11 +103,9 @@ namespace EVMETOR.eShop.Inspection
                 if (obj != null)
                 {
                     resultInt = SIString.TryInt(obj);
-                    SqlParameter[] sqlParams = null;
-                    SqlParameter[] parameters = {
+                    SqlParameter[] sqlParams = {
 						    new SqlParameter("@insheet_no", dataType.Replace("changeprice",""))
 						    };
-                    sqlParams = parameters;
                     if (isWrite) FileOper.WriteLog("到期调价单未生效修复开始:" + dataType.Replace("changeprice", ""));
                     DBCommon.db.RunProcedureWithTrans("pr_pc_price_flow_effect_tool", sqlParams);
                     if (isWrite) FileOper.WriteLog("到期调价单未生效修复结束:" + dataType.Replace("changeprice", ""));
