@@ -64,7 +64,7 @@ namespace EVMETOR.eShop.Inspection
         /// </summary>
         public string GetBranchMess(DataTable dt)
         {
-            string sBracnhMess = "";
+            string sBranchMess = "";
             if(dt != null)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -73,13 +73,13 @@ namespace EVMETOR.eShop.Inspection
                     {
                         // Column 0 is branch_no and column 1 is branch_name. Each is written as
                         // name[no] after a comma, and rows with an empty number are skipped.
-                        sBracnhMess = sBracnhMess + "," + SIString.TryStr(dt.Rows[i][1]).Trim() + "[" + SIString.TryStr(dt.Rows[i][0]).Trim() + "]";
+                        sBranchMess = sBranchMess + "," + SIString.TryStr(dt.Rows[i][1]).Trim() + "[" + SIString.TryStr(dt.Rows[i][0]).Trim() + "]";
                     }
                 }                
             }            
             // Drops the leading comma, e.g. ",Shop A[01],Shop B[02]" becomes "Shop A[01],Shop
             // B[02]".
-            return sBracnhMess.Substring(1);
+            return sBranchMess.Substring(1);
         }
 
         /// <summary>
