@@ -25,7 +25,7 @@ namespace EVMETOR.eShop.Tools
         /// <summary>
         /// Win32 class style that draws a drop shadow, giving the borderless form a visible edge.
         /// </summary>
-        private const int CS_DropSHADOW = 0x20000;
+        private const int CS_DROPSHADOW = 0x20000;
         /// <summary>
         /// Win32 index for reading or writing the window class style.
         /// </summary>
@@ -64,7 +64,7 @@ namespace EVMETOR.eShop.Tools
             // InitializeComponent. The class style is read, OR-ed with the shadow bit and written
             // back, so the existing class styles are kept. Class styles apply to every window of
             // the class, not only this form.
-            SetClassLong(this.Handle, GCL_STYLE, GetClassLong(this.Handle, GCL_STYLE) | CS_DropSHADOW);
+            SetClassLong(this.Handle, GCL_STYLE, GetClassLong(this.Handle, GCL_STYLE) | CS_DROPSHADOW);
             // Runs before Version is read, and later steps may re-show items it hides.
             // InitUiDisplay turns lblRegisterIIS back on for eShopfs5 even in non-delegate builds.
             VersionFunManage();
