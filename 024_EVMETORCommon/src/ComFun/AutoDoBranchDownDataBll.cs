@@ -182,7 +182,7 @@ namespace EVMETOR.Common.ComFun
         {
             _dal.CreateSqlForDataLog(sqlite);
             _dal.CreateSqlForBreakpoint(sqlite);
-            _dal.Creat_t_sys_pos_status(sqlite);
+            _dal.Create_t_sys_pos_status(sqlite);
             _dal.Down_t_sys_pos_status(sqlite, branch_no);
             _dal.Create_t_sys_operator(sqlite);
             _dal.Create_t_rm_saleman(sqlite);

@@ -69,7 +69,7 @@ namespace EVMETOR.Common.ComFun
         /// <summary>
         /// 创建门店POS机实时数据表
         /// </summary>
-        public void Creat_t_sys_pos_status(SqlLiteHelper sqlite)
+        public void Create_t_sys_pos_status(SqlLiteHelper sqlite)
         {
             string sql = @"CREATE TABLE t_sys_pos_status(
                                     flow_id integer PRIMARY KEY not null,
