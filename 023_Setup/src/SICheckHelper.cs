@@ -488,9 +488,9 @@ namespace Setup
                                 if (!string.IsNullOrEmpty(subKeyNameOfSetup))
                                 {
                                     SILogger.WriteLog("10" + subKeyNameOfSetup);
-                                    var vValueVersion = SIRegHelper.Get64BitRegistryKey(hKey, subKeyNameOfSetup, "Version".ToString());
+                                    var vValueVersion = SIRegHelper.Get64BitRegistryKey(hKey, subKeyNameOfSetup, "Version");
                                     SILogger.WriteLog("9" + vValueVersion);
-                                    var vValueEdition = SIRegHelper.Get64BitRegistryKey(hKey, subKeyNameOfSetup, "Edition".ToString());
+                                    var vValueEdition = SIRegHelper.Get64BitRegistryKey(hKey, subKeyNameOfSetup, "Edition");
                                     SILogger.WriteLog("10" + vValueEdition);
                                     if (!string.IsNullOrEmpty(version))
                                     {
