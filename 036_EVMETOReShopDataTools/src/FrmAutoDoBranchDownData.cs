@@ -156,7 +156,7 @@ namespace EVMETOR.eShop.DataTools
                 msgPrg("处理完成", 100);
                 // Logs the combo box text, which during retries is still the original selection
                 // rather than the retried store.
-                LogDal.SaveLog("手动预处理前台全部数据 处理门店：" + (string)Invoke(new Func<string>(() => cbBranch.Text.ToString())), LogType.Equipment, "手动预处理前台全部数据", "A");
+                LogDal.SaveLog("手动预处理前台全部数据 处理门店：" + (string)Invoke(new Func<string>(() => cbBranch.Text)), LogType.Equipment, "手动预处理前台全部数据", "A");
             }
         }
         private delegate void MyThreadMessageProg(string message, decimal value);
