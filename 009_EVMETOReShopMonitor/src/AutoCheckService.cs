@@ -915,10 +915,10 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
             {
                 if (isAuto == "1")
                 {
-                    string time2 = saleManComputTime.Split('/')[1];
-                    string time3 = time2 + "/" + saleManComputTime.Split('/')[2];
+                    string hour = saleManComputTime.Split('/')[1];
+                    string hourMinute = hour + "/" + saleManComputTime.Split('/')[2];
 
-                    if (_saleManComputTime == time3)
+                    if (_saleManComputTime == hourMinute)
                     {
                         EVMETOR.Common.LogDal.SaveLog("计算营业员提成", LogType.All, "定时任务", "U", "", "计算营业员提成开始");
 
@@ -950,14 +950,14 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
                 string autoClearAcc = DBCommon.GetSystemValue_Service("auto_clear_acc", "0");
                 //解析 是否自动_月份数
                 string isAuto = "";
-                int m = 0;
-                string[] dates = autoClearAcc.Split('_');
+                int months = 0;
+                string[] settingParts = autoClearAcc.Split('_');
                 // The setting format is "flag_months", for example "1_6". A malformed value just
                 // turns the step back on and returns.
-                if (dates != null && dates.Length == 2)
+                if (settingParts != null && settingParts.Length == 2)
                 {
                     isAuto = autoClearAcc.Split('_')[0];
-                    m = Convert.ToInt32(autoClearAcc.Split('_')[1]);
+                    months = Convert.ToInt32(autoClearAcc.Split('_')[1]);
                 }
                 else
                 {
@@ -971,7 +971,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
                 }
                 // The month count must be between 1 and 99. Outside that range the run is logged
                 // and skipped.
-                if (m<1 || m> 99)
+                if (months<1 || months> 99)
                 {
                     EVMETOR.Common.LogDal.SaveLog("自动清理积分异常",LogType.Success, "定时任务", "U", "", "月份数据异常");
                     _autoAccClear = true;
