@@ -861,12 +861,12 @@ namespace EVMETOR.eShop.Tools.Dal
             string result = "";
             
             string sql1 = @"select sys_var_value from mess_t_sys_system where sys_var_id ='time_Start'";
-            string obj1 = DBCommon.db.GetSingle(sql1) == null?"":DBCommon.db.GetSingle(sql1).ToString();
+            string timeStart = DBCommon.db.GetSingle(sql1) == null?"":DBCommon.db.GetSingle(sql1).ToString();
             
             string sql2 = @"select sys_var_value from mess_t_sys_system where sys_var_id ='time_end'";
-            string obj2 = DBCommon.db.GetSingle(sql2) == null ? "" : DBCommon.db.GetSingle(sql2).ToString();
+            string timeEnd = DBCommon.db.GetSingle(sql2) == null ? "" : DBCommon.db.GetSingle(sql2).ToString();
 
-            result = obj1+"-"+obj2;
+            result = timeStart+"-"+timeEnd;
 
             return result;
         }
