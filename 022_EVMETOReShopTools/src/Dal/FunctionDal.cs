@@ -858,17 +858,13 @@ namespace EVMETOR.eShop.Tools.Dal
         /// </summary>
         public string SetExpDefaultParams()
         {
-            string result = "";
-            
             string sql1 = @"select sys_var_value from mess_t_sys_system where sys_var_id ='time_Start'";
             string timeStart = DBCommon.db.GetSingle(sql1) == null?"":DBCommon.db.GetSingle(sql1).ToString();
             
             string sql2 = @"select sys_var_value from mess_t_sys_system where sys_var_id ='time_end'";
             string timeEnd = DBCommon.db.GetSingle(sql2) == null ? "" : DBCommon.db.GetSingle(sql2).ToString();
 
-            result = timeStart+"-"+timeEnd;
-
-            return result;
+            return timeStart+"-"+timeEnd;
         }
 
     }
