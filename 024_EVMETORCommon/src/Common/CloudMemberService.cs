@@ -43,8 +43,7 @@ namespace EVMETOR.Common.Common
                 aesInfo.merchantId = merchantId;
                 aesInfo.data = reqJsonData;
                 var json = JsonConvert.SerializeObject(aesInfo);
-                string result = HttpHelper.PostJson(url, json);
-                return result;
+                return HttpHelper.PostJson(url, json);
             }
             catch (Exception ex)
             {
