@@ -140,18 +140,18 @@ namespace EVMETOR.Common.Common
         public static string GetTimeStamp(DateTime? dateTime = null)
         {
             //东8区
-            DateTime DateTime = System.DateTime.Now;
+            DateTime time = System.DateTime.Now;
             // A null argument falls back to the current local time.
             if (dateTime != null && dateTime.HasValue)
             {
-                DateTime = dateTime.Value;
+                time = dateTime.Value;
             }
 
             // The 1970 epoch is converted to local time so that subtracting it from a local
             // DateTime gives milliseconds since the Unix epoch. Ticks / 10000 turns 100-ns ticks
             // into milliseconds.
             DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
-            return ((DateTime.Ticks - dtStart.Ticks) / 10000).ToString();
+            return ((time.Ticks - dtStart.Ticks) / 10000).ToString();
         }
 
         /// <summary>
