@@ -435,10 +435,10 @@ namespace EVMETOR.Common.Common
                         else
                         {
                             // Insert-or-update keyed on card_id, which is filled from cardNo, the
-                            // same as card_no. The UPDATE branch leaves vip_name, vip_tax, vip_tel
-                            // is kept, and company, duty, degree, marriage, homeplace and
-                            // reg_place unchanged on existing rows, so those are only set when a
-                            // card is first inserted.
+                            // same as card_no. The UPDATE branch leaves vip_name, vip_tax,
+                            // company, duty, degree, marriage, homeplace and reg_place unchanged
+                            // on existing rows, so those are only set when a card is first
+                            // inserted.
                             sql = 
                                         @"IF NOT EXISTS(SELECT 1 FROM t_rm_vip_info WHERE card_id = @card_id) 
                                         INSERT INTO t_rm_vip_info(card_id,card_no,card_type,vip_name,vip_sex,vip_tel,mobile,vip_email,social_id,bth_flag,birthday,vip_add,vip_tax,vip_start_date,vip_end_date,sav_start_date,sav_end_date,use_num,save_amt,residual_amt,consum_amt,consum_count,card_status,branch_no,oper_date,father_card,marriage,homeplace,reg_place,live_place,company,duty,degree,favor,memo,oper_id,modify_date,openid,other3,sale_id,pass)
