@@ -38,7 +38,7 @@ namespace EVMETOR.eShop.DataTools
             InitializeComponent();
 
             this.FrmFunName = this.Text;
-            // Kept so the finally block in RestorDataBase can put the original cancel button back.
+            // Kept so the finally block in RestoreDataBase can put the original cancel button back.
             _baseCancelButton = this.CancelButton;
             // Falls back to eBeauty5 when the key is missing.
             _sysDBName = GetConfigValue("DbName", "eBeauty5");
@@ -91,16 +91,16 @@ namespace EVMETOR.eShop.DataTools
             btnRestore.Text = "正在还原...";
             // The restore runs on a worker thread that reaches form controls through RunOnUi,
             // so they are read and written on the UI thread.
-            Thread td = new Thread(this.RestorDataBase);
+            Thread td = new Thread(this.RestoreDataBase);
             td.Start();
 
-            // Closing and Esc-cancel stay blocked until the finally block in RestorDataBase
+            // Closing and Esc-cancel stay blocked until the finally block in RestoreDataBase
             // re-enables them.
             SetCloseEnable(false);
             this.CancelButton = null;
         }
 
-        public void RestorDataBase()
+        public void RestoreDataBase()
         {
             string restoreName = "";
             try
