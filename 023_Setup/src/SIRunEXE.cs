@@ -117,9 +117,7 @@ namespace Setup
        {
            // Returns an empty array when nothing matches. The name is given without the ".exe"
            // extension.
-           Process[] ps = Process.GetProcessesByName(processName);
-
-           return ps;
+           return Process.GetProcessesByName(processName);
        }
 
        /// <summary>
