@@ -91,7 +91,7 @@ namespace Setup
             rows.Add(Check("安全软件", SICheckHelper.CheckSecurityProtectedSoftware));
             rows.Add(Check("VC++运行库(x86)", SICheckHelper.CheckVC_X86));
             rows.Add(Check("IE版本", SICheckHelper.CheckIEVersion));
-            rows.Add(Check("IE增强安全配置", SICheckHelper.CheckIEnchancedSecurityConfiguration));
+            rows.Add(Check("IE增强安全配置", SICheckHelper.CheckIEEnhancedSecurityConfiguration));
             string[] os = Check("操作系统", (ref string m) =>
             {
                 string name = Environment.OSVersion.VersionString;

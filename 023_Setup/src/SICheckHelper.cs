@@ -693,7 +693,7 @@ namespace Setup
         /// </summary>
         /// <param name="msg">检查结果</param>
         /// <returns>返回检查结果</returns>
-        public static string CheckIEnchancedSecurityConfiguration(ref string msg)
+        public static string CheckIEEnhancedSecurityConfiguration(ref string msg)
         {
             try
             {
