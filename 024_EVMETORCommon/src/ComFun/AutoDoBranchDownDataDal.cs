@@ -63,7 +63,7 @@ namespace EVMETOR.Common.ComFun
                                  key4 varchar(30),
                                  key6 varchar(30),
                                  key7 varchar(30) )";
-            sqlite.ExecuteSql(sql.ToString());
+            sqlite.ExecuteSql(sql);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace EVMETOR.Common.ComFun
 	                                status varchar(1) NULL DEFAULT ('(0)'),
 	                                other varchar(20) NULL
                                  )";
-            sqlite.ExecuteSql(sql.ToString());
+            sqlite.ExecuteSql(sql);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace EVMETOR.Common.ComFun
                                  bk_datetime datetime null,
                                  bk_flow decimal(16) null,
                                  constraint PK_T_SYS_CM_BREAKPOINT primary key  (branch_no, pos_id, com_table))";
-            sqlite.ExecuteSql(sql.ToString());
+            sqlite.ExecuteSql(sql);
         }
 
         /// <summary>
@@ -714,7 +714,7 @@ namespace EVMETOR.Common.ComFun
 	                            branch_up varchar(8) NULL,
                              CONSTRAINT [PK_T_BD_BRANCH_INFO] PRIMARY KEY (branch_no)
                             ) ";
-            sqlite.ExecuteSql(sql.ToString());
+            sqlite.ExecuteSql(sql);
         }
         #endregion
 
@@ -1842,7 +1842,7 @@ namespace EVMETOR.Common.ComFun
 	                                pay_memo varchar(30) NULL,
                                  CONSTRAINT PK_T_BD_PAYMENT_INFO PRIMARY KEY (pay_way,pay_flag)
                                 ) ";
-            sqlite.ExecuteSql(sql.ToString());
+            sqlite.ExecuteSql(sql);
         }
         #endregion
 
@@ -1907,7 +1907,7 @@ namespace EVMETOR.Common.ComFun
                                 code_type varchar(20),
                                 memo varchar(255),
                                 constraint pk_t_bd_base_code primary key(type_no,code_id) )";
-            sqlite.ExecuteSql(sql.ToString());
+            sqlite.ExecuteSql(sql);
         }
         #endregion
 
@@ -2432,7 +2432,7 @@ namespace EVMETOR.Common.ComFun
 		                        item_no varchar(20) NOT NULL PRIMARY KEY,
 		                        item_name varchar(50) NULL,
 		                        memo varchar(50) NULL   )";
-                sqlite.ExecuteSql(sql.ToString());
+                sqlite.ExecuteSql(sql);
             }
         }
         #endregion
