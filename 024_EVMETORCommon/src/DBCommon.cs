@@ -149,7 +149,7 @@ namespace EVMETOR.Common
                 string strSql = null;
                 object dbObj = null;
                 strSql = "SELECT count(1) FROM t_sys_system WHERE sys_var_id ='" + SqlEscape(systemId) + "'";
-                dbObj = db.GetSingle(strSql.ToString());
+                dbObj = db.GetSingle(strSql);
                 // Inserts with an empty name when the id is new, otherwise updates only the value.
                 if (Convert.ToInt16(dbObj) == 0)
                 {

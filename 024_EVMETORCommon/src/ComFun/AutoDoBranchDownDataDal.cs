@@ -1114,7 +1114,7 @@ namespace EVMETOR.Common.ComFun
             sql.Append("insert or ignore into t_bd_item_update_flow (old_itemno,new_itemno,item_name,oper_date,oper_id,flag,type,memo) ");
             sql.Append(" values(@old_itemno,@new_itemno,@item_name,@oper_date,@oper_id,@flag,@type,@memo)");
 
-            DataTable dt = DBCommon.db.GetData(strSql.ToString());
+            DataTable dt = DBCommon.db.GetData(strSql);
             List<SqlLiteTranParam> paramList = new List<SqlLiteTranParam>();
             if (dt != null && dt.Rows.Count > 0)
             {
