@@ -452,7 +452,7 @@ namespace EVMETOR.eShop.DataTools
             // An empty sql means dataType matched no branch, and nothing is sent to the database.
             if (sql != "")
             {
-                DBCommon.db.ExecuteSql(sql.ToString());
+                DBCommon.db.ExecuteSql(sql);
             }
         }
 
@@ -732,7 +732,7 @@ namespace EVMETOR.eShop.DataTools
                         sqlInsertFlow += "values('" + sqlSheetId + "','" + sqlBranchID + "','1','0',getdate())";
                         // GetSingle is used here to run an insert. The result it returns is not
                         // used; only the side effect of the insert matters.
-                        DBCommon.db.GetSingle(sqlInsertFlow.ToString());
+                        DBCommon.db.GetSingle(sqlInsertFlow);
                         // The first call for a sheet_id and branch pair gives number 0001 and
                         // stores sheet_value 1. The next call reads that 1, stores 2 and returns
                         // 0002. The stored value is always the last number handed out.
