@@ -1509,7 +1509,7 @@ and not exists(select 1 from t_rm_vipupgrade_record c where c.card_id=a.card_id 
                     //记录本次导致报错所影响的记录
                     foreach (string li in newLogList)
                     {
-                        EVMETOR.Common.LogDal.SaveLog("储值数据检查监控内容:" + li.ToString(), LogType.Failure, "储值数据修复", "U", "", "eShop监控服务");
+                        EVMETOR.Common.LogDal.SaveLog("储值数据检查监控内容:" + li, LogType.Failure, "储值数据修复", "U", "", "eShop监控服务");
                     }
                 }
             }
