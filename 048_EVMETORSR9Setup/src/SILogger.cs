@@ -58,11 +58,11 @@ namespace EVMETOR.SR9.Setup
             // Every failure is swallowed, including a null LogPath, so logging never stops setup.
             try
             {
-                string errlog = Path.Combine(LogPath, "LogFile.txt");
+                string logFile = Path.Combine(LogPath, "LogFile.txt");
                 StreamWriter sw = null;
                 try
                 {
-                    sw = new StreamWriter(errlog, true, System.Text.Encoding.Default);
+                    sw = new StreamWriter(logFile, true, System.Text.Encoding.Default);
                     // "hh" is a 12-hour clock with no AM/PM marker, so 1 AM and 1 PM both print as
                     // "01".
                     sw.WriteLine(DateTime.Now.ToString("yy-MM-dd hh:mm:ss") + ":" + strinput);
@@ -87,16 +87,16 @@ namespace EVMETOR.SR9.Setup
         /// <returns>读到日志内容</returns>
         public static string ReadLog()
         {
-            string errlog = Path.Combine(LogPath, "LogFile.txt"); ;
+            string logFile = Path.Combine(LogPath, "LogFile.txt"); ;
             string strinput = "";
             StreamReader sr = null;
             try
             {
-                if (File.Exists(errlog))
+                if (File.Exists(logFile))
                 {
                     // This reads with the same encoding the writers use, so the text round-trips.
                     // A missing file yields an empty string.
-                    sr = new StreamReader(errlog, System.Text.Encoding.Default);
+                    sr = new StreamReader(logFile, System.Text.Encoding.Default);
                     strinput = sr.ReadToEnd();
                 }
             }
