@@ -510,7 +510,7 @@ namespace Setup
         /// <summary>
         /// 判断网站是否已经存在
         /// </summary>
-        public static bool IsWebsiteExist(string sizeName)
+        public static bool IsWebsiteExist(string siteName)
         {
             try
             {
@@ -519,9 +519,9 @@ namespace Setup
                     ServerManager serverManager = new ServerManager();
                     foreach (Site curSite in serverManager.Sites)
                     {
-                        // On IIS 7 and later the match ignores case and trims sizeName. The
+                        // On IIS 7 and later the match ignores case and trims siteName. The
                         // old-IIS branch compares exactly.
-                        if (curSite.Name.ToLower().Equals(sizeName.Trim().ToLower()))
+                        if (curSite.Name.ToLower().Equals(siteName.Trim().ToLower()))
                         {
                             return true;
                         }
@@ -533,7 +533,7 @@ namespace Setup
                     DirectoryEntry website = new DirectoryEntry("IIS://localhost/W3SVC");
                     foreach (DirectoryEntry de in website.Children)
                     {
-                        if (de.SchemaClassName == "IIsWebServer" && de.Properties["ServerComment"][0].ToString() == sizeName)
+                        if (de.SchemaClassName == "IIsWebServer" && de.Properties["ServerComment"][0].ToString() == siteName)
                         {
                             return true;
                         }
@@ -551,7 +551,7 @@ namespace Setup
         /// <summary>
         /// 判断网站是否已经存在,并且返回该网站的端口
         /// </summary>
-        public static bool IsWebsiteExist(string sizeName, out int port)
+        public static bool IsWebsiteExist(string siteName, out int port)
         {
             try
             {
@@ -563,7 +563,7 @@ namespace Setup
                     ServerManager serverManager = new ServerManager();
                     foreach (Site curSite in serverManager.Sites)
                     {
-                        if (curSite.Name.ToLower().Equals(sizeName.Trim().ToLower()))
+                        if (curSite.Name.ToLower().Equals(siteName.Trim().ToLower()))
                         {
                             found = true;                            
                         }
@@ -577,7 +577,7 @@ namespace Setup
                     DirectoryEntry website = new DirectoryEntry("IIS://localhost/W3SVC");
                     foreach (DirectoryEntry de in website.Children)
                     {
-                        if (de.SchemaClassName == "IIsWebServer" && de.Properties["ServerComment"][0].ToString() == sizeName)
+                        if (de.SchemaClassName == "IIsWebServer" && de.Properties["ServerComment"][0].ToString() == siteName)
                         {
                             found = true;
                             // Taking the colons out of ":8080:" gives 8080. A binding that

@@ -763,9 +763,9 @@ namespace EVMETOR.SR9.Setup
         /// <summary>
         /// 判断站点是否存在
         /// </summary>
-        /// <param name="sizeName">站点共享名</param>
+        /// <param name="siteName">站点共享名</param>
         /// <returns>是否存在</returns>
-        public static bool IsWebsiteExist(string sizeName)
+        public static bool IsWebsiteExist(string siteName)
         {
             try
             {
@@ -777,7 +777,7 @@ namespace EVMETOR.SR9.Setup
                     // The metabase branch below compares exactly, with no trimming.
                     foreach (Site site in iisManager.Sites)
                     {
-                        if (site.Name.ToLower().Equals(sizeName.Trim().ToLower()))
+                        if (site.Name.ToLower().Equals(siteName.Trim().ToLower()))
                         {
                             return true;
                         }
@@ -790,7 +790,7 @@ namespace EVMETOR.SR9.Setup
                     DirectoryEntry iisDE = new DirectoryEntry("IIS://localhost/W3SVC");
                     foreach (DirectoryEntry subDE in iisDE.Children)
                     {
-                        if (subDE.SchemaClassName == "IIsWebServer" && subDE.Properties["ServerComment"][0].ToString() == sizeName)
+                        if (subDE.SchemaClassName == "IIsWebServer" && subDE.Properties["ServerComment"][0].ToString() == siteName)
                         {
                             return true;
                         }
@@ -809,10 +809,10 @@ namespace EVMETOR.SR9.Setup
         /// <summary>
         /// 判断站点是否存在
         /// </summary>
-        /// <param name="sizeName">站点共享名</param>
+        /// <param name="siteName">站点共享名</param>
         /// <param name="port">端口</param>
         /// <returns>是否存在</returns>
-        public static bool IsWebsiteExist(string sizeName,out int port)
+        public static bool IsWebsiteExist(string siteName,out int port)
         {
             try
             {
@@ -827,7 +827,7 @@ namespace EVMETOR.SR9.Setup
                     ServerManager iisManager = new ServerManager();
                     foreach (Site site in iisManager.Sites)
                     {
-                        if (site.Name.ToLower().Equals(sizeName.Trim().ToLower()))
+                        if (site.Name.ToLower().Equals(siteName.Trim().ToLower()))
                         {
                               isExist = true;
                         }
@@ -840,7 +840,7 @@ namespace EVMETOR.SR9.Setup
                     DirectoryEntry iisDE = new DirectoryEntry("IIS://localhost/W3SVC");
                     foreach (DirectoryEntry subDE in iisDE.Children)
                     {
-                        if (subDE.SchemaClassName == "IIsWebServer" && subDE.Properties["ServerComment"][0].ToString() == sizeName)
+                        if (subDE.SchemaClassName == "IIsWebServer" && subDE.Properties["ServerComment"][0].ToString() == siteName)
                         {
                             isExist = true;
                             // The port comes from the first binding with its colons removed, so
