@@ -140,12 +140,12 @@ namespace EVMETOR.eShop.DataTools
                 // Each store advances progress by 100 / count, reported before that store runs:
                 // with 4 stores the bar shows 25, 50, 75 and 100. A single store shows 50. Zero
                 // stores never reach this division.
-                decimal avgPrecent = Convert.ToDecimal(100) / allBranch.Rows.Count;
+                decimal avgPercent = Convert.ToDecimal(100) / allBranch.Rows.Count;
                 long maxMillisecond;
                 string branch_no;
                 foreach (DataRow dr in allBranch.Rows)
                 {
-                    msgPrg($"正在处理【{dr["branch_name"].ToString().Trim()}】...", allBranch.Rows.Count == 1 ? 50 : (avgPrecent * index));
+                    msgPrg($"正在处理【{dr["branch_name"].ToString().Trim()}】...", allBranch.Rows.Count == 1 ? 50 : (avgPercent * index));
                     maxMillisecond = 0;
                     branch_no = dr["branch_no"].ToString().Trim();
                     FileOper.WriteLog($"开始处理【{branch_no}】");
@@ -172,8 +172,8 @@ namespace EVMETOR.eShop.DataTools
             else
             {
                 // Rounded and capped at 100: with 3 stores, 33.33 shows 33 and 66.67 shows 67.
-                int precent = SIString.TryInt(Math.Round(value,0));
-                prbPrecent.Value = (precent > 100 ? 100 : precent);
+                int percent = SIString.TryInt(Math.Round(value,0));
+                prbPrecent.Value = (percent > 100 ? 100 : percent);
                 lbMessage.Text = message;
                 lbMessage.Refresh();
             }
