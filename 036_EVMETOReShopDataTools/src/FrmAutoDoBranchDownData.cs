@@ -140,7 +140,7 @@ namespace EVMETOR.eShop.DataTools
                 // Each store advances progress by 100 / count, reported before that store runs:
                 // with 4 stores the bar shows 25, 50, 75 and 100. A single store shows 50. Zero
                 // stores never reach this division.
-                decimal avgPercent = Convert.ToDecimal(100) / allBranch.Rows.Count;
+                decimal avgPercent = 100m / allBranch.Rows.Count;
                 long maxMillisecond;
                 string branch_no;
                 foreach (DataRow dr in allBranch.Rows)
