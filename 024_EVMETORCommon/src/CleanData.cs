@@ -139,12 +139,12 @@ namespace EVMETOR.Common
                     File.SetAttributes(s, FileAttributes.Normal);
                     // Whole 512-byte blocks are written, e.g. a 1000-byte file gets 2 blocks and
                     // is overwritten with 1024 bytes.
-                    double a = Math.Ceiling(new FileInfo(s).Length / 512.0);
+                    double blockCount = Math.Ceiling(new FileInfo(s).Length / 512.0);
                     byte[] cleanBytes = new byte[512];  //初始化擦除字节数组
                     RNGCryptoServiceProvider rb = new RNGCryptoServiceProvider();
                     FileStream cleanFileStream = new FileStream(s, FileMode.Open);
                     cleanFileStream.Position = 0;
-                    for (int i = 0; i < a; i++)
+                    for (int i = 0; i < blockCount; i++)
                     {
                         rb.GetBytes(cleanBytes);            //生成随机字节  
                         cleanFileStream.Write(cleanBytes, 0, cleanBytes.Length);   //写入数据到文件流中  
