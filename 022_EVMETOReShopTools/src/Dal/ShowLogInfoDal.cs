@@ -28,10 +28,10 @@ namespace EVMETOR.eShop.Tools.Dal
             // matches every operation type.
             SqlParameter[] parms = new SqlParameter[]
             {
-                new SqlParameter("@logType", (object)logType ?? string.Empty),
-                new SqlParameter("@startTime", (object)startTime ?? string.Empty),
-                new SqlParameter("@endTime", (object)endTime ?? string.Empty),
-                new SqlParameter("@operType", (object)operType ?? string.Empty)
+                new SqlParameter("@logType", logType ?? string.Empty),
+                new SqlParameter("@startTime", startTime ?? string.Empty),
+                new SqlParameter("@endTime", endTime ?? string.Empty),
+                new SqlParameter("@operType", operType ?? string.Empty)
             };
             return DBCommon.db.GetData(strSql, parms);
         }
