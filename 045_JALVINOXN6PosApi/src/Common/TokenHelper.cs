@@ -3,6 +3,7 @@ using JWT.Serializers;
 using JWT.Algorithms;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Web.Script.Serialization;
 using System.Web;
 
@@ -60,7 +61,7 @@ namespace JALVINO.XN6.PosApi.Common
                 DateTime ExpireDate = Convert.ToDateTime(uInfo.ExpireTime);
 
 
-                if ((DateTime.Now > ExpireDate) || (uInfo.UserName != "1001") || (uInfo.Pwd != "1001"))
+                if ((DateTime.Now > ExpireDate) || (uInfo.UserName != ConfigurationManager.AppSettings["TokenUserName"]) || (uInfo.Pwd != ConfigurationManager.AppSettings["TokenPwd"]))
                 {
                     msg = "Token has expired";
                     return false;
