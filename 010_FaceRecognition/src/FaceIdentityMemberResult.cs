@@ -32,7 +32,7 @@ namespace FaceRecognition
         /// E69998：session 丢失
         /// E69999：系统繁忙，请稍后重试
         /// </summary>
-        public int code { get; set; }
+        public string code { get; set; }
 
         /// <summary>
         /// true 表示服务调用成功；false 表示服务调用失败，具体失败原因见 subCode、subMessage、resultCode、resultMessage 或其他返回字段

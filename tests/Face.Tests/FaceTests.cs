@@ -205,6 +205,14 @@ namespace Face.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(FaceIdentityMemberResult))]
+        public void Dragonfly_answers_keep_letter_prefixed_error_codes(Type answer)
+        {
+            object read = Newtonsoft.Json.JsonConvert.DeserializeObject("{\"code\":\"E69907\",\"subMessage\":\"camera\"}", answer);
+            Assert.Equal("E69907", answer.GetProperty("code").GetValue(read));
+        }
+
         [Fact]
         public void Dragonfly_device_initializes_reads_the_face_and_shows_the_pay_result()
         {
