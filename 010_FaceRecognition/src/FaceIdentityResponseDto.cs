@@ -42,7 +42,7 @@ namespace FaceRecognition
         /// | 其他未知错误码  |      | 可联系支付宝支持的同学         |
         /// +————————————————+——————+————————————————————————+
         /// </summary>
-        public int code { get; set; }
+        public string code { get; set; }
 
         /// <summary>
         /// 内容详见支付扩展弹窗文档。最外层包裹结构为{barCode:[推送的条码值]}

@@ -276,7 +276,7 @@ namespace FaceRecognition
                     }
                     var jsonContent = response.result.extInfo.ToString();
                     var responseResult = JsonConvert.DeserializeObject<extInfo>(jsonContent);
-                    if (responseResult.code != 1000)
+                    if (responseResult.code != "1000")
                     {
                         callback(false, responseResult.subMessage);
                         return;

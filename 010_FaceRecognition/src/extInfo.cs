@@ -5,7 +5,7 @@ namespace FaceRecognition
     /// </summary>
     public class extInfo
     {
-        public int code { get; set; }
+        public string code { get; set; }
         public string subCode { get; set; }
         public string subMessage { get; set; }
         public string barCode { get; set; }

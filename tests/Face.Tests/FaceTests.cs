@@ -207,6 +207,8 @@ namespace Face.Tests
 
         [Theory]
         [InlineData(typeof(FaceIdentityMemberResult))]
+        [InlineData(typeof(FaceInfo))]
+        [InlineData(typeof(extInfo))]
         public void Dragonfly_answers_keep_letter_prefixed_error_codes(Type answer)
         {
             object read = Newtonsoft.Json.JsonConvert.DeserializeObject("{\"code\":\"E69907\",\"subMessage\":\"camera\"}", answer);
