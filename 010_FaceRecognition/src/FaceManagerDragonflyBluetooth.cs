@@ -452,11 +452,11 @@ namespace FaceRecognition
                     var resultRes = JsonConvert.DeserializeObject<MemberExtInfo>(jsonContent);
                     // A nested code of 10000 is treated the same as 1000, so both count as success
                     // below.
-                    if (resultRes.code == 10000)
+                    if (resultRes.code == "10000")
                     {
-                        resultRes.code = 1000;
+                        resultRes.code = "1000";
                     }
-                    if (resultRes.code != 1000)
+                    if (resultRes.code != "1000")
                     {
                         callback(false, resultRes.subMessage);
                         return;
@@ -468,7 +468,7 @@ namespace FaceRecognition
                     }
                     // Every failing case has returned above, so this always reports success with
                     // the alipayUid as the message.
-                    callback(resultRes.code == 1000, resultRes.code == 1000 ? resultRes.alipayUid : resultRes.subMessage);
+                    callback(resultRes.code == "1000", resultRes.code == "1000" ? resultRes.alipayUid : resultRes.subMessage);
                 });
             }
             catch (Exception ex)

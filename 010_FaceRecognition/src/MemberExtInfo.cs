@@ -32,7 +32,7 @@ namespace FaceRecognition
         /// E69998：session 丢失
         /// E69999：系统繁忙，请稍后重试
         /// </summary>
-        public int code { get; set; }
+        public string code { get; set; }
 
         /// <summary>
         /// true 表示会员；false 表示非会员

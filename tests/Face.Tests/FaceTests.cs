@@ -209,6 +209,7 @@ namespace Face.Tests
         [InlineData(typeof(FaceIdentityMemberResult))]
         [InlineData(typeof(FaceInfo))]
         [InlineData(typeof(extInfo))]
+        [InlineData(typeof(MemberExtInfo))]
         public void Dragonfly_answers_keep_letter_prefixed_error_codes(Type answer)
         {
             object read = Newtonsoft.Json.JsonConvert.DeserializeObject("{\"code\":\"E69907\",\"subMessage\":\"camera\"}", answer);
