@@ -511,11 +511,21 @@ public FaceManagerEx2()
                 _isAlreadyCallBack = 0;
                 Action act = () =>
                 {
-                    AliFacePaySDKcs.zolozGetMetaInfo2(HttpClient.SerializeObject(param), AliFacePaySDKcs.ZolozInfoCallback);
+                    try
+                    {
+                        AliFacePaySDKcs.zolozGetMetaInfo2(HttpClient.SerializeObject(param), AliFacePaySDKcs.ZolozInfoCallback);
+                    }
+                    catch (Exception ex)
+                    {
+                        AliResult.msg = ex.Message;
+                        AliResult.trade_no = string.Empty;
+                        _isAlreadyCallBack = 1;
+                    }
                 };
                 // BeginInvoke runs the meta-info request on a thread-pool thread, so this method
                 // can poll the flag while the SDK works. The chain continues in DeviceInfoCallback
-                // and then FaceInfoCallBack.
+                // and then FaceInfoCallBack; a throw from the SDK call sets the flag to 1 like a
+                // failed callback, as nothing reads it from the BeginInvoke result.
                 act.BeginInvoke(null, null);
                 // Polls every 500 ms until a callback sets _isAlreadyCallBack: 1 means failure
                 // with AliResult.msg filled, 2 means the charge succeeded. Any other value keeps
