@@ -43,6 +43,18 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Wholesale_tiers_of_the_item_query_follow_add_rpt_baseprice_and_come_once()
+        {
+            TestDb.Reset();
+            Assert.DoesNotContain("base_price1", Fields("RptItemQuery", "1001"));
+            TestDb.Reset();
+            TestDb.Setting("add_rpt_baseprice", "1");
+            var fields = Fields("RptItemQuery", "1001");
+            Assert.Contains("base_price8", fields);
+            Assert.Equal(fields.Distinct().ToList(), fields);
+        }
+
+        [Fact]
         public void Supplier_and_sale_price_columns_reach_the_operators_entitled_to_them()
         {
             TestDb.Reset();

@@ -164,7 +164,7 @@ namespace JALVINO.XN6.Application.Col.Bas
             };
 
             // These tier columns share orderIndex 13 with the wholesale and cost columns. They are
-            // added only on the "all" path, before addColumn runs.
+            // not added: addColumn adds the tiers, under the add_rpt_baseprice setting.
             Entity.t_sys_grid_column_setting colRptWholePrice2 = new Entity.t_sys_grid_column_setting
             {
                 flag = _grdFlags.RptItemQuery
@@ -463,11 +463,6 @@ namespace JALVINO.XN6.Application.Col.Bas
                 cols.Add(colRptWholePrice);
                 cols.Add(colRptCost);
                 cols.Add(colRptBuyPrice2);
-                cols.Add(colRptWholePrice2);
-                cols.Add(colRptWholePrice3);
-                cols.Add(colRptWholePrice4);
-                cols.Add(colRptWholePrice5);
-                cols.Add(colRptWholePrice6);
                 cols.Add(colMinPrice);
                 cols.Add(colVipPrice2);
                 cols.Add(colVipPrice3);
