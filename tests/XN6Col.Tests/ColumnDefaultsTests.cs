@@ -71,6 +71,13 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Fee_lines_of_the_other_outbound_sheet_bind_the_fields_of_their_rows()
+        {
+            var report = ColsDefaultSetting.Clone("RptAoAnalysisDetail").Select(c => c.field).ToList();
+            Assert.All(ColsDefaultSetting.Clone("AOGrid").Where(c => c.field.StartsWith("fee_") || c.title == "费用名称"), c => Assert.Contains(c.field, report));
+        }
+
+        [Fact]
         public void Print_layouts_come_from_the_PrintSetting_class_of_the_grid()
         {
             foreach (var grid in new[] { "RptSaleSumBranch", "RptJointSale", " RptPDSheetAnalysisDiff " })
