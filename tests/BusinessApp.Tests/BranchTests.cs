@@ -1,5 +1,11 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Text;
+using Dapper;
 using JalviNo.eShop.BusinessApp.BaseSheet;
+using JalviNo.eShop.BusinessApp.Service.DCM;
+using JALVINO.XN6.Entity.DCM;
 using Xunit;
 
 namespace BusinessApp.Tests
@@ -40,6 +46,26 @@ namespace BusinessApp.Tests
 
             Assert.Equal(new[] { "0001" }, new DefaultQueryBranchService().QueryBranches(ctx, null, null, out total).Select(b => b.id));
             Assert.Equal("0001", new DefaultQueryBranchService().QueryBranchById(ctx).Single().id);
+        }
+
+        [Fact]
+        public void A_sheet_list_shows_nothing_to_an_area_login_granted_no_branch_and_all_to_the_admin()
+        {
+            Env.Start(rows: (sql, p) => sql.StartsWith("select branch_no,trade_type") ? FakeDb.Table(
+                new { branch_no = "0000", trade_type = "0", branch_header = "" }, new { branch_no = "0001", trade_type = "0", branch_header = "0000" }) : null);
+            foreach (object srv in new object[] {
+                new DefaultQuerySheetService<PRMasterDto, PRDetailDto, PROrderDto, t_jh_packagereceive_master, t_jh_packagereceive_detail>(null, null) })
+                foreach (string oper in new[] { "2001", "1001" })
+                {
+                    var ctx = Env.Context(oper);
+                    ctx.IsAreaLogin = true;
+                    ctx.CurrentAreaNo = "09";
+                    var where = new StringBuilder();
+                    var branches = new List<string>();
+                    srv.GetType().GetMethod("QueryOrderWhereFilter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(srv, new object[] { ctx, new DynamicParameters(), where, branches });
+                    Assert.Empty(branches);
+                    Assert.Equal(oper == "2001", where.ToString().Contains(" and 1=2 "));
+                }
         }
 
         private static JalviNo.eShop.BusinessApp.ServiceBase.BusinessContext Ctx(string key, string value)

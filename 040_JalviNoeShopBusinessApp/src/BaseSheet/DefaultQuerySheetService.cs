@@ -156,6 +156,10 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                 IEnumerable<t_bd_branch_info> filterBranch = branches.AsEnumerable();
                 filters.ForEach(x => filterBranch = filterBranch.Where(x));
                 grantBranchNoList.AddRange(filterBranch.ToList().Select(x => x.branch_no).ToList());
+                if (filters.Count > 0 && grantBranchNoList.Count == 0)
+                {
+                    builder.Append(" and 1=2 ");
+                }
             }
         }
 
