@@ -53,7 +53,7 @@ namespace BusinessApp.Tests
         {
             Env.Start(rows: (sql, p) => sql.StartsWith("select branch_no,trade_type") ? FakeDb.Table(
                 new { branch_no = "0000", trade_type = "0", branch_header = "" }, new { branch_no = "0001", trade_type = "0", branch_header = "0000" }) : null);
-            foreach (object srv in new object[] {
+            foreach (object srv in new object[] { new DefaultQuerySheetService<PRMasterDto, PRDetailDto, PROrderDto>(null),
                 new DefaultQuerySheetService<PRMasterDto, PRDetailDto, PROrderDto, t_jh_packagereceive_master, t_jh_packagereceive_detail>(null, null) })
                 foreach (string oper in new[] { "2001", "1001" })
                 {

@@ -177,6 +177,10 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                     IEnumerable<t_bd_branch_info> filterBranch = branchList.AsEnumerable();
                     whereFuncList.ForEach(x => { filterBranch = filterBranch.Where(x); });
                     grantBranchNoList.AddRange(filterBranch.ToList().Select(x => x.branch_no).ToList());
+                    if (whereFuncList.Count > 0 && grantBranchNoList.Count == 0)
+                    {
+                        builder.Append(" and 1=2 ");
+                    }
                 }
 
             }
