@@ -63,7 +63,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         // EvaluateInCell replaces the formula with its result, so the workbook
                         // itself is changed and later reads see a value, not a formula.
-                        HSSFFormulaEvaluator e = new HSSFFormulaEvaluator(cell.Sheet.Workbook);
+                        IFormulaEvaluator e = cell.Sheet.Workbook.GetCreationHelper().CreateFormulaEvaluator();
                         e.EvaluateInCell(cell);
                         value = cell.ToString().Trim();
                     }

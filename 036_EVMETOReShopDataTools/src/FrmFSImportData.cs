@@ -76,11 +76,11 @@ namespace EVMETOR.eShop.DataTools
             return quotes % 2 == 1 ? text.Substring(0, text.Length - 1) : text;
         }
 
-        private HSSFWorkbook InitializeWorkbook(string path)
+        private IWorkbook InitializeWorkbook(string path)
         {
             using (FileStream fileRead = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                return new HSSFWorkbook(fileRead);
+                return WorkbookFactory.Create(fileRead);
             }
         }
         public bool IsRowEmpty(ISheet sheet, IRow row)
@@ -656,7 +656,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtBrand.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtBrand.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -775,7 +775,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtClass.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtClass.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -917,7 +917,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtItem.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtItem.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -1193,7 +1193,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtColorGroup.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtColorGroup.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -1313,7 +1313,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtSizeGroup.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtSizeGroup.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -1433,7 +1433,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtColor.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtColor.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -1553,7 +1553,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtSize.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtSize.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -1683,7 +1683,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtItemBarcode.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtItemBarcode.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -1823,7 +1823,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtSupcust.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtSupcust.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -1983,7 +1983,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtCustomer.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtCustomer.Text.Trim());
 
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
@@ -2145,7 +2145,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtVip.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtVip.Text.Trim());
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
                     VipSheet = sheet;
@@ -2429,7 +2429,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(deleteSql);
                     }
-                    HSSFWorkbook wk = InitializeWorkbook(txtBranch.Text.Trim());
+                    IWorkbook wk = InitializeWorkbook(txtBranch.Text.Trim());
                     //取得第一个工作簿    
                     ISheet sheet = wk.GetSheetAt(0);
 

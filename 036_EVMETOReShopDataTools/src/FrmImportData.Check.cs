@@ -68,7 +68,7 @@ namespace EVMETOR.eShop.DataTools
         {
             this.ShowMessageProg("正在进行" + title + "校验...", 0);
             string errorFileName = title + "校验" + DateTime.Now.ToString("yyyyMMdd") + ".log";
-            HSSFWorkbook workbook = this.InitializeWorkbook(path);
+            IWorkbook workbook = this.InitializeWorkbook(path);
             ISheet sheet = workbook.GetSheetAt(0);
             int lastRowNum = sheet.LastRowNum;
             decimal per = SIString.TryDec(100) / SIString.TryDec(lastRowNum, 1m);

@@ -610,11 +610,11 @@ namespace EVMETOR.eShop.DataTools
                 this.lblTips.Refresh();
             }
         }
-        private HSSFWorkbook InitializeWorkbook(string path)
+        private IWorkbook InitializeWorkbook(string path)
         {
             using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                return new HSSFWorkbook(fileStream);
+                return WorkbookFactory.Create(fileStream);
             }
         }
         private static string KeepQuotePairs(string text)
@@ -663,7 +663,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(sql);
                     }
-                    HSSFWorkbook workbook = this.InitializeWorkbook(this.txtBranch.Text.Trim());
+                    IWorkbook workbook = this.InitializeWorkbook(this.txtBranch.Text.Trim());
                     ISheet sheetAt = workbook.GetSheetAt(0);
                     FrmImportData.branchSheet = sheetAt;  
                     System.Collections.IEnumerator rowEnumerator = sheetAt.GetRowEnumerator();
@@ -811,7 +811,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(sql2);
                     }
-                    HSSFWorkbook workbook2 = this.InitializeWorkbook(this.txtBrand.Text.Trim());
+                    IWorkbook workbook2 = this.InitializeWorkbook(this.txtBrand.Text.Trim());
                     ISheet sheetAt2 = workbook2.GetSheetAt(0);
                     FrmImportData.brandSheet = sheetAt2; 
                     System.Collections.IEnumerator rowEnumerator2 = sheetAt2.GetRowEnumerator();
@@ -919,7 +919,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(sql3);
                     }
-                    HSSFWorkbook workbook3 = this.InitializeWorkbook(this.txtClass.Text.Trim());
+                    IWorkbook workbook3 = this.InitializeWorkbook(this.txtClass.Text.Trim());
                     ISheet sheetAt3 = workbook3.GetSheetAt(0);
                     FrmImportData.ClassSheet = sheetAt3;      
                     System.Collections.IEnumerator rowEnumerator3 = sheetAt3.GetRowEnumerator();
@@ -1036,7 +1036,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(sql4);
                     }
-                    HSSFWorkbook workbook4 = this.InitializeWorkbook(this.txtSupcust.Text.Trim());
+                    IWorkbook workbook4 = this.InitializeWorkbook(this.txtSupcust.Text.Trim());
                     ISheet sheetAt4 = workbook4.GetSheetAt(0);
                     FrmImportData.SupcustSheet = sheetAt4;       
                     System.Collections.IEnumerator rowEnumerator4 = sheetAt4.GetRowEnumerator();
@@ -1177,7 +1177,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(sql5);
                     }
-                    HSSFWorkbook workbook5 = this.InitializeWorkbook(this.txtItem.Text.Trim());
+                    IWorkbook workbook5 = this.InitializeWorkbook(this.txtItem.Text.Trim());
                     ISheet sheetAt5 = workbook5.GetSheetAt(0);
                     FrmImportData.ItemSheet = sheetAt5;        
                     System.Collections.IEnumerator rowEnumerator5 = sheetAt5.GetRowEnumerator();
@@ -1515,7 +1515,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(sql6);
                     }
-                    HSSFWorkbook workbook6 = this.InitializeWorkbook(this.txtCustomer.Text.Trim());
+                    IWorkbook workbook6 = this.InitializeWorkbook(this.txtCustomer.Text.Trim());
                     ISheet sheetAt6 = workbook6.GetSheetAt(0);
                     FrmImportData.CustomerSheet = sheetAt6;      
                     System.Collections.IEnumerator rowEnumerator6 = sheetAt6.GetRowEnumerator();
@@ -1655,7 +1655,7 @@ namespace EVMETOR.eShop.DataTools
                     {
                         DBCommon.db.ExecuteSql(sql7);
                     }
-                    HSSFWorkbook workbook7 = this.InitializeWorkbook(this.txtVip.Text.Trim());
+                    IWorkbook workbook7 = this.InitializeWorkbook(this.txtVip.Text.Trim());
                     ISheet sheetAt7 = workbook7.GetSheetAt(0);
                     FrmImportData.VipSheet = sheetAt7;      
                     System.Collections.IEnumerator rowEnumerator7 = sheetAt7.GetRowEnumerator();
@@ -1886,7 +1886,7 @@ namespace EVMETOR.eShop.DataTools
                         DBCommon.db.ExecuteSql(sql8);
                         DBCommon.db.ExecuteSql(sql9);
                     }
-                    HSSFWorkbook workbook8 = this.InitializeWorkbook(this.txtStored.Text.Trim());
+                    IWorkbook workbook8 = this.InitializeWorkbook(this.txtStored.Text.Trim());
                     ISheet sheetAt8 = workbook8.GetSheetAt(0);
                     FrmImportData.StoredSheet = sheetAt8;        //记录已经开启的sheet
                     System.Collections.IEnumerator rowEnumerator8 = sheetAt8.GetRowEnumerator();

@@ -7,6 +7,7 @@ using EVMETOR.eShop.Analyzer;
 using EVMETOR.eShop.DataTools;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 
 namespace DataTools.Tests
@@ -180,6 +181,29 @@ namespace DataTools.Tests
             string batch = db.Executed.Single(s => s.Contains("_error") && s.Contains("'基本色'"));
             Assert.Contains("'01','基本色'", batch);
             Assert.Contains("('3','00','其他')", batch);
+        }
+
+        [Theory]
+        [InlineData("FrmImportData")]
+        [InlineData("FrmFSImportData")]
+        public void ImportData_ReadsANewFormatWorkbookAsTheFilePickerAllows(string formName)
+        {
+            GivenDb db = new GivenDb();
+            DBCommon.db = db;
+            XSSFWorkbook wb = new XSSFWorkbook();
+            ISheet sheet = wb.CreateSheet("Sheet1");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("列0");
+            sheet.GetRow(0).CreateCell(1).SetCellValue("列1");
+            sheet.CreateRow(1).CreateCell(0).SetCellValue("01");
+            sheet.GetRow(1).CreateCell(1).SetCellFormula("\"品牌\"&\"A\"");
+            string file = Path.Combine(Ui.NewDir("xlsx"), "brand.xlsx");
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            using (Form form = NewForm(formName))
+            {
+                Ui.Choose(form, "Brand", file);
+                Assert.Empty(Ui.RunClosingDialogs(() => Ui.Call(form, "ImportData"), form));
+            }
+            Assert.Contains(db.Executed, s => s.Contains("'01','品牌A'"));
         }
 
         [Fact]
