@@ -50,6 +50,17 @@ namespace BusinessApp.Tests
         }
 
         [Fact]
+        public void A_branch_operators_sheet_count_runs_before_its_branch_temp_table_is_dropped()
+        {
+            var db = Env.Start(rows: (sql, p) => sql.StartsWith("select branch_no,trade_type") ? FakeDb.Table(new { branch_no = "0001", trade_type = "0", branch_header = "0000" })
+                : sql.StartsWith("select count(1)") ? FakeDb.Table(new { n = 7 }) : null);
+            var ctx = Env.Context();
+            Assert.True(new PRApi { context = ctx }.GetOrders().success);
+            Assert.Equal(7, ctx.Page.count);
+            Assert.True(db.Log.FindIndex(l => l.Contains(") cnt")) < db.Log.FindIndex(l => l.StartsWith("drop table #t1")));
+        }
+
+        [Fact]
         public void Publish_refuses_a_request_without_a_known_service()
         {
             Env.Start();

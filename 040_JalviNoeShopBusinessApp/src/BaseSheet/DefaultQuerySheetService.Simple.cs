@@ -60,6 +60,8 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                             CreateTempTable(tran, "t_bd_branch_info", "@branch_no", ids, "#t1");
                         }
                         list = cn.Query<TOrderDTO>(sql, sqlDto.paras, tran).ToList();
+                        string countSql = string.Format("select count(1) from ({0}) cnt", sqlDto.sql);
+                        context.Page.count = all ? list.Count : cn.QueryFirstOrDefault<int>(countSql, sqlDto.paras, tran);
                         if (grantBranchNoList.Count > 0)
                         {
                             DropTempTable(tran, "#t1");
@@ -67,9 +69,6 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                     }
                 }
                 _SheetProvider.RefleshOrder(context, list);
-
-                string countSql = string.Format("select count(1) from ({0}) cnt", sqlDto.sql);
-                context.Page.count = all ? list.Count : Connection.QueryFirstOrDefault<int>(countSql, sqlDto.paras);
                 _SheetProvider.RefleshOrder(context, list);
                 result.Result = list;
             }

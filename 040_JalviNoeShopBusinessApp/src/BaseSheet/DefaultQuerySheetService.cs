@@ -65,6 +65,8 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                             CreateTempTable(tran, "t_bd_branch_info", "@branch_no", branchRows, "#t1");
                         }
                         orders = conn.Query<TOrderDTO>(querySql, sqlParams.paras, tran).ToList();
+                        string countSql = string.Format("select count(1) from ({0}) cnt", sqlParams.sql);
+                        context.Page.count = loadAll ? orders.Count : conn.QueryFirstOrDefault<int>(countSql, sqlParams.paras, tran);
                         if (grantBranchNoList.Count > 0)
                         {
                             DropTempTable(tran, "#t1");
@@ -72,9 +74,6 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
                     }
                 }
                 _SheetProvider.RefleshOrder(context, orders);
-
-                string countSql = string.Format("select count(1) from ({0}) cnt", sqlParams.sql);
-                context.Page.count = loadAll ? orders.Count : Connection.QueryFirstOrDefault<int>(countSql, sqlParams.paras);
                 _SheetProvider.RefleshOrder(context, orders);
                 response.Result = orders;
             }
