@@ -132,6 +132,11 @@ namespace PubConsole
                                     continue;
                                 }
                                 decimal num7 = SISString.TryDec(_dm.DtCond.DefaultView[0]["dis"]);
+                                // As in whole-quantity mode, a discount of zero is full price.
+                                if (num7 == 0M)
+                                {
+                                    num7 = 1M;
+                                }
                                 decimal num8 = _saleflow3.source_price * num7;
                                 // Only lowers a price. A tier price at or above the current
                                 // sale_price leaves the line untouched.

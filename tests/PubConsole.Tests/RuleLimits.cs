@@ -43,6 +43,23 @@ namespace PubConsole.Tests
         }
 
         [Fact]
+        public void DM_PerUnitZeroTierKeepsFullPrice()
+        {
+            // Per-unit mode (sect_dis 1): the tier of 1 unit has no discount, the tier of 2 units 0.5.
+            var list = new List<t_rm_saleflow> { Pos.Line(1, "A", 10m, 2) };
+            var dm = new t_rm_promotion_dm() { Plan_No = "DM1", range_flag = "I", DtCond = new DataTable() };
+            dm.DtCond.Columns.Add("qty", typeof(decimal));
+            dm.DtCond.Columns.Add("dis", typeof(decimal));
+            dm.DtCond.Rows.Add(1m, 0m);
+            dm.DtCond.Rows.Add(2m, 0.5m);
+            var range = Pos.Plan("DM", "I", "A", 0, 0, "DM1");
+            range.sect_dis = "1";
+            dm.ListRange.Add(range);
+            PromotionHelper.ExecResultOfDM(list, new List<t_rm_promotion_dm> { dm });
+            Assert.Equal(new[] { 10m, 5m }, list.Select(a => a.sale_money));
+        }
+
+        [Fact]
         public void FV_FL_BelowThresholdSendNothingAndBindNoLine()
         {
             var fv = Pos.Plan("FV", "A", "ALL", 100m, 0);
