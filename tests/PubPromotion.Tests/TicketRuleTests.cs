@@ -31,6 +31,19 @@ namespace PubPromotion.Tests
         }
 
         [Fact]
+        public void FL_ClassAndBrandRangeDrawsAndSharesOverItsLines()
+        {
+            var c = T.Line(3, "2001", 30, cls: "0201");
+            var list = T.Lines(T.Line(1, "1001", 10), T.Line(2, "1002", 20), c);
+            var plan = T.Plan("FL2", "FL", "W", "CLS1=01", "BRAND1=B1", "R1=3", "R2=3");
+            plan.rule_condition = "CLS1[AMT]";
+            Assert.True(FLPromotion.ExecResultOfTOTForFL(list, All(list), null, null, null, plan));
+            Assert.Equal(57m, Money(list));
+            Assert.Equal(9m, list[0].sale_money);
+            Assert.Equal(30m, c.sale_money);
+        }
+
+        [Fact]
         public void FU_ReductionOnlyOnceAListedItemReachesItsQuantity()
         {
             var plan = T.Plan("FU1", "FU", "A", "MITEM1=7001", "NIT1=2", "R1=6");

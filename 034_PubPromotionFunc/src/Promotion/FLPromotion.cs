@@ -27,8 +27,8 @@ namespace PubPromotionFunc.Promotion
             // 新增促销优惠金额记录到：saleflow对应的fl_pref_amt
             Decimal spec_sale_pref = 0;
             
-            // For the W and O ranges, the R1/R2 draw and the target number are skipped here, so
-            // dcmR stays 0. The final step then never runs, and the method still returns true.
+            // For the W and O ranges the R1/R2 draw and the class and brand lists are made below,
+            // where their group total is taken.
             if ((planModel.range_flag != "O") && (planModel.range_flag != "W"))
             {
                 if (planModel.DicParm.ContainsKey("R1") && planModel.DicParm.ContainsKey("R2")) 
@@ -92,6 +92,12 @@ namespace PubPromotionFunc.Promotion
             else if ((planModel.range_flag == "W") || (planModel.range_flag == "O"))
             {
                 allAmt = PubAssistanceFunc.GetWOAmtQty(listSaleFlow, planModel);
+                if (planModel.DicParm.ContainsKey("R1") && planModel.DicParm.ContainsKey("R2"))
+                {
+                    dcmR = new Random().Next((int)(SIString.TryDec(planModel.DicParm["R1"]) * 100), (int)(SIString.TryDec(planModel.DicParm["R2"]) * 100) + 1) / 100m;
+                }
+                for (int i = 1; planModel.DicParm.ContainsKey("CLS" + i.ToString()); i++) listCls6Bit.Add(planModel.DicParm["CLS" + i.ToString()]);
+                for (int i = 1; planModel.DicParm.ContainsKey("BRAND" + i.ToString()); i++) listBrand6Bit.Add(planModel.DicParm["BRAND" + i.ToString()].ToUpper());
             }
 
             // count numbers the eligible lines in list order. countExec keeps the number of the
@@ -227,7 +233,7 @@ namespace PubPromotionFunc.Promotion
                     }
                     else if ((planModel.range_flag == "W") || (planModel.range_flag == "O"))
                     {
-                        // listCls6Bit is never filled, so isCls stays false here.
+                        // listCls6Bit and listBrand6Bit hold the plan's CLS and BRAND values.
                         bool isCls = false;
                         bool isBrand = false;
                         for (int i = 1; i <= (model.item_clsno.Length / 2); i++)
