@@ -27,17 +27,17 @@ namespace PubPromotionFunc.Promotion
             // 新增促销优惠金额记录到：saleflow对应的fl_pref_amt
             Decimal spec_sale_pref = 0;
             
-            // For the W and O ranges the R1/R2 draw and the class and brand lists are made below,
-            // where their group total is taken.
+            if (planModel.DicParm.ContainsKey("R1") && planModel.DicParm.ContainsKey("R2")) 
+            {
+                // The draw is made in cents. Random.Next excludes its upper bound, so the +1
+                // lets R2 itself be drawn: R1=1.00 and R2=5.00 pick from 100..500 cents, then
+                // divide by 100. If R1 is greater than R2, Random.Next throws.
+                dcmR = new Random().Next((int)(SIString.TryDec(planModel.DicParm["R1"]) * 100), (int)(SIString.TryDec(planModel.DicParm["R2"]) * 100) + 1) / 100m; 
+            }
+            // For the W and O ranges the class and brand lists are made below, where their group
+            // total is taken.
             if ((planModel.range_flag != "O") && (planModel.range_flag != "W"))
             {
-                if (planModel.DicParm.ContainsKey("R1") && planModel.DicParm.ContainsKey("R2")) 
-                {
-                    // The draw is made in cents. Random.Next excludes its upper bound, so the +1
-                    // lets R2 itself be drawn: R1=1.00 and R2=5.00 pick from 100..500 cents, then
-                    // divide by 100. If R1 is greater than R2, Random.Next throws.
-                    dcmR = new Random().Next((int)(SIString.TryDec(planModel.DicParm["R1"]) * 100), (int)(SIString.TryDec(planModel.DicParm["R2"]) * 100) + 1) / 100m; 
-                }
                 // A missing bound or a zero draw means there is nothing to give away, so the plan
                 // is not applied.
                 if (dcmR <= 0) return false;
@@ -92,10 +92,6 @@ namespace PubPromotionFunc.Promotion
             else if ((planModel.range_flag == "W") || (planModel.range_flag == "O"))
             {
                 allAmt = PubAssistanceFunc.GetWOAmtQty(listSaleFlow, planModel);
-                if (planModel.DicParm.ContainsKey("R1") && planModel.DicParm.ContainsKey("R2"))
-                {
-                    dcmR = new Random().Next((int)(SIString.TryDec(planModel.DicParm["R1"]) * 100), (int)(SIString.TryDec(planModel.DicParm["R2"]) * 100) + 1) / 100m;
-                }
                 for (int i = 1; planModel.DicParm.ContainsKey("CLS" + i.ToString()); i++) listCls6Bit.Add(planModel.DicParm["CLS" + i.ToString()]);
                 for (int i = 1; planModel.DicParm.ContainsKey("BRAND" + i.ToString()); i++) listBrand6Bit.Add(planModel.DicParm["BRAND" + i.ToString()].ToUpper());
             }
