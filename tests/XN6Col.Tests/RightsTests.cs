@@ -43,6 +43,19 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Sale_amounts_of_the_class_sale_reports_follow_the_retail_right()
+        {
+            TestDb.Reset();
+            TestDb.Operator("2004", "0001", "00100");
+            TestDb.Operator("2005", "0001", "01000");
+            foreach (var grid in new[] { "RptMidClassSaleAnalysis", "RptClassSaleAnalysis" })
+            {
+                Assert.Contains("sale_amt", Fields(grid, "2004"));
+                Assert.DoesNotContain("sale_amt", Fields(grid, "2005"));
+            }
+        }
+
+        [Fact]
         public void Wholesale_tiers_of_the_item_query_follow_add_rpt_baseprice_and_come_once()
         {
             TestDb.Reset();

@@ -163,8 +163,8 @@ namespace JALVINO.XN6.Application.Col.Rtm
                 cols.Remove(bs);
             }
 
-            // All and CostPrice add the same seven columns. Other grants, BuyPrice included, add
-            // no amount columns on this report.
+            // All and RetailPrice add the same seven columns. Other grants, BuyPrice and CostPrice
+            // included, add no amount columns on this report.
             var priceGrants = bll.GetPriceRights(operId);
             // amt_rate uses the "percent" formatter and is the only column here that is not
             // sortable.
@@ -179,7 +179,7 @@ namespace JALVINO.XN6.Application.Col.Rtm
                 cols.Add(tax_amt);
                 cols.Add(amt_rate);
             }
-            else if (priceGrants.Contains(PriceGrantType.CostPrice))
+            else if (priceGrants.Contains(PriceGrantType.RetailPrice))
             {
                 cols.Add(sale_amt);
                 cols.Add(ret_amt);

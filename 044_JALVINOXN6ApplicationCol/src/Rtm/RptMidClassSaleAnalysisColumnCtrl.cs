@@ -163,8 +163,8 @@ namespace JALVINO.XN6.Application.Col.Rtm
                 cols.Remove(bs);
             }
 
-            // All and CostPrice both add the same seven columns. Any other grant, including
-            // BuyPrice alone, adds no amount column.
+            // All and RetailPrice both add the same seven columns. Any other grant, including
+            // BuyPrice or CostPrice alone, adds no amount column.
             var priceGrants = bll.GetPriceRights(operId);
             if (priceGrants.Contains(PriceGrantType.All))
             {
@@ -177,7 +177,7 @@ namespace JALVINO.XN6.Application.Col.Rtm
                 cols.Add(tax_amt);
                 cols.Add(amt_rate);
             }
-            else if (priceGrants.Contains(PriceGrantType.CostPrice))
+            else if (priceGrants.Contains(PriceGrantType.RetailPrice))
             {
                 cols.Add(sale_amt);
                 cols.Add(ret_amt);
