@@ -44,9 +44,6 @@ namespace JALVINO.XN6.Application.Col.DCM
             {
                 cols.Add(_mo_amt);
                 cols.Add(_notax_mo_amt);
-                cols.Add(_mi_amt);
-                cols.Add(_notax_mi_amt);
-                cols.Add(_tax_amt);
             }
             // Only reached without the full price right. Retail viewing adds sale_total on its
             // own, or together with the transfer amounts when seeMedOutAmount is also held.

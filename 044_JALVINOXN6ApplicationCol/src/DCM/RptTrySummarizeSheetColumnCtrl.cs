@@ -25,8 +25,9 @@ namespace JALVINO.XN6.Application.Col.DCM
 
             OperGrantService grantService = new OperGrantService();
             List<PriceGrantType> grantTypes = grantService.GetPriceRights(operId);
-            // Both branches add the same five columns. The sheet report has no retail column, so
-            // seeRetailPrice alone adds nothing.
+            // The full price right adds all five columns, the transfer-out right only the two
+            // transfer-out ones. The sheet report has no retail column, so seeRetailPrice alone
+            // adds nothing.
             if (grantTypes.Contains(PriceGrantType.price))//允许传价
             {
                 cols.Add(_mo_amt);
@@ -38,9 +39,6 @@ namespace JALVINO.XN6.Application.Col.DCM
             {
                 cols.Add(_mo_amt);
                 cols.Add(_notax_mo_amt);
-                cols.Add(_mi_amt);
-                cols.Add(_notax_mi_amt);
-                cols.Add(_tax_amt);
             }
         }
     }
