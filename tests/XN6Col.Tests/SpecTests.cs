@@ -47,5 +47,15 @@ namespace XN6Col.Tests
             Assert.Equal(40, md.First(c => c.field == "branch_name").width);
             Assert.Equal(80, md.First(c => c.field == "voucher_no").width);
         }
+
+        [Fact]
+        public void Print_layouts_number_their_columns_in_list_order()
+        {
+            foreach (var grid in new[] { "RptRoutingStockQueryGroup" })
+            {
+                var cols = PrintDefaultTemplates.CloneDefaultReportColumns(grid);
+                Assert.Equal(Enumerable.Range(0, cols.Count), cols.Select(c => c.orderIndex ?? -1));
+            }
+        }
     }
 }
