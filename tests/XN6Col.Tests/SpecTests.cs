@@ -51,7 +51,7 @@ namespace XN6Col.Tests
         [Fact]
         public void Print_layouts_number_their_columns_in_list_order()
         {
-            foreach (var grid in new[] { "RptRoutingStockQueryGroup" })
+            foreach (var grid in new[] { "RptRoutingStockQueryGroup", "RptVipGenerateComseqAnalysisForCls" })
             {
                 var cols = PrintDefaultTemplates.CloneDefaultReportColumns(grid);
                 Assert.Equal(Enumerable.Range(0, cols.Count), cols.Select(c => c.orderIndex ?? -1));

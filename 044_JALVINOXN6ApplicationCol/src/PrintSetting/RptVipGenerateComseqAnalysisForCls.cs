@@ -18,10 +18,8 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
         {
             // Every column carries temp_no -1 and sum "0", and none is hidden, so all entries here
             // share the same template and totalling settings and differ only in field, caption,
-            // order, alignment and formatter. The list ends with the vip_num and vip_num_last
-            // fields appearing twice, each pair sharing orderIndex 38 and 39, once with formatters
-            // named after the fields and once with "qty"; any code that looks up columns by field
-            // or sorts by orderIndex meets two entries for each. Formatters are not uniform by
+            // order, alignment and formatter. The list ends with vip_num, vip_num_last and
+            // vip_num_rate at orderIndex 38 to 40. Formatters are not uniform by
             // meaning: the member ticket counts use "amount", and the member sales amounts and
             // member ticket prices use "qty", so changing one entry's formatter changes only that
             // column's display. Rate columns always use "percent" and sit directly after their
@@ -68,8 +66,6 @@ namespace JALVINO.XN6.Application.Col.PrintSetting
                 ,new PrintGridColumnDTO() {temp_no=-1,field="notvip_cust_price",title="非会员当前客单价",hidden=false,width=100,orderIndex=35,align="right",halign="center",formatter="amount",sum="0"}
                 ,new PrintGridColumnDTO() {temp_no=-1,field="notvip_cust_price_last",title="非会员对比客单价",hidden=false,width=100,orderIndex=36,align="right",halign="center",formatter="amount",sum="0"}
                 ,new PrintGridColumnDTO() {temp_no=-1,field="notvip_cust_price_rate",title="非会员客单价比率",hidden=false,width=100,orderIndex=37,align="right",halign="center",formatter="percent",sum="0"}
-                ,new PrintGridColumnDTO() {temp_no=-1,field="vip_num",title="当前会员数",hidden=false,width=100,orderIndex=38,align="right",halign="center",formatter="vip_num",sum="0"}
-                ,new PrintGridColumnDTO() {temp_no=-1,field="vip_num_last",title="对比会员数",hidden=false,width=100,orderIndex=39,align="right",halign="center",formatter="vip_num_last",sum="0"}
                 ,new PrintGridColumnDTO() {temp_no=-1,field="vip_num",title="当前会员数",hidden=false,width=100,orderIndex=38,align="right",halign="center",formatter="qty",sum="0"}
                 ,new PrintGridColumnDTO() {temp_no=-1,field="vip_num_last",title="对比会员数",hidden=false,width=100,orderIndex=39,align="right",halign="center",formatter="qty",sum="0"}
                 ,new PrintGridColumnDTO() {temp_no=-1,field="vip_num_rate",title="会员数比率",hidden=false,width=100,orderIndex=40,align="right",halign="center",formatter="percent",sum="0"}
