@@ -55,6 +55,19 @@ namespace PubPromotion.Tests
         }
 
         [Fact]
+        public void FU_ClassAndBrandRangeSharesOverItsLines()
+        {
+            var c = T.Line(3, "2001", 30, cls: "0201");
+            var list = T.Lines(T.Line(1, "1001", 10), T.Line(2, "1002", 20), c);
+            var plan = T.Plan("FU2", "FU", "W", "MITEM1=1001", "NIT1=1", "CLS1=01", "BRAND1=B1", "R1=6");
+            plan.rule_condition = "CLS1[AMT]";
+            Assert.True(FUPromotion.ExecResultOfAddForFU(list, All(list), null, null, null, plan));
+            Assert.Equal(54m, Money(list));
+            Assert.Equal(8m, list[0].sale_money);
+            Assert.Equal(30m, c.sale_money);
+        }
+
+        [Fact]
         public void MI_FreeUnitsAreSplitOffAsGiftLines()
         {
             var a = T.Line(1, "8001", 10, 3);

@@ -95,9 +95,9 @@ namespace PubPromotionFunc.Promotion
                 if (planModel.DicParm.ContainsKey("ITEM1"))
                     strNo = SIString.TryStr(planModel.DicParm["ITEM1"]).Trim();
             }
-            // Every scope except A needs its first brand, class or item code; an empty code
-            // disables the plan.
-            if (planModel.range_flag != "A")
+            // Every scope except A, W and O needs its first brand, class or item code; an empty
+            // code disables the plan. W and O take their class and brand lists below.
+            if (planModel.range_flag != "A" && planModel.range_flag != "W" && planModel.range_flag != "O")
             {
                 if (strNo == string.Empty)
                     return false;
@@ -179,6 +179,8 @@ namespace PubPromotionFunc.Promotion
             else if (planModel.range_flag == "W" || planModel.range_flag == "O")
             {
                 materialAmt = PubAssistanceFunc.GetWOAmtQty(listSaleFlow, planModel);
+                for (int h = 1; planModel.DicParm.ContainsKey("CLS" + h.ToString()); h++) al.Add(planModel.DicParm["CLS" + h.ToString()]);
+                for (int h = 1; planModel.DicParm.ContainsKey("BRAND" + h.ToString()); h++) brandList.Add(planModel.DicParm["BRAND" + h.ToString()].ToUpper());
             }
 
             int j = 0;
@@ -280,8 +282,7 @@ namespace PubPromotionFunc.Promotion
                     {
                         bool b1 = false;
                         bool b2 = false;
-                        // al and brandList are never filled in this method, so b1 and b2 stay
-                        // false and W and O lines never match here.
+                        // al holds the plan's CLS values and brandList its BRAND values.
                         for (int h = 1; h <= mysale.item_clsno.Length / 2.00; h++)
                         {
                             if (al.Contains(mysale.item_clsno.Substring(0, 2 * h)))
