@@ -303,6 +303,17 @@ namespace EPricePrint.Tests
         }
 
         [Fact]
+        public void PriceKeepsItsItemsDecimalsWhenAGroupedRowWithoutAPriceFollows()
+        {
+            Repeater rep = TwoColumnTag();
+            rep.Body.ReapteHeadItems.Add(new RepeatItem { repeatItemType = RepeatItemType.groupByRow, ReaptePrintItems = { new RepeatItem { Value = ShareConver.Fildpix + "unit_no", ShowTitle = "单位" } } });
+            Import(Items(new object[] { 1, "A1", "苹果", "个", 1234.56m, "普通" }));
+            form.SetPrintRepeat(rep);
+            Call("newprintdataset", false);
+            Assert.Equal("1,234.6", Field<DataTable>("mprintSource").Rows[0]["sale_price"]);
+        }
+
+        [Fact]
         public void PrintPreviewRendersOnePagePerRowOfLabels()
         {
             Import(Items(new object[] { 3, "A1", "苹果", "个", 2m, "普通" }));

@@ -144,20 +144,19 @@ namespace fendeVel.EPricePrint
 
         /// <summary>
         /// Walks the label layout looking for a print item whose title contains priceType and
-        /// returns its decimal places. Grouped rows are searched recursively. A later match
-        /// overwrites an earlier one, including a nested result. The default is "2", and any
-        /// exception also returns the value found so far.
+        /// returns its decimal places. Grouped rows are searched recursively, starting from the
+        /// value found so far, so a later match overwrites an earlier one and a group without a
+        /// match keeps it. The default is "2", and any exception also returns the value found so far.
         /// </summary>
-        private string GetPointDigit(string priceType, List<RepeatItem> listRepeatItem)
+        private string GetPointDigit(string priceType, List<RepeatItem> listRepeatItem, string pointDigit = "2")
         {
-            string pointDigit = "2";
             try
             {
                 for (int s = 0; s < listRepeatItem.Count; s++)
                 {
                     if (listRepeatItem[s].repeatItemType == RepeatItemType.groupByRow)
                     {
-                        pointDigit = GetPointDigit(priceType, listRepeatItem[s].ReaptePrintItems);
+                        pointDigit = GetPointDigit(priceType, listRepeatItem[s].ReaptePrintItems, pointDigit);
                     }
                     else if (listRepeatItem[s].repeatItemType == RepeatItemType.print)
                     {
