@@ -61,7 +61,7 @@ namespace XN6Col.Tests
             foreach (var grid in new[] { "BranchSettingOut", "PreMarketEffectVipSaleMan", "RptBindItemStockQuery",
                 "RptDailySettlementQuerySum", "RptDeliveryProfitItem", "RptLuggageQueryDetailSum", "RptNewSaleFlowCustHide", "RptOperRecord",
                 "RptPDSheetAnalysisSupplier", "RptSaleDailyCasher", "RptSalemanCommissionsItem",
-                "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportVipTypeAmtVipType" })
+                "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportVipTypeAmtVipType", "RptWOrderSalesDayAnalysis" })
             {
                 var cols = ColsDefaultSetting.Clone(grid);
                 Assert.All(cols, c => Assert.Equal(grid, c.flag));
