@@ -60,7 +60,7 @@ namespace XN6Col.Tests
         {
             foreach (var grid in new[] { "BranchSettingOut", "PreMarketEffectVipSaleMan", "RptBindItemStockQuery",
                 "RptDailySettlementQuerySum", "RptDeliveryProfitItem", "RptLuggageQueryDetailSum", "RptNewSaleFlowCustHide", "RptOperRecord",
-                "RptPDSheetAnalysisSupplier", "RptSaleDailyCasher", "RptSalemanCommissionsItem",
+                "RptPDSheetAnalysisSupplier", "RptSaleDailyCasher", "RptSalemanCommissionsItem", "RptStockQueryBrandAnalyze",
                 "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportVipTypeAmtVipType", "RptWOrderSalesDayAnalysis" })
             {
                 var cols = ColsDefaultSetting.Clone(grid);
