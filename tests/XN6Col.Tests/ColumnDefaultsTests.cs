@@ -59,7 +59,7 @@ namespace XN6Col.Tests
         public void Every_default_column_carries_its_grid_flag_and_a_distinct_trimmed_field()
         {
             foreach (var grid in new[] { "BranchSettingOut", "PreMarketEffectVipSaleMan", "RptBindItemStockQuery",
-                "RptDailySettlementQuerySum", "RptDeliveryProfitItem", "RptLuggageQueryDetailSum", "RptNewSaleFlowCustHide", "RptOperRecord",
+                "RptDailySettlementQuerySum", "RptDayProfitAnalysisItem", "RptDeliveryProfitItem", "RptLuggageQueryDetailSum", "RptNewSaleFlowCustHide", "RptOperRecord",
                 "RptPDSheetAnalysisSupplier", "RptSaleDailyCasher", "RptSalemanCommissionsItem", "RptStockQueryBrandAnalyze",
                 "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportVipTypeAmtVipType", "RptWOrderSalesDayAnalysis" })
             {

@@ -36,9 +36,9 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
                 new t_sys_grid_column_setting(18, Column.profit_rate) //毛利率
             };
 
-            // The flag here is a literal that differs from the class name, so renaming the class
-            // leaves it unchanged. Any stored settings keyed by this flag must use the Brand name.
-            t_sys_grid_column_settingEx.GridFlag(columnList, "RptDayProfitAnalysisBrand");
+            // nameof ties the flag to the class name, so these columns are stored apart from the
+            // brand layout's and under the flag the item grid's controller gives its own columns.
+            t_sys_grid_column_settingEx.GridFlag(columnList, nameof(RptDayProfitAnalysisItem));
 
             return columnList;
         }
