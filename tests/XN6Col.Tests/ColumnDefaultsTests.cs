@@ -61,7 +61,8 @@ namespace XN6Col.Tests
             foreach (var grid in new[] { "BranchSettingOut", "PreMarketEffectVipSaleMan", "RptBindItemStockQuery",
                 "RptDailySettlementQuerySum", "RptDayProfitAnalysisItem", "RptDeliveryProfitItem", "RptLuggageQueryDetailSum", "RptNewSaleFlowCustHide", "RptOperRecord",
                 "RptPDSheetAnalysisSupplier", "RptSaleDailyCasher", "RptSalemanCommissionsItem", "RptStockQueryBrandAnalyze",
-                "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportVipTypeAmtVipType", "RptWOrderSalesDayAnalysis" })
+                "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportMarriageStatusProfitMarriageStatus",
+                "RptVipPolicySupportVipTypeAmtVipType", "RptWOrderSalesDayAnalysis" })
             {
                 var cols = ColsDefaultSetting.Clone(grid);
                 Assert.All(cols, c => Assert.Equal(grid, c.flag));
