@@ -61,7 +61,7 @@ namespace XN6Col.Tests
             foreach (var grid in new[] { "BranchSettingOut", "PreMarketEffectVipSaleMan", "RptBindItemStockQuery",
                 "RptDailySettlementQuerySum", "RptDayProfitAnalysisItem", "RptDeliveryProfitItem", "RptLuggageQueryDetailSum", "RptNewSaleFlowCustHide", "RptOperRecord",
                 "RptPDSheetAnalysisSupplier", "RptSaleDailyCasher", "RptSalemanCommissionsItem", "RptStockQueryBrandAnalyze",
-                "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportMarriageStatusProfitMarriageStatus",
+                "RptVipNewCustomerRecruitmentAnalysisMonthAge", "RptVipPolicySupportInShopAmtInShop", "RptVipPolicySupportMarriageStatusProfitMarriageStatus",
                 "RptVipPolicySupportVipTypeAmtVipType", "RptWOrderSalesDayAnalysis" })
             {
                 var cols = ColsDefaultSetting.Clone(grid);

@@ -15,17 +15,17 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting
         /// </summary>
         public List<t_sys_grid_column_setting> Get()
         {
-            // Each row carries a flag string that is stored as given and is separate from the
-            // class name. The intent column comes first and is left-aligned, and the numeric
+            // Each row carries the class name as its flag, apart from the summary grid's. The
+            // intent column comes first and is left-aligned, and the numeric
             // columns are right-aligned. unit_no cannot be sorted, while the other columns can.
             List<t_sys_grid_column_setting> list = new List<t_sys_grid_column_setting>
             {
-                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopProfitInShop",field = "intent",title = "来店动机",width = 120,align = "left",halign = "center",formatter = "",editor = "",sortable = "1",hidden = "0",checkbox="0",isPrint="1",styler="",orderIndex = 0 ,editable="",operId="" },
-                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopProfitInShop",field = "item_brandname",title = "品牌",width = 120,align = "left",halign = "center",formatter = "",editor = "",sortable = "1",hidden = "0",checkbox="0",isPrint="1",styler="",orderIndex = 1 ,editable="",operId="" },
-                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopProfitInShop",field = "sale_qnty",title = "购买量",width = 80,align = "right",halign = "center",formatter = "qty",editor = "",sortable = "1",hidden = "0",checkbox="0",isPrint="1",styler="",orderIndex = 2 ,editable="",operId="" },
-                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopProfitInShop",field = "unit_no",title = "单位",width = 80,align = "left",halign = "center",formatter = "",editor = "",sortable = "0"	,hidden = "0",checkbox="0",isPrint="1",styler="",orderIndex = 3 ,editable="",operId="" },
-                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopProfitInShop",field = "sale_money",title = "购买金额",width = 67,align = "right",halign = "center",formatter = "qty",editor = "",sortable = "1",hidden = "0",checkbox="",isPrint="1",styler="",orderIndex = 4 ,editable="",operId="" },
-                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopProfitInShop",field = "main_supcust",title = "供应商",width = 120,align = "left",halign = "center",formatter = "",editor = "",sortable = "1",hidden = "0",checkbox="",isPrint="1",styler="",orderIndex = 6,editable="",operId="" },
+                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopAmtInShop",field = "intent",title = "来店动机",width = 120,align = "left",halign = "center",formatter = "",editor = "",sortable = "1",hidden = "0",checkbox="0",isPrint="1",styler="",orderIndex = 0 ,editable="",operId="" },
+                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopAmtInShop",field = "item_brandname",title = "品牌",width = 120,align = "left",halign = "center",formatter = "",editor = "",sortable = "1",hidden = "0",checkbox="0",isPrint="1",styler="",orderIndex = 1 ,editable="",operId="" },
+                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopAmtInShop",field = "sale_qnty",title = "购买量",width = 80,align = "right",halign = "center",formatter = "qty",editor = "",sortable = "1",hidden = "0",checkbox="0",isPrint="1",styler="",orderIndex = 2 ,editable="",operId="" },
+                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopAmtInShop",field = "unit_no",title = "单位",width = 80,align = "left",halign = "center",formatter = "",editor = "",sortable = "0"	,hidden = "0",checkbox="0",isPrint="1",styler="",orderIndex = 3 ,editable="",operId="" },
+                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopAmtInShop",field = "sale_money",title = "购买金额",width = 67,align = "right",halign = "center",formatter = "qty",editor = "",sortable = "1",hidden = "0",checkbox="",isPrint="1",styler="",orderIndex = 4 ,editable="",operId="" },
+                new t_sys_grid_column_setting(){ flag = "RptVipPolicySupportInShopAmtInShop",field = "main_supcust",title = "供应商",width = 120,align = "left",halign = "center",formatter = "",editor = "",sortable = "1",hidden = "0",checkbox="",isPrint="1",styler="",orderIndex = 6,editable="",operId="" },
             };
             return list;
         }
