@@ -72,6 +72,13 @@ namespace XN6Col.Tests
         }
 
         [Fact]
+        public void Member_record_columns_are_captioned_as_the_member_list_captions_their_fields()
+        {
+            var list = PrintDefaultTemplates.CloneDefaultReportColumns("VipInfoListGrid");
+            Assert.All(ColsDefaultSetting.Clone("VipInfo"), c => Assert.Equal(list.Single(p => p.field == c.field).title, c.title));
+        }
+
+        [Fact]
         public void Fee_lines_of_the_other_outbound_sheet_bind_the_fields_of_their_rows()
         {
             var report = ColsDefaultSetting.Clone("RptAoAnalysisDetail").Select(c => c.field).ToList();

@@ -3,8 +3,8 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting {
     using System.Collections.Generic;
 
     /// <summary>
-    /// Default grid layout for the member record screen. It uses the same six fields, captions and
-    /// widths as the two VipGiftGoodsVip classes.
+    /// Default grid layout for the member record screen. It uses the same six fields and widths as
+    /// the two VipGiftGoodsVip classes, captioned as the member list grid captions these fields.
     /// </summary>
     public class VipInfo : IColumnSettings {
         /// <summary>
@@ -19,7 +19,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting {
                     // Change them together.
                     flag = "VipInfo",
                     field = "card_id",
-                    title = "编码",
+                    title = "会员ID",
                     width = 160,
                     align = "center",
                     halign = "center",
@@ -38,7 +38,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting {
                 new t_sys_grid_column_setting() {
                     flag = "VipInfo",
                     field = "card_no",
-                    title = "名称",
+                    title = "会员卡号",
                     width = 190,
                     align = "left",
                     halign = "center",
@@ -57,7 +57,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting {
                 new t_sys_grid_column_setting() {
                     flag = "VipInfo",
                     field = "vip_name",
-                    title = "折扣",
+                    title = "姓名",
                     width = 160,
                     align = "center",
                     halign = "center",
@@ -76,7 +76,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting {
                 new t_sys_grid_column_setting() {
                     flag = "VipInfo",
                     field = "CARDSTATUS",
-                    title = "结算周期",
+                    title = "状态",
                     width = 190,
                     align = "left",
                     halign = "center",
@@ -95,7 +95,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting {
                 new t_sys_grid_column_setting() {
                     flag = "VipInfo",
                     field = "now_acc_num",
-                    title = "结算方式",
+                    title = "剩余积分",
                     width = 160,
                     align = "center",
                     halign = "center",
@@ -114,7 +114,7 @@ namespace JALVINO.XN6.Application.Col.ColumnSetting {
                 new t_sys_grid_column_setting() {
                     flag = "VipInfo",
                     field = "residual_amt1",
-                    title = "默认价格",
+                    title = "储值余额",
                     width = 190,
                     align = "left",
                     halign = "center",
