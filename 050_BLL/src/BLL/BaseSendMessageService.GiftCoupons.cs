@@ -389,7 +389,7 @@ namespace BLL
                                 {
                                     if (messingModel.mobile == "")
                                     {
-                                        return;
+                                        continue;
                                     }
                                     else
                                     {
