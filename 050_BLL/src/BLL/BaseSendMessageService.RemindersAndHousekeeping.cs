@@ -532,8 +532,8 @@ namespace BLL
                                                 break;
                                             case WxMessageSend.Model.SendEnum.SendType.IsMessingorWeiXin:
                                                 // When the SMS credentials are missing, the else
-                                                // branch below records status "1" and a log row
-                                                // without calling SendMessageByJxt.
+                                                // branch below leaves the row for WeChat (status
+                                                // "2"), as IsWeixin does.
                                                 if (!string.IsNullOrEmpty(sendmodel.User) && !string.IsNullOrEmpty(sendmodel.Password) && !string.IsNullOrEmpty(sendmodel.MessSupplier))
                                                 {
                                                     string errMessage = string.Empty;
@@ -550,7 +550,7 @@ namespace BLL
                                                 }
                                                 else
                                                 {
-                                                    bllDataOfSqlServer.UppdateVip_messStatus(flow_id, "1", sendmessage);//发送成功
+                                                    bllDataOfSqlServer.UppdateVip_messStatus(flow_id, "2", sendmessage);
                                                     bllDataOfSqlServer.InsertLog((sendmessage + sendmodel.Messname).ToString(), MobileisValue, "会员消费满自动发送", dtList.Rows[i]["vip_name"].ToString(), dtList.Rows[i]["card_id"].ToString());
                                                 }
                                                 break;
