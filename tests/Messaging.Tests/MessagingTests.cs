@@ -108,6 +108,15 @@ namespace Messaging.Tests
             GlobalVar.AppCode = "eshop5";
             Assert.Equal("卡号C7，日期" + DateTime.Now.ToString("yyyy-MM-dd"), data.SetParamtes("卡号#card_id，日期#date", "", "", "C7", 0));
         }
+
+        [Fact]
+        public void GiftCertificate_WithoutNumberFromProcedure_IsNotInserted()
+        {
+            // no database here, so pr_vip_get_gift_no fails and gives no certificate number
+            var cert = new t_rm_gift_certificate { cert_code = "C01", card_id = "V001", gift_money = 10, status = "1", oper_date = DateTime.Now };
+            Assert.False(new DataOfSqlServer().AddSingleCert(cert));
+            Assert.Equal("", cert.giftcert_no);
+        }
     }
 
     public class VersionRoutingTests

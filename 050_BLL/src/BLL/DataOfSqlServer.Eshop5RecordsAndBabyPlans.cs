@@ -943,9 +943,10 @@ AND vipInfo.card_id = t_rm_gift_certificate.card_id) GROUP by vipInfo.card_id,vi
         public bool AddSingleCert(t_rm_gift_certificate m)
         {
             // The certificate number is taken from the procedure before the insert; if the
-            // procedure fails, GetGiftNo returns "" and the row is still inserted with an empty
-            // giftcert_no.
+            // procedure fails, GetGiftNo returns "" and nothing is inserted (false).
             m.giftcert_no= GetGiftNo(m.cert_code);
+            if (string.IsNullOrEmpty(m.giftcert_no))
+                return false;
             ModSqlExecute msql = new ModSqlExecute();
             msql.Add(new SqlTranParm
             {
