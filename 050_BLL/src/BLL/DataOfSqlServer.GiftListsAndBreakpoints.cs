@@ -583,11 +583,10 @@ namespace BLL
         private string getGiftBrantDataListSQL(string beginTitem, string endTitem, int allsalehh, string sav_flow_id, string acc_flow_id)
         {
             StringBuilder stb = new StringBuilder();
-            // Members need a top-up row in savelist, because that join is an inner join. The
-            // acclist row is optional. The later null check on b/c can only drop rows with no
-            // savelist match, and the inner join already removes those.
+            // Both the savelist (top-up) and the acclist (points) rows are optional; the later
+            // null check on b/c keeps a member who has either of them.
             stb.Append("select distinct select_flag = '0',A.card_id,A.card_no,vip_name,vip_tel,mobile,b.flow_id as sav_flow_id, isnull(b.consum_amt,0) consum_amt,c.flow_id as acc_flow_id,isnull(c.acc_num,0) acc_num ");
-            stb.Append(" FROM t_rm_vip_info as A with(nolock) inner join   (select card_id,flow_no,flow_id,consum_amt from  t_rm_vip_savelist   with(nolock) where card_id is not null and oper_type = '8' and com_flag = '0'   and datediff( hh, ope_date, GETDATE())<=@allsalehh ");
+            stb.Append(" FROM t_rm_vip_info as A with(nolock) left join   (select card_id,flow_no,flow_id,consum_amt from  t_rm_vip_savelist   with(nolock) where card_id is not null and oper_type = '8' and com_flag = '0'   and datediff( hh, ope_date, GETDATE())<=@allsalehh ");
             if (!string.IsNullOrEmpty(sav_flow_id))
             {
                 stb.Append(" and flow_id>@sav_flow_id ");
