@@ -22,9 +22,9 @@ namespace BLL
             sb.Append(" where ");
 
             // Style 20 cut to 10 characters gives yyyy-mm-dd, so this compares calendar days and
-            // includes every day up to and including today. Rows with all quantities and so_amt at
+            // takes today only, as the item-flow path does. Rows with all quantities and so_amt at
             // zero, and branch '0000', are left out.
-            sb.Append(" CONVERT(varchar(10),b.oper_date,20) <= CONVERT(varchar(10),getdate(),20)  and (b.pos_qty <> 0 or b.pos_ret_qty <> 0 or b.pos_send_qty <> 0 or b.so_qty<> 0 or b.so_amt<> 0) and b.branch_no <>'0000'  ");
+            sb.Append(" CONVERT(varchar(10),b.oper_date,20) = CONVERT(varchar(10),getdate(),20)  and (b.pos_qty <> 0 or b.pos_ret_qty <> 0 or b.pos_send_qty <> 0 or b.so_qty<> 0 or b.so_amt<> 0) and b.branch_no <>'0000'  ");
             return sb.ToString();
         }
         private string GetBranchSaleData2(string beginDate, string endDate, string branch_no, string branchtype)
