@@ -1103,9 +1103,9 @@ namespace EVMETOR.SR9.Setup
                 else
                 {
                     bgwRollback.ReportProgress(80, "卸载进度: 开始删除虚拟目录...");
-                    if (SIIisHelper.IsWebsiteExist(SetupConfig.WebSite))
+                    if (SIIisHelper.IsWebsiteExist(webSiteName))
                     {
-                        SIIisHelper.DelWebSite(SetupConfig.WebSite);
+                        SIIisHelper.DelWebSite(webSiteName);
                     }
                     bgwRollback.ReportProgress(60, "卸载进度: 删除虚拟目录完成...");
                 }

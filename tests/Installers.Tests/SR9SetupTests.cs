@@ -85,5 +85,37 @@ namespace Installers.Tests
             }
             Assert.Equal(new[] { "net stop w3svc", "net start w3svc", "net stop w3svc", "net start w3svc" }, File.ReadAllLines(log).Select(l => l.Substring(20)));
         }
+
+        [Fact]
+        public void Multi_database_uninstall_deletes_the_site_named_after_the_database()
+        {
+            Env.SeedIis();
+            string path = Environment.GetEnvironmentVariable("PATH"), log = Path.Combine(Env.NewDir("cmd"), "cmd.log");
+            Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + path);
+            Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", log);
+            try
+            {
+                SILogger.LogPath = Env.NewDir("sr9");
+                SetupConfig.Location = Path.Combine(SILogger.LogPath, "SR9");
+                SetupConfig.ProductGuid = "{" + Guid.NewGuid() + "}";
+                SetupConfig.WebSite = "SR9T";
+                SetupConfig.DBName = "SR9DB";
+                SetupConfig.IsMultiDB = true;
+                // The site a multi-database install makes: named after the database, not WebSite.
+                new Microsoft.Web.Administration.ServerManager().Sites.Add(new Microsoft.Web.Administration.Site("SR9DB"));
+                using (Env.AnswerDialogs(f => f.Close()))  // "连接数据库失败" (no SQL Server here)
+                {
+                    Env.Call(new FrmInstall(true), "bgwRollback_DoWork", null, null);
+                }
+            }
+            finally
+            {
+                SetupConfig.IsMultiDB = false;
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", null);
+            }
+            // DelWebSite stops IIS, finds the site, and starts IIS again (the metabase it removes the site from is not here).
+            Assert.Equal(new[] { "net stop w3svc", "net start w3svc" }, File.ReadAllLines(log).Select(l => l.Substring(20)));
+        }
     }
 }
