@@ -592,6 +592,9 @@ namespace EVMETOR.Common.Common
                     DataTable dtType = DBCommon.dbService.GetData(sql);
 
                     //将当前门店系统会员类别信息清空，准备重新下载
+                    // The truncate and the inserts run in one transaction on the service connection,
+                    // so a row that throws leaves the old rows in place.
+                    DBCommon.dbService.ExecuteSql("begin tran");
                     string sqldel = "truncate table t_rm_vip_type";
                     DBCommon.dbService.ExecuteSql(sqldel);
 
@@ -634,9 +637,11 @@ namespace EVMETOR.Common.Common
                             new SqlParameter("@type_ratamt_toplimit", "") { SqlDbType = SqlDbType.VarChar, Size = 10 }
                             );
                     }
+                    DBCommon.dbService.ExecuteSql("commit tran");
                 }
                 catch (Exception ex)
                 {
+                    DBCommon.dbService.ExecuteSql("if @@trancount > 0 rollback tran");
                     LogDal.SaveLog("云会员同步会员类别信息异常:",LogType.Error,"VipLevelDownload","U","",ex.Message);
                     return false;
                 }
