@@ -826,7 +826,7 @@ namespace EVMETOR.SR9.Setup
             {
                 SILogger.WriteLog("--开始修改数据库连接字符串");
 
-                string dataSource = SISqlServer.ServerName.EndsWith(",1443") ? SISqlServer.ServerName.TrimEnd(',', '1', '4', '4', '3') : SISqlServer.ServerName;
+                string dataSource = SISqlServer.ServerName.EndsWith(",1443") ? SISqlServer.ServerName.Remove(SISqlServer.ServerName.Length - 5) : SISqlServer.ServerName;
                 string connectionString = string.Format("Persist Security Info=False;Data Source={0};database={1};User ID={2};Password={3};Packet Size=4096;Pooling=true;Max Pool Size=500;Min Pool Size=1",
                     dataSource, SetupConfig.DBName,  LicenseHelper.DESEncrypt("sa"), LicenseHelper.DESEncrypt(SISqlServer.SAPassword));
 

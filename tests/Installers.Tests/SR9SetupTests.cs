@@ -48,6 +48,10 @@ namespace Installers.Tests
             string web = File.ReadAllText(Path.Combine(SetupConfig.Location, "Web.config"));
             Assert.Contains("Data Source=127.0.0.1;database=SR9T;User ID=" + EVMETOR.Core.LicenseHelper.DESEncrypt("sa") + ";", web);
             Assert.Contains("name=\".ASPXAUTH8090\"", web);
+            SISqlServer.ServerName = "127.0.0.1,1443";  // the port the site's connection leaves out
+            Env.Call(frm, "WriteWebConfig");
+            Assert.Contains("Data Source=127.0.0.1;database=SR9T;", File.ReadAllText(Path.Combine(SetupConfig.Location, "Web.config")));
+            SISqlServer.ServerName = "127.0.0.1";
             FrmInstall.CreateShortCuts(true);
             string shortcut = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\约课T.lnk";
             Assert.True(File.Exists(shortcut));
