@@ -72,32 +72,20 @@ namespace Installers.Tests
         [Fact]
         public void Iis_stop_and_start_reach_the_cmd_standin_and_the_copy_step_goes_on()
         {
-            // The README's runs put the stand-in's folder first on PATH; here it is the tests' own folder.
-            string path = Environment.GetEnvironmentVariable("PATH"), log = Path.Combine(Env.NewDir("cmd"), "cmd.log");
-            Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + path);
-            Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", log);
-            try
+            string[] commands = Env.CmdStandinLog(() =>
             {
                 SetupConfig.Location = Env.NewDir("sr9");
                 new FrmInstall(false).CopyFileToSys();  // no LockService\issfsce4g.dll: the copy fails and is logged, IIS is started again
                 Assert.StartsWith("error:", EVMETOR.SR9.Setup.SIIisHelper.DelWebSite("SR9T"));  // no such site: IIS is started again too
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-                Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", null);
-            }
-            Assert.Equal(new[] { "net stop w3svc", "net start w3svc", "net stop w3svc", "net start w3svc" }, File.ReadAllLines(log).Select(l => l.Substring(20)));
+            });
+            Assert.Equal(new[] { "net stop w3svc", "net start w3svc", "net stop w3svc", "net start w3svc" }, commands);
         }
 
         [Fact]
         public void Multi_database_uninstall_deletes_the_site_named_after_the_database()
         {
             Env.SeedIis();
-            string path = Environment.GetEnvironmentVariable("PATH"), log = Path.Combine(Env.NewDir("cmd"), "cmd.log");
-            Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + path);
-            Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", log);
-            try
+            string[] commands = Env.CmdStandinLog(() =>
             {
                 SILogger.LogPath = Env.NewDir("sr9");
                 SetupConfig.Location = Path.Combine(SILogger.LogPath, "SR9");
@@ -107,19 +95,20 @@ namespace Installers.Tests
                 SetupConfig.IsMultiDB = true;
                 // The site a multi-database install makes: named after the database, not WebSite.
                 new Microsoft.Web.Administration.ServerManager().Sites.Add(new Microsoft.Web.Administration.Site("SR9DB"));
-                using (Env.AnswerDialogs(f => f.Close()))  // "连接数据库失败" (no SQL Server here)
+                try
                 {
-                    Env.Call(new FrmInstall(true), "bgwRollback_DoWork", null, null);
+                    using (Env.AnswerDialogs(f => f.Close()))  // "连接数据库失败" (no SQL Server here)
+                    {
+                        Env.Call(new FrmInstall(true), "bgwRollback_DoWork", null, null);
+                    }
                 }
-            }
-            finally
-            {
-                SetupConfig.IsMultiDB = false;
-                Environment.SetEnvironmentVariable("PATH", path);
-                Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", null);
-            }
+                finally
+                {
+                    SetupConfig.IsMultiDB = false;
+                }
+            });
             // DelWebSite stops IIS, finds the site, and starts IIS again (the metabase it removes the site from is not here).
-            Assert.Equal(new[] { "net stop w3svc", "net start w3svc" }, File.ReadAllLines(log).Select(l => l.Substring(20)));
+            Assert.Equal(new[] { "net stop w3svc", "net start w3svc" }, commands);
         }
     }
 }

@@ -72,6 +72,24 @@ namespace Installers.Tests
             return timer;
         }
 
+        /// <summary>Runs with the cmd.exe stand-in (the tests' own folder) first on PATH, as the README's runs put it; returns the commands it was given.</summary>
+        public static string[] CmdStandinLog(Action run)
+        {
+            string path = Environment.GetEnvironmentVariable("PATH"), log = Path.Combine(NewDir("cmd"), "cmd.log");
+            Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + path);
+            Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", log);
+            try
+            {
+                run();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("CMD_STANDIN_LOG", null);
+            }
+            return File.ReadAllLines(log).Select(l => l.Substring(20)).ToArray();
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
