@@ -191,7 +191,7 @@ namespace KZ_Offline_member
         {
             //电话号码
             System.Text.RegularExpressions.Regex PhoneNumber
-                = new System.Text.RegularExpressions.Regex(@"(1[3,5,8][0-9])\d{8}$");
+                = new System.Text.RegularExpressions.Regex(@"^(1[3-9][0-9])\d{8}$");
             if (!PhoneNumber.IsMatch(phone))
             {
                 return false;

@@ -110,6 +110,7 @@ namespace POSTransfer.Tests
         [InlineData("f_gender", "M", "第2行数据性别应为男或者女")]
         [InlineData("f_cus_grade_rel", "", "第2行数据会员等级编码不能为空")]
         [InlineData("f_phone", "12345", "第2行数据手机号码格式不正确")]
+        [InlineData("f_phone", "abc13800138000", "第2行数据手机号码格式不正确")]
         [InlineData("f_createtime", "yesterday", "第2行数据创建时间格式不正确")]
         [InlineData("f_update_time", null, "第2行数据更新时间不能为空")]
         [InlineData("f_state", "9", "第2行数据会员状态不正确(0:正常1:冻结2:删除3:未激活)")]
