@@ -39,9 +39,10 @@ namespace EPricePrint.Tests
         }
 
         private readonly List<string> dialogs = new List<string>();
+        private readonly List<string> messages = new List<string>();
         private System.Windows.Forms.Timer dismiss;
 
-        /// <summary>Closes the program's modal dialogs (message boxes) as they open, noting their captions.</summary>
+        /// <summary>Closes the program's modal dialogs (message boxes) as they open, noting their captions and (Mono's message box) texts.</summary>
         private void DismissDialogs()
         {
             dismiss = new System.Windows.Forms.Timer { Interval = 200 };
@@ -50,6 +51,7 @@ namespace EPricePrint.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
                 {
                     dialogs.Add(f.Text);
+                    messages.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string);
                     f.Close();
                 }
             };
@@ -94,6 +96,15 @@ namespace EPricePrint.Tests
             Assert.True(Grid.Columns.Contains("货号") && Grid.Columns.Contains("打印份数"));
             new MainFormPresenter(form).GetRepaterByFileName(Path.Combine(dir, "printDesign", "default.price1"));
             Assert.NotEmpty(Field<Repeater>("mprintRepeater").Body.ReapteHeadItems);
+        }
+
+        [Fact]
+        public void UpdateCheckThatCannotReadTheServersVersionDoesNotSayTheToolIsUpToDate()
+        {
+            DismissDialogs();
+            Call("tlsUpdate_Click", null, EventArgs.Empty);
+            Assert.Single(messages);
+            Assert.DoesNotContain("最新版本", messages[0]);
         }
 
         [Fact]

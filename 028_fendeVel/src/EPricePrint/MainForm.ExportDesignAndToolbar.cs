@@ -699,8 +699,10 @@ namespace fendeVel.EPricePrint
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, RetailGlobal.AppName);
+                return;
             } 
             if (isEable)
             {
