@@ -252,12 +252,12 @@ namespace PubWShopForm
         {
 
             // KeyPreview is on, so the form sees these keys before the focused control. Every key
-            // except Escape is ignored in read-only mode.
+            // except Escape is ignored in read-only mode, and F2/F3 also while deal_type disables their radio.
             switch (e.KeyData)
             {
                 case Keys.F2:
                     {
-                        if (_isShow)
+                        if (_isShow || !radDeliveryType1.Enabled)
                         {
                             //已发货单据不允许再次点击发货
                             break;
@@ -273,7 +273,7 @@ namespace PubWShopForm
                     break;
                 case Keys.F3:
                     {
-                        if (_isShow)
+                        if (_isShow || !radDeliveryType2.Enabled)
                         {
                             //已发货单据不允许再次点击发货
                             break;

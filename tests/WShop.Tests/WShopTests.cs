@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using PubWShopForm;
@@ -33,13 +34,14 @@ public class WShopTests
     static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
     static JObject J(object o) => JObject.FromObject(o);
 
-    UpdateOrderDeliverRequest Ship(UpdateOrderDeliverRequest order, int dealType = 0, string branchNo = "", long manId = 0)
+    UpdateOrderDeliverRequest Ship(UpdateOrderDeliverRequest order, int dealType = 0, string branchNo = "", long manId = 0, Keys key = Keys.None)
     {
         UpdateOrderDeliverRequest raised = null;
         using (var f = new FrmWOrderExpress(order, Msg, false, branchNo, dealType) { localDeliveryManId = manId })
         {
             f.EventUpdateOrderDeliver += r => raised = r;
             f.Show();
+            typeof(FrmWOrderExpress).GetMethod("FrmWOrderExpress_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, new KeyEventArgs(key) });
             Ctl<TextBox>(f, "txtBoxExpressNo").Text = "SF123";
             Ctl<Button>(f, "btnOK").PerformClick();
         }
@@ -84,6 +86,20 @@ public class WShopTests
             Assert.Equal("张三", order.delivery_man_name);
             Assert.Equal("138", order.delivery_tel);
             Assert.Equal(7, (long)srv.Orders["W002"]["delivery_man"]);
+        }
+    }
+
+    [Fact]
+    public void ShipOrderLockedToCourier_F3KeepsCourier()
+    {
+        using (var srv = Start())
+        {
+            srv.Express.Add(J(new { shopid = "S1", Id = 11, expressname = "顺丰" }));
+            srv.Staff.Add(J(new { shopid = "S1", id = 7, staff_name = "张三", staff_tel = "138", branchNos = "" }));
+            var order = new UpdateOrderDeliverRequest { orderno = "W004", shopid = "S1" };
+
+            Assert.NotNull(Ship(order, dealType: 3, key: Keys.F3));
+            Assert.Equal(1, (int)srv.Orders["W004"]["delivery_type"]);
         }
     }
 
