@@ -321,9 +321,9 @@ namespace JalviNo.eShop.BusinessApp
                                 return success;
                             }
 
-                            // The return value is ignored. An approved, audited or missing sheet
-                            // deletes nothing and still counts as success.
-                            DeleteDetail(trans, sheetNo);
+                            // An approved, audited or missing sheet deletes nothing, which rolls
+                            // back and fails the delete.
+                            if (!DeleteDetail(trans, sheetNo)) return SetFail<TMasterDTO>(trans, new ResponseDto() { message = "删除失败.确保单据存在并且未被审核" });
 
                             var resu = _SheetAppServiceProvider.AfterDelete(trans, sheetNo, context);
                             if (!resu.success)

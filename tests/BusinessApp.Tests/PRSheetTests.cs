@@ -122,5 +122,19 @@ namespace BusinessApp.Tests
             Assert.True(db.Ran("update t_jh_packagereceive_master set order_status='3' where sheet_no=@sheet_no and approve_flag='1' | sheet_no=PR1"));
             Assert.Equal("COMMIT", db.Log.Last());
         }
+
+        [Fact]
+        public void A_delete_that_removes_nothing_is_rolled_back_and_fails()
+        {
+            var db = Env.Start(rows: (sql, p) => sql.StartsWith("select count(1) from t_jh_packagereceive_master") ? FakeDb.Table(new { n = 1 }) : null);
+            db.Affected = sql => 0;
+            var ctx = Env.Context();
+            ctx.SaveAdd("sheetNoList", JArray.FromObject(new[] { "PR1" }));
+            var r = new PRAppService().SheetAppService.DeleteSheet(ctx);
+
+            Assert.False(r.success);
+            Assert.Contains("ROLLBACK", db.Log);
+            Assert.DoesNotContain("COMMIT", db.Log);
+        }
     }
 }
