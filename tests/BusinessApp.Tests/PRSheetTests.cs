@@ -136,5 +136,17 @@ namespace BusinessApp.Tests
             Assert.Contains("ROLLBACK", db.Log);
             Assert.DoesNotContain("COMMIT", db.Log);
         }
+
+        [Fact]
+        public void Details_of_several_sheets_report_a_sheet_that_fails()
+        {
+            Env.Start(rows: (sql, p) => sql.Contains("from t_jh_packagereceive_detail where") && (string)p["sheet_no"] == "PR2"
+                ? throw new InvalidOperationException("PR2 unreadable") : null);
+            var svc = new PRAppService().QuerySheetService;
+
+            var r = svc.GetMutiDetails(new List<string> { "PR1", "PR2" }, Env.Context());
+            Assert.False(r.success);
+            Assert.Equal("PR2 unreadable", r.message);
+        }
     }
 }

@@ -255,7 +255,15 @@ namespace JalviNo.eShop.BusinessApp.BaseSheet
             sheetNo.ForEach(x =>
             {
                 QueryResponseDto<TDetailDTO> details = GetDetails(x, context);
-                list.AddRange(details.Result);
+                if (details.success)
+                {
+                    list.AddRange(details.Result);
+                }
+                else
+                {
+                    response.success = false;
+                    response.message = details.message;
+                }
             });
             response.Result = list;
             return response;
