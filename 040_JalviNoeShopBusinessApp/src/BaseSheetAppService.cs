@@ -323,7 +323,13 @@ namespace JalviNo.eShop.BusinessApp
 
                             // An approved, audited or missing sheet deletes nothing, which rolls
                             // back and fails the delete.
-                            if (!DeleteDetail(trans, sheetNo)) return SetFail<TMasterDTO>(trans, new ResponseDto() { message = "删除失败.确保单据存在并且未被审核" });
+                            if (!DeleteDetail(trans, sheetNo))
+                            {
+                                success.success = false;
+                                success.message = "删除失败.确保单据存在并且未被审核";
+                                trans.Rollback();
+                                return success;
+                            }
 
                             var resu = _SheetAppServiceProvider.AfterDelete(trans, sheetNo, context);
                             if (!resu.success)
