@@ -274,7 +274,11 @@ namespace JalviNo.eShop.BusinessApp
                             //2.按照约定主表
                             DeleteAuditInfo(trans, sheetNo);
                             //3.删除明细
-                            _SheetAppServiceProvider.DeleteDetail(trans, sheetNo, context);
+                            ResponseDto r1 = _SheetAppServiceProvider.DeleteDetail(trans, sheetNo, context);
+                            if (!r1.success)
+                            {
+                                return this.SetFail<TMasterDTO>(trans, r1);
+                            }
                             //4.删除之后 事件
                             ResponseDto r2 = _SheetAppServiceProvider.AfterDelete(trans, sheetNo, context);
                             // An AfterDelete failure rolls back the audit rows and details deleted
