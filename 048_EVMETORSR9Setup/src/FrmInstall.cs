@@ -178,14 +178,15 @@ namespace EVMETOR.SR9.Setup
                 }
                 catch (Exception ex)
                 {
-                    // Only an exception whose message contains "x80005000" after its first
-                    // character is rethrown, with a hint about the IIS 6 compatibility features.
-                    // Any other exception from this block is dropped, and installation carries on
-                    // to the web.config step.
+                    // An exception whose message contains "x80005000" after its first character
+                    // is rethrown with a hint about the IIS 6 compatibility features. Any other
+                    // exception from this block is rethrown as it is, so the install fails and
+                    // rolls back.
                     if (ex.Message.IndexOf("x80005000") > 0)
                     {
                         throw new Exception("IIS组件安装不完全，请选择安装：“Web管理工具”->“IIS 6管理兼容性”->“IIS 元数据库”和“IIS 6配置兼容性”。\r\n异常信息：" + ex.Message);
                     }
+                    throw;
                 }
 
               
