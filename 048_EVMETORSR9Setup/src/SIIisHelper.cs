@@ -632,19 +632,21 @@ namespace EVMETOR.SR9.Setup
                     {
                         retwebSiteID = webSiteIDtest + 1;
                     }
+                    bool portTaken = false;
                     try
                     {
-                        // The exception for a port clash is caught just below and only logged, so
-                        // the caller still gets a new ID. Only the first binding is compared, and
-                        // a site with no bindings is also only logged.
-                        if (subDE.Properties["ServerBindings"][0].ToString() == ":" + port.ToString() + ":")
-                        {
-                            throw new Exception("已经存在端口号为" + port.ToString() + "的站点。");
-                        }
+                        // A port clash is thrown below, after this catch, so the caller gets no new
+                        // ID. Only the first binding is compared, and a site with no bindings is
+                        // only logged.
+                        portTaken = subDE.Properties["ServerBindings"][0].ToString() == ":" + port.ToString() + ":";
                     }
                     catch (Exception ex)
                     {
                         SILogger.WriteLog("查看网站信息ServerComment:" + subDE.Properties["ServerComment"].Value.ToString() + ex.Message);
+                    }
+                    if (portTaken)
+                    {
+                        throw new Exception("已经存在端口号为" + port.ToString() + "的站点。");
                     }
                 }
             }
