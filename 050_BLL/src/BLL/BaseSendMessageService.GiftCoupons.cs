@@ -381,7 +381,7 @@ namespace BLL
                             #endregion
 
                             // Messages are put in maxflowid order before sending.
-                            messingModelLs = messingModelLs.OrderBy(p => p.maxflowid).ToList();
+                            messingModelLs = messingModelLs.OrderBy(p => Convert.ToInt32(p.maxflowid)).ToList();
                             foreach (MessingModel messingModel in messingModelLs)
                             {
                                 string msg = string.Empty;
@@ -398,7 +398,7 @@ namespace BLL
                                             //推送消息日志记录表
                                             bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "1", messingModel.cardId, messingModel.minflowid, messingModel.maxflowid, "2", messingModel.content);
                                             //保存断点
-                                            bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", maxflowid, "线下发送礼券", "0");
+                                            bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.maxflowid, "线下发送礼券", "0");
                                             bllDataOfSqlServer.InsertLog(messingModel.content+userEnd, messingModel.mobile, "赠送礼券后自动发送", messingModel.vipname, messingModel.cardId);
                                         }
                                         else
@@ -412,7 +412,7 @@ namespace BLL
                                     //推送消息日志记录表
                                     bllDataOfSqlServer.Eshop5InsertNewGiftGrantNew("G", "2", messingModel.cardId, messingModel.minflowid, messingModel.maxflowid, "0", messingModel.content);
                                     //保存断点
-                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", maxflowid, "线下发送礼券", "0");
+                                    bllDataOfSqlServer.Putmess_t_sys_breakpoint("t_rm_gift_certificate", messingModel.maxflowid, "线下发送礼券", "0");
                                 }
                                 else if (WxMessageSend.Model.GlobalVar.SendType == "2" && !string.IsNullOrEmpty(messingModel.mobile))
                                 {
