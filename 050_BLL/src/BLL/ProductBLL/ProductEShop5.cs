@@ -67,15 +67,23 @@ namespace BLL.ProductBLL
                         string to = item["mobile"].ToString();
                         string mess = item["mess"].ToString();
                         decimal flow_id = (decimal)item["flow_id"];
-                        // Only 吉信通 gets a request URL built here; for any other gateway the URL
-                        // stays empty, and WebRequest.Create("") throws, which is caught and
-                        // logged per row below.
+                        // Each of the three gateways gets its request URL on linkRef; for any
+                        // other gateway the URL stays empty, and WebRequest.Create("") throws,
+                        // which is caught and logged per row below.
                         if (MessageAgentModel.messageSend.Equals("吉信通"))
                         {
                             // Every field is URL-encoded in gb2312, so the gateway receives the
                             // Chinese message text in that encoding. The filter value is the local
                             // time string, which differs on each call.
                             URL = MessageAgentModel.linkRef + "id=" + HttpUtility.UrlEncode(MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + "&pwd=" + HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + HttpUtility.UrlEncode(to, Encoding.GetEncoding("gb2312")) + "&content=" + HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&time=&filter=" + DateTime.Now.ToString();
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                        {
+                            URL = MessageAgentModel.linkRef + "username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + to + "&content=" + HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("快易通"))
+                        {
+                            URL = MessageAgentModel.linkRef + "sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + to + "&content=" + HttpUtility.UrlEncode(mess, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
                         }
                         else
                         {
@@ -144,9 +152,10 @@ namespace BLL.ProductBLL
                             if (!string.IsNullOrEmpty(MessageAgentModel.userPwd) && !string.IsNullOrEmpty(logUrl))
                             {
                                 // The password is masked only when it and the URL are non-empty;
-                                // the replaced text is built with the same gb2312 encoding as the
-                                // request, so the masked log matches what was sent.
-                                logUrl = logUrl.Replace("&pwd=" + HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")), "&pwd=***");
+                                // the replaced text is built as in each gateway's request (gb2312,
+                                // plain, or the MD5 form), so the masked log matches what was sent.
+                                logUrl = logUrl.Replace("&pwd=" + HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")), "&pwd=***")
+                                    .Replace("&password=" + MessageAgentModel.userPwd, "&password=***").Replace("&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd), "&pwd=***");
                             }
                             ErrorLog.WriteErrorLog("发送【待发送短信】给运营商时报错，短信地址【" + logUrl + "】：" + ex.Message);
                         }
