@@ -938,6 +938,14 @@ namespace BLL.ProductBLL
                     // suffix added.
                     destination = MessageAgentModel.linkRef + "id=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userId, System.Text.Encoding.GetEncoding("gb2312")) + "&pwd=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userPwd, System.Text.Encoding.GetEncoding("gb2312")) + "&to=" + System.Web.HttpUtility.UrlEncode(destmobile, System.Text.Encoding.GetEncoding("gb2312")) + "&content=" + System.Web.HttpUtility.UrlEncode(content, System.Text.Encoding.GetEncoding("gb2312")) + "&time=";
                 }
+                else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                {
+                    destination = MessageAgentModel.linkRef + "username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + destmobile + "&content=" + System.Web.HttpUtility.UrlEncode(content, System.Text.Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                }
+                else if (MessageAgentModel.messageSend.Equals("快易通"))
+                {
+                    destination = MessageAgentModel.linkRef + "sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + destmobile + "&content=" + System.Web.HttpUtility.UrlEncode(content, System.Text.Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
+                }
                 else
                 {
                     destination = "";
