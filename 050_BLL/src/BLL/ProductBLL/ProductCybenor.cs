@@ -1132,11 +1132,19 @@ namespace BLL.ProductBLL
                             decimal flow_id = (decimal)dr["flow_id"];
                             if (MessageAgentModel.messageSend.Equals("吉信通"))
                             {
-                                // Only the provider matched by this name gets a request URL. Every
-                                // other provider leaves url empty, so WebRequest.Create below
-                                // throws, the inner catch logs the empty address, and the row
-                                // keeps its unsent flag.
+                                // This provider and the two below get a request URL. Every other
+                                // provider leaves url empty, so WebRequest.Create below throws,
+                                // the inner catch logs the empty address, and the row keeps its
+                                // unsent flag.
                                 url = MessageAgentModel.linkRef + "id=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + "&pwd=" + System.Web.HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + System.Web.HttpUtility.UrlEncode(mobile, Encoding.GetEncoding("gb2312")) + "&content=" + System.Web.HttpUtility.UrlEncode(message, Encoding.GetEncoding("gb2312")) + "&time=&filter=" + System.DateTime.Now.ToString();
+                            }
+                            else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                            {
+                                url = MessageAgentModel.linkRef + "username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(message, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                            }
+                            else if (MessageAgentModel.messageSend.Equals("快易通"))
+                            {
+                                url = MessageAgentModel.linkRef + "sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(message, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
                             }
                             else
                             {

@@ -1206,9 +1206,9 @@ namespace BLL.ProductBLL
                         // for any other type.
                         decimal flowID = (decimal)dr["flow_id"];
 
-                        // The URL is built only for the "吉信通" gateway. For any other gateway Url
-                        // stays "", and WebRequest.Create("") throws, which the inner catch logs
-                        // for every row.
+                        // The URL is built for the "吉信通", "三三得玖" and "快易通" gateways. For any
+                        // other gateway Url stays "", and WebRequest.Create("") throws, which the
+                        // inner catch logs for every row.
                         if (MessageAgentModel.messageSend.Equals("吉信通"))
                         {
                             // Every field is URL-encoded in GB2312, because that is the charset
@@ -1218,6 +1218,14 @@ namespace BLL.ProductBLL
                                + "&to=" + System.Web.HttpUtility.UrlEncode(mobile, System.Text.Encoding.GetEncoding("gb2312"))
                                + "&content=" + System.Web.HttpUtility.UrlEncode(mess, System.Text.Encoding.GetEncoding("gb2312")) +
                                "&time=&filter=" + System.DateTime.Now.ToString();
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                        {
+                            Url = MessageAgentModel.linkRef + "username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(mess, System.Text.Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("快易通"))
+                        {
+                            Url = MessageAgentModel.linkRef + "sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + mobile + "&content=" + System.Web.HttpUtility.UrlEncode(mess, System.Text.Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
                         }
                         else
                         {

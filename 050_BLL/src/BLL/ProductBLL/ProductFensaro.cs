@@ -1247,10 +1247,18 @@ namespace BLL.ProductBLL
 
                         if (MessageAgentModel.messageSend.Equals("吉信通"))
                         {
-                            // Every parameter is URL-encoded in gb2312. Only this one provider
-                            // name builds a request URL; any other leaves it empty, and creating
+                            // Every parameter is URL-encoded in gb2312. This provider and the two
+                            // below build a request URL; any other leaves it empty, and creating
                             // the request then fails.
                             strResult = MessageAgentModel.linkRef + "id=" + HttpUtility.UrlEncode(MessageAgentModel.userId, Encoding.GetEncoding("gb2312")) + "&pwd=" + HttpUtility.UrlEncode(MessageAgentModel.userPwd, Encoding.GetEncoding("gb2312")) + "&to=" + HttpUtility.UrlEncode(mobile, Encoding.GetEncoding("gb2312")) + "&content=" + HttpUtility.UrlEncode(myBirthday, Encoding.GetEncoding("gb2312")) + "&time=&filter=" + DateTime.Now;
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("三三得玖"))
+                        {
+                            strResult = MessageAgentModel.linkRef + "username=" + MessageAgentModel.linkID + ":" + MessageAgentModel.userId + "&password=" + MessageAgentModel.userPwd + "&from=001&to=" + mobile + "&content=" + HttpUtility.UrlEncode(myBirthday, Encoding.GetEncoding("gb2312")) + "&presendTime=";
+                        }
+                        else if (MessageAgentModel.messageSend.Equals("快易通"))
+                        {
+                            strResult = MessageAgentModel.linkRef + "sn=" + MessageAgentModel.userId + "&pwd=" + EncryptAndDecrypt.GetMd5(MessageAgentModel.userId + MessageAgentModel.userPwd) + "&mobile=" + mobile + "&content=" + HttpUtility.UrlEncode(myBirthday, Encoding.GetEncoding("gb2312")) + "&ext=&rrid=&stime=";
                         }
                         else
                         {
