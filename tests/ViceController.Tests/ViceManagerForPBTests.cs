@@ -34,11 +34,11 @@ namespace ViceController.Tests
             Assert.False(pb.SendPayCodeData(e, pb.CreatePayCodeData("")));
             Assert.False(pb.GetViceFromStatus(e));
             Assert.True(pb.ShowViceFrom(e));
-            Thread.Sleep(200);
+            for (int i = 0; i < 50 && !pb.GetViceFromStatus(e); i++) Thread.Sleep(100);
             Assert.True(pb.GetViceFromStatus(e));
 
             pb.Close(e);
-            Thread.Sleep(300);
+            for (int i = 0; i < 50 && Process.GetProcesses().Any(p => p.Id == e.ViceProcessId); i++) Thread.Sleep(100);
             Assert.DoesNotContain(Process.GetProcesses(), p => p.Id == e.ViceProcessId);
         }
 
